@@ -1,0 +1,163 @@
+using System;
+using System.Threading;
+
+using GeneXus.Metadata;
+using GeneXus.Application;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using GeneXus.Data.NTier;
+
+using GeneXus.Http;
+using GeneXus.Http.Server;
+namespace GeneXus.Programs
+{
+	public class leegenteini : GeneXus.Procedure.GXProcedure
+	{
+		short AV8retN ;
+		short GXt_int1 ;
+		short AV13primIgual ;
+		string AV16pclave ;
+		string AV17pvalor ;
+		string AV11ini ;
+		string AV18pclaveAux ;
+		string AV12Linea ;
+		string AV10clave ;
+		string AV15valor ;
+		string aP1_pvalor ;
+		short aP2_retN ;
+
+		public leegenteini( )
+		{
+			context = new GeneXus.Application.GxContext();
+			DataStoreUtil.LoadDataStores( context);
+			IsMain = true;
+			context.SetDefaultTheme("FennovanCarmine");
+		}
+
+		public leegenteini( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+		}
+
+		public void execute( string aP0_pclave ,
+							out string aP1_pvalor ,
+							out short aP2_retN )
+		{
+			this.AV16pclave = aP0_pclave;
+			this.AV17pvalor = "" ;
+			this.AV8retN = 0 ;
+			initialize();
+			executePrivate();
+			aP1_pvalor=this.AV17pvalor;
+			aP2_retN=this.AV8retN;
+		}
+
+		public short executeUdp( string aP0_pclave ,
+								out string aP1_pvalor )
+		{
+			execute(aP0_pclave, out aP1_pvalor, out aP2_retN);
+			return AV8retN ;
+		}
+
+		public void executeSubmit( string aP0_pclave ,
+								  out string aP1_pvalor ,
+								  out short aP2_retN )
+		{
+			leegenteini objleegenteini;
+			objleegenteini = new leegenteini();
+			objleegenteini.AV16pclave = aP0_pclave;
+			objleegenteini.AV17pvalor = "" ;
+			objleegenteini.AV8retN = 0 ;
+			objleegenteini.context.SetSubmitInitialConfig(context);
+			objleegenteini.initialize();
+			ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),objleegenteini);
+			aP1_pvalor=this.AV17pvalor;
+			aP2_retN=this.AV8retN;
+		}
+
+		private void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((leegenteini)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog("PlanCapacitacion", e);
+				throw;
+			}
+		}
+
+		void executePrivate( )
+		{
+			AV11ini = "gente.ini";
+			AV8retN = 0;
+			AV18pclaveAux = StringUtil.Lower( AV16pclave);
+			AV17pvalor = "";
+			if ( context.FileExists(AV11ini) != 0 )
+			{
+				AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfrnext( );
+				while ( AV8retN == 0 )
+				{
+					GXt_int1 = context.FileIOInstance.dfrgtxt( out  AV12Linea, 1024);
+					AV8retN = GXt_int1;
+					AV13primIgual = (short)(StringUtil.StringSearch( AV12Linea, "=", 1));
+					if ( AV13primIgual == 0 )
+					{
+						AV10clave = StringUtil.Lower( AV12Linea);
+						AV15valor = "";
+					}
+					else
+					{
+						AV10clave = StringUtil.Lower( StringUtil.Substring( AV12Linea, 1, AV13primIgual-1));
+						AV15valor = StringUtil.Substring( AV12Linea, AV13primIgual+1, StringUtil.Len( AV12Linea)-1);
+					}
+					if ( StringUtil.StrCmp(AV10clave, AV18pclaveAux) == 0 )
+					{
+						AV17pvalor = StringUtil.Trim( AV15valor);
+						AV8retN = context.FileIOInstance.dfrclose( );
+						cleanup();
+						if (true) return;
+					}
+					AV8retN = context.FileIOInstance.dfrnext( );
+				}
+				AV8retN = context.FileIOInstance.dfrclose( );
+				AV8retN = 2;
+			}
+			else
+			{
+				AV8retN = 1;
+			}
+			cleanup();
+		}
+
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			AV17pvalor = "";
+			AV11ini = "";
+			AV18pclaveAux = "";
+			AV12Linea = "";
+			AV10clave = "";
+			AV15valor = "";
+			context.Gx_err = (short)(0);
+		}
+
+	}
+
+}
