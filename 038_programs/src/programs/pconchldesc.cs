@@ -1,6 +1,7 @@
 using System;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
+using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Web;
 namespace GeneXus.Programs

@@ -1,0 +1,122 @@
+using GeneXus;
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.Services;
+using System.Web.SessionState;
+using System.Xml.Serialization;
+using GeneXus.Application;
+using GeneXus.Cryptography;
+using GeneXus.Data;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
+using GeneXus.HttpHandlerFactory;
+using GeneXus.Http;
+using GeneXus.Http.Client;
+using GeneXus.Http.Server;
+using GeneXus.Images;
+using GeneXus.Mail;
+using GeneXus.Metadata;
+using GeneXus.Printer;
+using GeneXus.Procedure;
+using GeneXus.Resources;
+using GeneXus.Services;
+using GeneXus.Storage;
+using GeneXus.Utils;
+using GeneXus.Web.Security;
+using GeneXus.WebControls;
+using GeneXus.WebPanel;
+using GeneXus.XML;
+using System.Threading;
+using GeneXus.Programs;
+namespace GeneXus.Programs {
+   public class get_sdtglobal : GXProcedure
+   {
+      public get_sdtglobal( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+         context.SetDefaultTheme("FennovanCarmine");
+      }
+
+      public get_sdtglobal( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( out SdtsdtGlobal aP0_SdtGlobal )
+      {
+         this.AV9SdtGlobal = new SdtsdtGlobal(context) ;
+         initialize();
+         executePrivate();
+         aP0_SdtGlobal=this.AV9SdtGlobal;
+      }
+
+      public SdtsdtGlobal executeUdp( )
+      {
+         execute(out aP0_SdtGlobal);
+         return AV9SdtGlobal ;
+      }
+
+      public void executeSubmit( out SdtsdtGlobal aP0_SdtGlobal )
+      {
+         get_sdtglobal objget_sdtglobal;
+         objget_sdtglobal = new get_sdtglobal();
+         objget_sdtglobal.AV9SdtGlobal = new SdtsdtGlobal(context) ;
+         objget_sdtglobal.context.SetSubmitInitialConfig(context);
+         objget_sdtglobal.initialize();
+         ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objget_sdtglobal);
+         aP0_SdtGlobal=this.AV9SdtGlobal;
+      }
+
+      private void executePrivateCatch( object stateInfo )
+      {
+         try
+         {
+            ((get_sdtglobal)stateInfo).executePrivate();
+         }
+         catch ( Exception e )
+         {
+            GXUtil.SaveToEventLog("PlanCapacitacion", e);
+            throw;
+         }
+      }
+
+      void executePrivate( )
+      {
+         AV9SdtGlobal.FromXml(AV8Session.Get("global"), null, "", "");
+         cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         CloseOpenCursors();
+         if ( IsMain )
+         {
+            context.CloseConnections() ;
+         }
+         ExitApp();
+      }
+
+      protected void CloseOpenCursors( )
+      {
+      }
+
+      public override void initialize( )
+      {
+         AV9SdtGlobal = new SdtsdtGlobal(context);
+         AV8Session = context.GetSession();
+         /* GeneXus formulas. */
+         context.Gx_err = 0;
+      }
+
+      private GeneXus.Http.IGxSession AV8Session ;
+      private SdtsdtGlobal aP0_SdtGlobal ;
+      private SdtsdtGlobal AV9SdtGlobal ;
+   }
+}
