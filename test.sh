@@ -9,5 +9,5 @@ set +e
 mono "$runner/xunit.console.exe" "$out/PlanCapacitacion.Tests.dll" -parallel none | tee /tmp/xunit-summary.txt
 status=${PIPESTATUS[0]}
 set -e
-awk -F'[:,]' '/Total:/ { t=$3+0; e=$5+0; f=$7+0; s=$9+0; printf "%d passed, %d failed, %d skipped\n", t-e-f-s, f+e, s }' /tmp/xunit-summary.txt | tail -1
+awk -F'[:,]' '/Total:/ { t=$2+0; e=$4+0; f=$6+0; s=$8+0; printf "%d passed, %d failed, %d skipped\n", t-e-f-s, f+e, s }' /tmp/xunit-summary.txt | tail -1
 exit $status
