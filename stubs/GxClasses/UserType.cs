@@ -391,8 +391,7 @@ namespace GeneXus.Utils
 		public void Sort( string members )
 		{
 			string[] keys = ( members ?? "" ).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(k => k.Trim()).ToArray();
-			List<T> sorted = list.ToList();
-			sorted.Sort(( a, b ) => {
+			list = list.OrderBy(x => x, Comparer<T>.Create(( a, b ) => {
 				foreach ( string k in keys )
 				{
 					bool desc = k.StartsWith("[");
@@ -401,8 +400,7 @@ namespace GeneXus.Utils
 					if ( c != 0 ) return desc ? -c : c;
 				}
 				return 0;
-			});
-			list = sorted;
+			})).ToList();
 		}
 	}
 }
