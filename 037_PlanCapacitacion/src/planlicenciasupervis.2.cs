@@ -313,7 +313,7 @@ namespace GeneXus.Programs {
       {
          returnInSub = false;
          AV114Pal[0] = "EMP";
-         AV121Val[0] = AV21SdtGlobal.gxTpr_Empresa;
+         AV121Val[0] = StringUtil.Trim( StringUtil.Str( (decimal)(AV21SdtGlobal.gxTpr_Empresa), 4, 0));
          AV110id[0] = "I";
          AV114Pal[1] = "NOMFUN";
          AV121Val[1] = AV113Nombre;
