@@ -36,7 +36,7 @@ namespace GeneXus.Data
 		public const int HARDLY_EVER = 2;
 	}
 
-	public interface IGxDataStore
+	public partial interface IGxDataStore
 	{
 		string Id { get; }
 		GxConnection Connection { get; }
@@ -56,7 +56,7 @@ namespace GeneXus.Data
 		public string DataSource = "";
 	}
 
-	public class GxDataStore : IGxDataStore
+	public partial class GxDataStore : IGxDataStore
 	{
 		IGxContext _context;
 		string _id;
@@ -226,12 +226,14 @@ namespace GeneXus.Data
 
 		static readonly Regex Hints = new Regex(@"\s+WITH\s*\((NOLOCK|UPDLOCK|ROWLOCK|READPAST|HOLDLOCK)\)", RegexOptions.IgnoreCase);
 		static readonly Regex Fast = new Regex(@"\s*OPTION\s*\(FAST\s+\d+\)", RegexOptions.IgnoreCase);
+		static readonly Regex Identity = new Regex(@"SCOPE_IDENTITY\(\)", RegexOptions.IgnoreCase);
 		static readonly Regex Top = new Regex(@"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
 
 		public static string Adapt( string sql )
 		{
 			sql = Hints.Replace(sql, "");
 			sql = Fast.Replace(sql, "");
+			sql = Identity.Replace(sql, "last_insert_rowid()");
 			Match m = Top.Match(sql);
 			if ( m.Success ) sql = "SELECT " + sql.Substring(m.Length).TrimEnd() + " LIMIT " + m.Groups[1].Value;
 			return sql;
@@ -383,7 +385,7 @@ namespace GeneXus.Data.NTier
 			{
 				if ( _cursors[cursor] is ForEachCursor )
 				{
-					cmd.Transaction = store.CurrentTransaction;
+					cmd.Transaction = Writes.IsMatch(sql) ? store.Transaction() : store.CurrentTransaction;
 					_commands[cursor] = cmd;
 					_readers[cursor] = cmd.ExecuteReader();
 					Fetch(cursor);
@@ -403,6 +405,9 @@ namespace GeneXus.Data.NTier
 			}
 		}
 
+		// an INSERT that returns the new identity runs as a fetching cursor
+		static readonly Regex Writes = new Regex(@"^\s*(INSERT|UPDATE|DELETE)\s", RegexOptions.IgnoreCase);
+
 		static readonly Regex ParamName = new Regex(@"@[A-Za-z0-9_]+");
 
 		static void Bind( SqliteCommand cmd, CursorDef def, Object[] parms )
@@ -410,10 +415,12 @@ namespace GeneXus.Data.NTier
 			HashSet<string> used = new HashSet<string>(ParamName.Matches(cmd.CommandText).Cast<Match>().Select(m => m.Value), StringComparer.OrdinalIgnoreCase);
 			HashSet<string> bound = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 			int p = 0;
+			// with more values than parameters, a bool before a value that is not a Boolean is its null flag
+			bool flags = parms.Length > def.Parameters.Length;
 			foreach ( ParDef pd in def.Parameters )
 			{
 				bool isNull = false;
-				if ( pd.Nullable && p < parms.Length && parms[p] is bool && p + 1 < parms.Length ) isNull = (bool)parms[p++];
+				if ( ( pd.Nullable || flags && pd.GxType != GXType.Boolean ) && p < parms.Length && parms[p] is bool && p + 1 < parms.Length ) isNull = (bool)parms[p++];
 				object value = p < parms.Length ? parms[p++] : null;
 				if ( !used.Contains(pd.Name) || !bound.Add(pd.Name) ) continue;
 				cmd.Parameters.Add(new SqliteParameter(pd.Name, isNull ? DBNull.Value : ToDb(pd, value)));
@@ -534,7 +541,13 @@ namespace GeneXus.Data.NTier.ADO
 		{
 			Name = name;
 			Statement = stmt;
-			Parameters = ( parmDefs ?? new Object[0] ).Cast<ParDef>().ToArray();
+			// older generators write a parameter as { name, type, size, scale }
+			Parameters = ( parmDefs ?? new Object[0] ).Select(p => p as ParDef ?? OldParDef((Object[])p)).ToArray();
+		}
+
+		static ParDef OldParDef( Object[] p )
+		{
+			return new ParDef("@" + (string)p[0], (GXType)p[1], Convert.ToInt32(p[2]), Convert.ToInt32(p[3]));
 		}
 	}
 

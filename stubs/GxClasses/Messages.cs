@@ -9,7 +9,7 @@ namespace GeneXus.Utils
 	{
 		public static readonly Dictionary<string, string> Texts = new Dictionary<string, string> {
 			{ "GXM_badnum", "Número inválido" },
-			{ "GXM_del", "¿Confirma la eliminación?" },
+			{ "GXM_del", "Eliminación inválida, existe información relacionada en %1" },
 			{ "GXM_faildate", "Fecha inválida" },
 			{ "GXM_getbeforeupd", "Debe obtener el registro antes de modificarlo" },
 			{ "GXM_keynfound", "No existe el registro" },
@@ -24,7 +24,11 @@ namespace GeneXus.Utils
 		};
 	}
 
-	public class msglist
+}
+
+namespace GeneXus.Application
+{
+	public partial class msglist
 	{
 		public class Item
 		{

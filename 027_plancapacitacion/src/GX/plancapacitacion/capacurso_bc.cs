@@ -1,5 +1,7 @@
 using GeneXus.Application;
 using GeneXus.Data;
+using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
 using GeneXus.Utils;
 using System;
@@ -1470,7 +1472,7 @@ public class capacurso_bc : GeneXus.Http.GXHttpHandler, IGxSilentTrn
    private IDataStoreProvider pr_master ;
 }
 
-public class capacurso_bc__tellavio_master : DataStoreHelperBase, IDataStoreHelper
+public partial class capacurso_bc__tellavio_master : DataStoreHelperBase, IDataStoreHelper
 {
    public ICursor[] getCursors( )
    {
@@ -1480,7 +1482,7 @@ public class capacurso_bc__tellavio_master : DataStoreHelperBase, IDataStoreHelp
 
 }
 
-public class capacurso_bc__master : DataStoreHelperBase, IDataStoreHelper
+public partial class capacurso_bc__master : DataStoreHelperBase, IDataStoreHelper
 {
    public ICursor[] getCursors( )
    {
@@ -1490,7 +1492,7 @@ public class capacurso_bc__master : DataStoreHelperBase, IDataStoreHelper
 
 }
 
-public class capacurso_bc__default : DataStoreHelperBase, IDataStoreHelper
+public partial class capacurso_bc__default : DataStoreHelperBase, IDataStoreHelper
 {
    public ICursor[] getCursors( )
    {
