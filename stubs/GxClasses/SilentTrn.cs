@@ -16,9 +16,6 @@ namespace GeneXus.Utils
 		void initialize( );
 		void LoadKey( Object[] obj );
 		void Save( );
-		bool Insert( );
-		bool Update( );
-		bool InsertOrUpdate( );
 		void Check( );
 		int Errors( );
 		msglist GetMessages( );
@@ -49,9 +46,6 @@ namespace GeneXus.Utils
 		public bool IsDirty( string name ) { return _dirties.Contains(name); }
 
 		public virtual void Save( ) { _trn.Save(); }
-		public virtual bool Insert( ) { return _trn.Insert(); }
-		public virtual bool Update( ) { return _trn.Update(); }
-		public virtual bool InsertOrUpdate( ) { return _trn.InsertOrUpdate(); }
 		public virtual void Check( ) { _trn.Check(); }
 
 		// a loaded row is deleted by saving it in delete mode
