@@ -5,5 +5,6 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build stubs/Login/Login.csproj -nologo -v q -o app/bin
 dotnet build stubs/WebHost/WebHost.csproj -nologo -v q -o app/bin
+dotnet build aauthconexiondatos.csproj -nologo -v q -o app/bin
 cp web/* app/
 exec mono app/bin/WebHost.exe app

@@ -3,6 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/PlanCapacitacion.Tests/PlanCapacitacion.Tests.csproj -nologo -v q
+dotnet build aauthconexiondatos.csproj -nologo -v q -o app/bin
 out=tests/PlanCapacitacion.Tests/bin/Debug/net48
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)
 set +e

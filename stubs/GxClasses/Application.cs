@@ -9,7 +9,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Application
 {
-	public interface IGxContext
+	public partial interface IGxContext
 	{
 		short Gx_err { get; set; }
 		msglist GX_msglist { get; set; }
@@ -121,7 +121,7 @@ namespace GeneXus.Application
 		// the application's folder, ending with the directory separator
 		public string GetPhysicalPath( )
 		{
-			string p = _httpContext != null ? _httpContext.Request.PhysicalApplicationPath : AppDomain.CurrentDomain.BaseDirectory;
+			string p = ( _httpContext != null ? _httpContext.Request.PhysicalApplicationPath : null ) ?? AppDomain.CurrentDomain.BaseDirectory;
 			return p.EndsWith(Path.DirectorySeparatorChar.ToString()) ? p : p + Path.DirectorySeparatorChar;
 		}
 

@@ -24,6 +24,10 @@ namespace GeneXus.Utils
 		{
 			name = ( name ?? "" ).Trim().Replace('\\', Path.DirectorySeparatorChar);
 			if ( name.Length > 1 && name[1] == ':' ) name = name.Substring(2);
+			// on Windows the application folder ends with a separator and the code glues names onto it
+			string appBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+			if ( name.Length > appBase.Length && name.StartsWith(appBase, StringComparison.Ordinal) && name[appBase.Length] != Path.DirectorySeparatorChar )
+				name = appBase + Path.DirectorySeparatorChar + name.Substring(appBase.Length);
 			if ( Path.IsPathRooted(name) || string.IsNullOrEmpty(baseDir) ) return name;
 			return Path.Combine(baseDir.Replace('\\', Path.DirectorySeparatorChar), name);
 		}

@@ -10,7 +10,7 @@ namespace GeneXus.Application
 	public abstract class GXBaseObject
 	{
 		public IGxContext context;
-		protected bool IsMain;
+		public bool IsMain;
 
 		protected msglist GX_msglist
 		{
@@ -47,7 +47,7 @@ namespace GeneXus.Procedure
 {
 	using GeneXus.Application;
 
-	public abstract class GXProcedure : GXBaseObject
+	public abstract partial class GXProcedure : GXBaseObject
 	{
 		static int _pending;
 
