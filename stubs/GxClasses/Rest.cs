@@ -3,6 +3,8 @@
 // the base of the SDTs' REST interfaces. GxRestHandler serves POST (or GET) /rest/<Operation> by calling
 // the contract's operation itself: the wrapped JSON body gives the in parameters, the answer is a JSON
 // object with the out parameters (and <Operation>Result), as WCF's wrapped JSON body style has them.
+// Mono 6.8's WCF does not serve these contracts: its .svc handler and WebServiceHostFactory throw
+// NotImplementedException, and a ServiceHost with webHttpBinding fails on a class contract with WebInvoke.
 using System;
 using System.IO;
 using System.Linq;
@@ -133,7 +135,7 @@ namespace GeneXus.Http
 		{
 			HttpRequest req = httpContext.Request;
 			HttpResponse res = httpContext.Response;
-			string operation = req.FilePath.TrimEnd('/');
+			string operation = req.Path.TrimEnd('/');
 			operation = operation.Substring(operation.LastIndexOf('/') + 1);
 			Type t = ServiceType(operation);
 			MethodInfo m = t == null ? null : Operation(t, operation, req.HttpMethod);
