@@ -75,7 +75,7 @@ namespace GeneXus.Data
 
 		static string Setting( string key )
 		{
-			return ConfigurationManager.AppSettings[key] ?? "";
+			return GeneXus.Configuration.Config.GetValue(key) ?? "";
 		}
 
 		public static string DataFolder( )
