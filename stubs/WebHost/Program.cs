@@ -59,7 +59,7 @@ namespace WebHost
 				string[] outHeaders;
 				int status;
 				byte[] result = host.Process(c.Request.HttpMethod, c.Request.Url.AbsolutePath, c.Request.Url.Query.TrimStart('?'),
-					c.Request.ProtocolVersion.ToString(), headers.ToArray(), body, c.Request.RemoteEndPoint.Address.ToString(), out status, out outHeaders);
+					c.Request.ProtocolVersion.ToString(), headers.ToArray(), body, c.Request.RemoteEndPoint == null ? "127.0.0.1" : c.Request.RemoteEndPoint.Address.ToString(), out status, out outHeaders);
 				c.Response.StatusCode = status;
 				foreach ( string h in outHeaders )
 				{
@@ -75,12 +75,12 @@ namespace WebHost
 			catch ( Exception e )
 			{
 				Console.Error.WriteLine(e);
-				c.Response.StatusCode = 500;
+				try { c.Response.StatusCode = 500; c.Response.Close(); }
+				catch ( Exception ) { }
+				return;
 			}
-			finally
-			{
-				c.Response.Close();
-			}
+			try { c.Response.Close(); }
+			catch ( Exception ) { }
 		}
 	}
 
