@@ -78,7 +78,7 @@ namespace GeneXus.Encryption
 	using System.Text;
 
 	// Encrypt64/Decrypt64 with AES-256; the key is derived from the key string the caller passes
-	public class Crypto
+	public partial class Crypto
 	{
 		static byte[] Key( string key, int len, string salt )
 		{
