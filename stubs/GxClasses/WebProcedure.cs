@@ -80,10 +80,12 @@ namespace GeneXus.Http
 
 		public static string UriDecrypt64( string value, string key )
 		{
-			return Decrypt64(HttpUtility.UrlDecode(value ?? "").Replace('-', '+').Replace('_', '/').Replace('.', '='), key);
+			return Decrypt64(UrlDecode(value).Replace('-', '+').Replace('_', '/').Replace('.', '='), key);
 		}
 
-		public static string UrlEncode( string s ) { return HttpUtility.UrlEncode(s ?? ""); }
+		// without HttpUtility, whose encoder would load the web configuration outside a web request
+		public static string UrlEncode( string s ) { return Uri.EscapeDataString(s ?? ""); }
+		static string UrlDecode( string s ) { return Uri.UnescapeDataString(( s ?? "" ).Replace('+', ' ')); }
 
 		protected string formatLink( string link ) { return link; }
 
@@ -113,7 +115,7 @@ namespace GeneXus.Http
 			_nextPar++;
 			int eq = p.IndexOf('=');
 			if ( eq > 0 && string.Equals(p.Substring(0, eq), name, StringComparison.OrdinalIgnoreCase) ) p = p.Substring(eq + 1);
-			return HttpUtility.UrlDecode(p);
+			return UrlDecode(p);
 		}
 	}
 }

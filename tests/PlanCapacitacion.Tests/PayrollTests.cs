@@ -194,5 +194,38 @@ namespace PlanCapacitacion.Tests
 			Assert.Contains("(03/06/24) Tj", pdf);
 			Assert.Contains("Licencias 1   Días 2", pdf);
 		}
+
+		static string Scalar( string sql )
+		{
+			using ( SqliteConnection db = new SqliteConnection("Data Source=" + GxDataStore.DatabaseFile("gente") + ";Version=3;") )
+			{
+				db.Open();
+				using ( SqliteCommand c = new SqliteCommand(sql, db) ) return Convert.ToString(c.ExecuteScalar());
+			}
+		}
+
+		// arecelec: the signed-in employee's receipt of a liquidation is opened and audited; none, nothing audited
+		[Fact]
+		public void ArecelecAuditsTheReceiptOfTheSignedInEmployee( )
+		{
+			Liquidation();
+			Sql("INSERT INTO HisLiqFun VALUES (12, 7, 'recibos\\12_7.pdf'), (12, 8, NULL);");
+			GxContext context = new GxContext();
+			SdtsdtGlobal global = new SdtsdtGlobal(context);
+			global.gxTpr_Funid = 7;
+			context.GetSession().Set("global", global.ToXml(false, true, "", ""));
+			int liq = 12;
+			new arecelec(context).execute(ref liq);
+			Assert.Equal("Recibo electrónico, Liquidación 12 31/03/24 M Mensual Sueldos marzo 2024", Scalar("SELECT AudDescrip FROM Auditori"));
+			Assert.Equal("18|7", Scalar("SELECT TarCodigo || '|' || AudFunId FROM Auditori"));
+			Assert.NotEqual("", context.GetCookie("GX_SESSION_ID"));
+			global.gxTpr_Funid = 8;
+			context.GetSession().Set("global", global.ToXml(false, true, "", ""));
+			new arecelec(context).execute(ref liq);
+			global.gxTpr_Funid = 0;
+			context.GetSession().Set("global", global.ToXml(false, true, "", ""));
+			new arecelec(context).execute(ref liq);
+			Assert.Equal("1", Scalar("SELECT COUNT(*) FROM Auditori"));
+		}
 	}
 }

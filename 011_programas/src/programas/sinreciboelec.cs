@@ -85,7 +85,7 @@ namespace GeneXus.Programs {
 		{
 			context.HttpContext.Response.ContentType = "text/html";
 			context.WriteHtmlText( "<html><head><title>Recibo electrónico</title></head><body>") ;
-			context.WriteHtmlText( "<p class=\"ErrorViewer\">"+System.Web.HttpUtility.HtmlEncode( StringUtil.RTrim( AV8Mensaje))+"</p>") ;
+			context.WriteHtmlText( "<p class=\"ErrorViewer\">"+System.Net.WebUtility.HtmlEncode( StringUtil.RTrim( AV8Mensaje))+"</p>") ;
 			context.WriteHtmlText( "</body></html>") ;
 			cleanup();
 		}
