@@ -2,6 +2,8 @@
 // /login.aspx?FunId=..&Usuario=..&Empresa=..[&Base=..][&Url=page.aspx] stores the session key "global"
 // through the program's own SdtsdtGlobal (as get_sdtglobal reads it), gives the session cookie
 // GX_SESSION_ID that the web objects require, and redirects to Url. Without FunId it shows a form.
+// A query in Url (page.aspx?a,b) is passed on as the program's links pass parameters: encrypted with
+// the session's key and checked by its checksum.
 using System;
 using System.Web;
 using System.Web.SessionState;
@@ -40,8 +42,15 @@ namespace GeneXus.Programs
 			global.gxTpr_Empresa = (short)NumberUtil.Val(Value(http, "Empresa"));
 			global.gxTpr_Base = Value(http, "Base") ?? "";
 			context.GetSession().Set("global", global.ToXml(false, true, "", ""));
-			context.SetCookie("GX_SESSION_ID", Crypto.Encrypt64(Crypto.GetEncryptionKey(), Crypto.GetServerKey()), "", DateTime.MinValue, "", 0);
+			string key = Crypto.GetEncryptionKey();
+			context.SetCookie("GX_SESSION_ID", Crypto.Encrypt64(key, Crypto.GetServerKey()), "", DateTime.MinValue, "", 0);
 			string url = Value(http, "Url");
+			int q = url == null ? -1 : url.IndexOf('?');
+			if ( q > 0 )
+			{
+				string link = url.Substring(0, q).TrimStart('/') + url.Substring(q + 1);
+				url = url.Substring(0, q) + "?" + GeneXus.Http.GXWebProcedure.UriEncrypt64(link + Crypto.CheckSum(link, 6), key);
+			}
 			http.Response.Redirect(string.IsNullOrEmpty(url) ? "login.aspx" : url, false);
 		}
 	}

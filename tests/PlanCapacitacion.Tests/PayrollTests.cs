@@ -109,6 +109,7 @@ namespace PlanCapacitacion.Tests
 			Assert.Contains("(300.00) Tj", pdf);
 			Assert.Contains("(1200.00) Tj", pdf);
 			Assert.DoesNotContain("Sin liquidaciones", pdf);
+			Assert.DoesNotContain("(15000.00) Tj", pdf);
 			int otro = 8;
 			new rf3100_2(new GxContext()).execute(ref otro, ref hasta, ref mes);
 			Assert.Contains("versión 2", PdfText(AppFile("arf3100_2.pdf")));
@@ -226,6 +227,32 @@ namespace PlanCapacitacion.Tests
 			context.GetSession().Set("global", global.ToXml(false, true, "", ""));
 			new arecelec(context).execute(ref liq);
 			Assert.Equal("1", Scalar("SELECT COUNT(*) FROM Auditori"));
+		}
+
+		// pdownload hands the file to apdownload by name; the name comes back (the file's own when none is given)
+		[Fact]
+		public void PdownloadNamesTheFileItSends( )
+		{
+			string file = AppFile("descarga.txt");
+			File.WriteAllText(file, "contenido");
+			string nombre = "";
+			new pdownload(new GxContext()).execute(ref nombre, "text/plain", file);
+			Assert.Equal("descarga.txt", nombre);
+			nombre = "otro.txt";
+			new pdownload(new GxContext()).execute(ref nombre, "text/plain", AppFile("noexiste.txt"));
+			Assert.Equal("", nombre);
+		}
+
+		[Fact]
+		public void LeebinarioReadsTheFileOrReportsAnError( )
+		{
+			File.WriteAllText(AppFile("leer.txt"), "línea uno");
+			string texto, estado;
+			new leebinario(new GxContext()).execute(AppFile("leer.txt"), out texto, out estado);
+			Assert.Equal("línea uno", texto);
+			Assert.Equal("", estado);
+			new leebinario(new GxContext()).execute(AppFile("noexiste.txt"), out texto, out estado);
+			Assert.Equal("E", estado);
 		}
 	}
 }

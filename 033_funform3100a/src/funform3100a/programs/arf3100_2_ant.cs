@@ -125,16 +125,17 @@ namespace GeneXus.Programs
                AV19j = 1;
                while ( AV19j <= 4 )
                {
-                  AV20Total[AV19j-1] = (decimal)(AV20Total[AV19j-1]+AV14VecImportes[AV18i-1][AV19j-1]);
+                  AV21Importe[AV19j-1] = (decimal)(AV14VecImportes[AV18i-1][AV19j-1]-AV20Total[AV19j-1]);
+                  AV20Total[AV19j-1] = AV14VecImportes[AV18i-1][AV19j-1];
                   AV19j = (short)(AV19j+1);
                }
                H330( false, 16) ;
                getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                getPrinter().GxDrawText(StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Month( AV17Mes)), 2, 0)), 2, "0")+"/"+StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Year( AV17Mes)), 4, 0)), 40, Gx_line+0, 140, Gx_line+15, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV14VecImportes[AV18i-1][0], "ZZZZZZZZZZ9.99")), 150, Gx_line+0, 300, Gx_line+15, 2, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV14VecImportes[AV18i-1][1], "ZZZZZZZZZZ9.99")), 310, Gx_line+0, 460, Gx_line+15, 2, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV14VecImportes[AV18i-1][2], "ZZZZZZZZZZ9.99")), 470, Gx_line+0, 620, Gx_line+15, 2, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV14VecImportes[AV18i-1][3], "ZZZZZZZZZZ9.99")), 630, Gx_line+0, 780, Gx_line+15, 2, 0, 0, 0) ;
+               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[0], "ZZZZZZZZZZ9.99")), 150, Gx_line+0, 300, Gx_line+15, 2, 0, 0, 0) ;
+               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[1], "ZZZZZZZZZZ9.99")), 310, Gx_line+0, 460, Gx_line+15, 2, 0, 0, 0) ;
+               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[2], "ZZZZZZZZZZ9.99")), 470, Gx_line+0, 620, Gx_line+15, 2, 0, 0, 0) ;
+               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[3], "ZZZZZZZZZZ9.99")), 630, Gx_line+0, 780, Gx_line+15, 2, 0, 0, 0) ;
                Gx_OldLine = Gx_line;
                Gx_line = (int)(Gx_line+16);
                AV17Mes = DateTimeUtil.DAdd( DateTimeUtil.DateEndOfMonth( AV17Mes), 1);
@@ -247,6 +248,7 @@ namespace GeneXus.Programs
             AV13ImponIRNR[GX_I] = new decimal[2];
          }
          AV20Total = new decimal[4];
+         AV21Importe = new decimal[4];
          AV17Mes = DateTime.MinValue;
          scmdbuf = "";
          P00332_A1CfId = new short[1] ;
@@ -291,6 +293,7 @@ namespace GeneXus.Programs
       private int GX_I ;
       private decimal A5ParValorNu ;
       private decimal[] AV20Total ;
+      private decimal[] AV21Importe ;
       private decimal[][] AV11ImponMontep ;
       private decimal[][] AV12ImponIRPF ;
       private decimal[][] AV13ImponIRNR ;
