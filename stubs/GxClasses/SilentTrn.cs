@@ -94,37 +94,9 @@ namespace GeneXus.Application
 
 	public partial interface IGxContext
 	{
-		string wjLoc { get; set; }
-		short nUserReturn { get; set; }
 		void RollbackDataStores( string callerName, IDataStoreProvider provider );
 	}
 
-	public partial class GxContext
-	{
-		public string wjLoc { get; set; } = "";
-		public short nUserReturn { get; set; }
-	}
-}
-
-namespace GeneXus.Data
-{
-	public partial interface IGxDataStore
-	{
-		GxSmartCacheProvider SmartCacheProvider { get; }
-	}
-
-	public partial class GxDataStore
-	{
-		readonly GxSmartCacheProvider _smartCache = new GxSmartCacheProvider();
-		public GxSmartCacheProvider SmartCacheProvider { get { return _smartCache; } }
-	}
-
-	// the stand-in keeps no query results in a cache (every cursor runs with caching off), so a
-	// table that is written has nothing to invalidate
-	public class GxSmartCacheProvider
-	{
-		public void SetUpdated( string table ) { }
-	}
 }
 
 namespace GeneXus.Http
