@@ -32,6 +32,7 @@ namespace GeneXus.Application
 		void RollbackDataStores( );
 		void CommitDataStores( string callerName );
 		void RollbackDataStores( string callerName );
+		void CommitDataStores( string callerName, GeneXus.Data.NTier.IDataStoreProvider provider );
 		GeneXus.Data.IGxDataStore GetDataStore( string name );
 		List<GeneXus.Data.IGxDataStore> DataStores { get; }
 	}

@@ -43,6 +43,13 @@ namespace GeneXus.Data
 		void Commit( );
 		void Rollback( );
 		void Close( );
+		GxSmartCacheProvider SmartCacheProvider { get; }
+	}
+
+	// the stand-in caches no query results: a table marked updated has nothing to drop
+	public class GxSmartCacheProvider
+	{
+		public void SetUpdated( string table ) { }
 	}
 
 	// what a before-connect procedure may set
@@ -72,6 +79,7 @@ namespace GeneXus.Data
 
 		public string Id { get { return _id; } }
 		public GxConnection Connection { get { return _connection; } }
+		public GxSmartCacheProvider SmartCacheProvider { get; } = new GxSmartCacheProvider();
 
 		static string Setting( string key )
 		{

@@ -8,7 +8,7 @@ using GeneXus.Application;
 
 namespace GeneXus.Utils
 {
-	public class GxFile
+	public partial class GxFile
 	{
 		string _baseDir;
 		string _source = "";
@@ -99,6 +99,7 @@ namespace GeneXus.Utils
 		public void Close( )
 		{
 			if ( _reader != null ) { _reader.Dispose(); _reader = null; }
+			CloseWrite();
 		}
 	}
 
