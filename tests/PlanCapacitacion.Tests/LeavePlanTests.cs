@@ -39,17 +39,17 @@ namespace PlanCapacitacion.Tests
 		static GxContext Seed( )
 		{
 			TestDatabase.Fresh();
-			Sql("INSERT INTO [TipoLice] VALUES ('ANUAL', 'Licencia anual', 'LA', 'S', 'N', 0, 'LA', 0, 9), ('ESTUD', 'Estudio', 'N', 'S', 'S', 10, 'EST', 1, 0), ('MEDICA', 'Medica', 'N', 'S', 'N', 0, 'MED', 0, 0), ('OCULTA', 'Oculta', 'N', 'N', 'N', 0, 'OC', 0, 0)",
-				"INSERT INTO [Funciona] VALUES (1, 'Diaz, Dora', 'Dora Diaz', 'A', 'dora@example.com'), (2, 'Alvarez, Ana', 'Ana Alvarez', 'A', 'ana@example.com; ana.alvarez@example.com'), (3, 'Bentos, Beto', 'Beto Bentos', 'A', ''), (4, 'Castro, Carla', 'Carla Castro', 'A', '')",
-				"INSERT INTO [CargosFu] VALUES (2, 1, 'MVD', '2015-03-01', NULL, 1, 8, 'M', 0, '2015-03-01'), (3, 1, 'MVD', '2015-03-01', NULL, 1, 8, 'M', 0, '2015-03-01'), (4, 1, 'MVD', '2015-03-01', NULL, 1, 8, 'M', 0, '2015-03-01')",
-				"INSERT INTO [CalFer] VALUES ('MVD', 'Montevideo', 0, 0)",
-				"INSERT INTO [FunAtrib] VALUES (5, 'Grupo de licencia')",
-				"INSERT INTO [FunAtrVa] VALUES (2, 1, 5, NULL, 0, 'GRUPO A'), (3, 1, 5, NULL, 0, 'GRUPO B'), (4, 1, 5, NULL, 0, 'grupo a')",
-				"INSERT INTO [Supervis] VALUES (1, 5, 'GRUPO A')",
+			Sql("INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicPermSu], [TLicReqAce], [TLicCantMa], [TLicAbrevi], [TLicCantDi], [TLicHMId]) VALUES ('ANUAL', 'Licencia anual', 'LA', 'S', 'N', 0, 'LA', 0, 9), ('ESTUD', 'Estudio', 'N', 'S', 'S', 10, 'EST', 1, 0), ('MEDICA', 'Medica', 'N', 'S', 'N', 0, 'MED', 0, 0), ('OCULTA', 'Oculta', 'N', 'N', 'N', 0, 'OC', 0, 0)",
+				"INSERT INTO [Funciona] ([FunId], [FunApeNom], [FunNomApe], [FunActEgr], [FunEmail]) VALUES (1, 'Diaz, Dora', 'Dora Diaz', 'A', 'dora@example.com'), (2, 'Alvarez, Ana', 'Ana Alvarez', 'A', 'ana@example.com; ana.alvarez@example.com'), (3, 'Bentos, Beto', 'Beto Bentos', 'A', ''), (4, 'Castro, Carla', 'Carla Castro', 'A', '')",
+				"INSERT INTO [CargosFu] ([FunId], [FunAL], [FunHLTipRe], [CalFerId], [FunFecIngr], [FunFecBaja], [DiLId], [FunHrsDiar], [FunMenJor], [FunDiasTra], [FunFecReco]) VALUES (2, 1, 0, 'M', '2015-03-01', NULL, 1, 8, 'M', 0, '2015-03-01'), (3, 1, 0, 'M', '2015-03-01', NULL, 1, 8, 'M', 0, '2015-03-01'), (4, 1, 0, 'M', '2015-03-01', NULL, 1, 8, 'M', 0, '2015-03-01')",
+				"INSERT INTO [CalFer] ([CalFerId], [CalFerDsc], [CalFerSemI], [CalFerDomN]) VALUES ('M', 'Montevideo', 'N', 0)",
+				"INSERT INTO [FunAtrib] ([FunAId], [FunADescri]) VALUES (5, 'Grupo de licencia')",
+				"INSERT INTO [FunAtrVa] ([FunId], [FunAL], [FunAId], [FunAValF], [FunAValN], [FunAValor]) VALUES (2, 1, 5, NULL, 0, 'GRUPO A'), (3, 1, 5, NULL, 0, 'GRUPO B'), (4, 1, 5, NULL, 0, 'grupo a')",
+				"INSERT INTO [Supervis] ([SupFunId], [SupFunAId], [SupA]) VALUES (1, 5, 'GRUPO A')",
 				"INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorNu]) VALUES ('PLANLICEN', 'FunAId', 0, 5)",
-				"INSERT INTO [PlanLice] VALUES (101, 2, 1, 'ANUAL', 3, '2025-02-03', '2025-02-05', '2025-02-06', 'SO', 'N', '', '', NULL, 2025, 0)",
-				"INSERT INTO [PlanLice] VALUES (102, 2, 1, 'ESTUD', 5, '2025-05-05', '2025-05-09', '2025-05-12', 'CO', 'N', '', '', NULL, 2025, 0)",
-				"INSERT INTO [PlanLice] VALUES (103, 3, 1, 'ANUAL', 10, '2025-03-03', '2025-03-14', '2025-03-17', 'SO', 'N', '', '', NULL, 2025, 0)");
+				"INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (101, 2, 1, 'ANUAL', 3, '2025-02-03', '2025-02-05', '2025-02-06', 'SO', 'N', '', '', NULL, 2025, 0)",
+				"INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (102, 2, 1, 'ESTUD', 5, '2025-05-05', '2025-05-09', '2025-05-12', 'CO', 'N', '', '', NULL, 2025, 0)",
+				"INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (103, 3, 1, 'ANUAL', 10, '2025-03-03', '2025-03-14', '2025-03-17', 'SO', 'N', '', '', NULL, 2025, 0)");
 			GxContext context = new GxContext();
 			SdtsdtGlobal global = new SdtsdtGlobal(context);
 			global.gxTpr_Funid = 1;
@@ -130,8 +130,8 @@ namespace PlanCapacitacion.Tests
 		public void ConfirmingAuditsAndLinksTheLeaveToTheSchedule( )
 		{
 			GxContext context = Seed();
-			Sql("INSERT INTO [HorMarca] VALUES (1, 'Comun', 0, 8, 12, 13, 17), (9, 'Licencia', 0, 0, 0, 0, 0)",
-				"INSERT INTO [FunHorar] VALUES (2, 2, 1, 1), (2, 3, 1, 1), (2, 4, 1, 1), (2, 5, 1, 1), (2, 6, 1, 1)");
+			Sql("INSERT INTO [HorMarca] ([HMId], [HMDesc], [HMHsExtras], [HMHIng1], [HMHSal1], [HMHIng2], [HMHSal2]) VALUES (1, 'Comun', 0, 8, 12, 13, 17), (9, 'Licencia', 0, 0, 0, 0, 0)",
+				"INSERT INTO [FunHorar] ([FunId], [FHoDia], [FHoNroJorn], [HMId]) VALUES (2, 2, 1, 1), (2, 3, 1, 1), (2, 4, 1, 1), (2, 5, 1, 1), (2, 6, 1, 1)");
 			context.GetSession().Set("ModulosGENTE_AG", "NS");
 			new cambiapliestado(context).execute(2, 1, 101, "CO");
 			Assert.Equal("CO", Scalar("SELECT [PLiEstado] FROM [PlanLice] WHERE [PLiCorrel] = 101"));
@@ -160,8 +160,8 @@ namespace PlanCapacitacion.Tests
 		public void DeleteIsStoppedForAConfirmedLeaveUnlessTheSupervisorDeletesIt( )
 		{
 			GxContext context = Seed();
-			Sql("INSERT INTO [PlanLice] VALUES (104, 2, 1, 'MEDICA', 2, '2025-06-02', '2025-06-03', '2025-06-04', 'SO', 'N', 'gripe', '', NULL, 2025, 0)",
-				"INSERT INTO [PlanLice] VALUES (105, 2, 1, 'ESTUD', 5, '2025-07-07', '2025-07-11', '2025-07-14', 'SO', 'N', '', '', NULL, 2025, 5)");
+			Sql("INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (104, 2, 1, 'MEDICA', 2, '2025-06-02', '2025-06-03', '2025-06-04', 'SO', 'N', 'gripe', '', NULL, 2025, 0)",
+				"INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (105, 2, 1, 'ESTUD', 5, '2025-07-07', '2025-07-11', '2025-07-14', 'SO', 'N', '', '', NULL, 2025, 5)");
 			Assert.Equal("No puede eliminar una licencia confirmada", new eliminalicencia(context).executeUdp(102, "N"));
 			Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM [PlanLice] WHERE [PLiCorrel] = 102"));
 			Assert.Equal("", new eliminalicencia(context).executeUdp(104, "N"));
