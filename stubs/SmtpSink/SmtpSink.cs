@@ -88,7 +88,7 @@ namespace SmtpSink
 		{
 			int n = Interlocked.Increment(ref _count);
 			string tmp = Path.Combine(Folder, n + ".tmp");
-			File.WriteAllText(tmp, message, Encoding.UTF8);
+			File.WriteAllText(tmp, message, new UTF8Encoding(false));
 			File.Move(tmp, Path.Combine(Folder, n.ToString("D4") + "-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".eml"));
 		}
 
