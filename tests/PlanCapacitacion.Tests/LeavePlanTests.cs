@@ -95,6 +95,28 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
+		public void GridKeepsPendingLeavesOnlyAndGivesUpOnTooManyRows( )
+		{
+			GxContext context = Seed();
+			GXBaseCollection<SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem> grid;
+			bool muchos;
+			// with pending days only: Ana took 5 of her 10 study days
+			new cargasdtplanlicenciasupervis(context).execute(2025, 0, 0, "", 0, true, "ESTUD", "N", "TO", "", DateTime.MinValue, DateTime.MinValue, false, 5, new DateTime(2025, 12, 31), 0, 2024, out grid, out muchos);
+			Assert.Equal(new long[] { 102 }, Items(grid).Select(i => i.gxTpr_Plicorrel).ToArray());
+			Sql("UPDATE [PlanLice] SET [PLiDias] = 10 WHERE [PLiCorrel] = 102");
+			new cargasdtplanlicenciasupervis(context).execute(2025, 0, 0, "", 0, true, "ESTUD", "N", "TO", "", DateTime.MinValue, DateTime.MinValue, false, 5, new DateTime(2025, 12, 31), 0, 2024, out grid, out muchos);
+			Assert.Equal(0, grid.Count);
+			// 400 rows or more without a filter: none, and the flag says so
+			Sql("WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 400) INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiEstado], [PLiAnioGoz], [PLiCantDia]) SELECT 1000 + i, 4, 1, 'MEDICA', 1, '2025-09-01', '2025-09-01', 'SO', 2025, 0 FROM n");
+			new cargasdtplanlicenciasupervis(context).execute(2025, 0, 0, "", 0, false, "", "", "TO", "", DateTime.MinValue, DateTime.MinValue, false, 5, new DateTime(2025, 12, 31), 0, 2024, out grid, out muchos);
+			Assert.True(muchos);
+			Assert.Equal(0, grid.Count);
+			new cargasdtplanlicenciasupervis(context).execute(2025, 4, 0, "", 0, false, "", "", "TO", "", DateTime.MinValue, DateTime.MinValue, false, 5, new DateTime(2025, 12, 31), 0, 2024, out grid, out muchos);
+			Assert.False(muchos);
+			Assert.Equal(400, grid.Count);
+		}
+
+		[Fact]
 		public void LeaveDaysFollowTheDaysWorkedAndTheSeniority( )
 		{
 			GxContext context = Seed();
