@@ -2,6 +2,15 @@
 -- Each "-- database: <store>" line starts the tables of that data store's database.
 -- database: Default
 CREATE TABLE IF NOT EXISTS [Parametr] ([ParTabla] NCHAR(10) NOT NULL, [ParParamet] NCHAR(10) NOT NULL, [ParIndice] SMALLINT NOT NULL, [ParValorCa] NCHAR(100), [ParValorNu] DECIMAL(18,4), [ParBinario] BLOB, PRIMARY KEY ([ParTabla], [ParParamet], [ParIndice]));
+-- business components: training plan header, lines, courses, employee training, mail records
+CREATE TABLE IF NOT EXISTS [CapaCab] ([CapaCabId] DECIMAL(10) NOT NULL PRIMARY KEY, [CapaCabNom] NCHAR(100) NOT NULL, [CapaFecIni] DATE, [CapaFecFin] DATE, [CapaFecMax] DATE, [CabOrigen] NVARCHAR(3), [CabFecCreacion] DATETIME, [CabFecUltModif] DATETIME);
+CREATE TABLE IF NOT EXISTS [CapaLin] ([CapaCabId] DECIMAL(10) NOT NULL, [CapaLinId] DECIMAL(10) NOT NULL, [CurId] DECIMAL(10) NOT NULL, PRIMARY KEY ([CapaCabId], [CapaLinId]));
+CREATE TABLE IF NOT EXISTS [CapaCurs] ([CurId] DECIMAL(15) NOT NULL PRIMARY KEY, [CurNom] NVARCHAR(100) NOT NULL, [CurObjetivo] NVARCHAR(30), [CurTemas] NVARCHAR(2048), [CurInterno] BIT NOT NULL, [CurModalidad] NCHAR(6) NOT NULL, [CurModalid] NCHAR(6) GENERATED ALWAYS AS ([CurModalidad]) VIRTUAL, [CurChoraria] INT, [CurValor] DECIMAL(9,2), [CurAnotacion] SMALLINT, [CurOrigen] NVARCHAR(3), [CurFecCreado] DATETIME, [CurFecUltModificado] DATETIME);
+CREATE TABLE IF NOT EXISTS [EdFunCap] ([FunId] INT NOT NULL, [CapaCabId] DECIMAL(10) NOT NULL, [CapaLinId] DECIMAL(10) NOT NULL, PRIMARY KEY ([FunId], [CapaCabId], [CapaLinId]));
+CREATE TABLE IF NOT EXISTS [EnvCorreo] ([ECoId] INTEGER PRIMARY KEY AUTOINCREMENT, [ECoFec] DATETIME NOT NULL, [ECoAsunto] NVARCHAR(100) NOT NULL);
+CREATE TABLE IF NOT EXISTS [EnvCorr1] ([ECoId] INT NOT NULL, [ECoId1] SMALLINT NOT NULL, [ECoFec1] DATETIME NOT NULL, [ECoCorreoDest] NVARCHAR(100) NOT NULL, [ECoNombreDest] NVARCHAR(100) NOT NULL, [ECoCuerpo] NVARCHAR(2048) NOT NULL, [ECoEstado] SMALLINT NOT NULL, [ECoTextAux] NVARCHAR(200) NOT NULL, PRIMARY KEY ([ECoId], [ECoId1]));
+-- query info, uploads, REST status service
+CREATE TABLE IF NOT EXISTS [CAMPANIAS] ([CamId] SMALLINT NOT NULL, [CamTipo] NCHAR(1), [CamPLEdici] NCHAR(20), PRIMARY KEY ([CamId]));
 -- leave plan
 CREATE TABLE IF NOT EXISTS [PlanLice] ([PLiCorrel] BIGINT NOT NULL PRIMARY KEY, [FunId] INT, [FunAL] SMALLINT, [TLicId] NCHAR(8), [PLiDias] INT, [PLiFecInic] DATE, [PLiFecFin] DATE, [PLiFecRein] DATE, [PLiEstado] NCHAR(2), [PLiAceptad] NCHAR(1), [PLiObsFun] NVARCHAR(200), [PLiObsSupe] NVARCHAR(200), [PLiFecModi] DATETIME, [PLiAnioGoz] SMALLINT, [PLiCantDia] SMALLINT);
 CREATE TABLE IF NOT EXISTS [TipoLice] ([TLicId] NCHAR(8) NOT NULL PRIMARY KEY, [TLicDes] NCHAR(30), [TLicTipo] NCHAR(2), [TLicPermSu] NCHAR(1), [TLicReqAce] NCHAR(1), [TLicCantMa] SMALLINT, [TLicAbrevi] NCHAR(5), [TLicCantDi] BIT, [TLicHMId] SMALLINT);

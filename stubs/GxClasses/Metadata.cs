@@ -58,7 +58,6 @@ namespace GeneXus.Sessions { internal class Namespace { } }
 namespace GeneXus.Services { internal class Namespace { } }
 namespace GeneXus.Diagnostics { internal class Namespace { } }
 namespace GeneXus.Data.Types { internal class Namespace { } }
-namespace GeneXus.Configuration { internal class Namespace { } }
 namespace GeneXus.Security { internal class Namespace { } }
 namespace GeneXus.Windows { internal class Namespace { } }
 namespace GeneXus.Windows.Forms { internal class Namespace { } }
