@@ -1,7 +1,6 @@
 // Stand-in for the GeneXus .NET runtime (GxClasses): what the audit procedure pauditoriaw calls
-// besides the data layer's cursors: line wrapping of its text (LVCharUtil), the data store's
-// smart-cache notice (SmartCacheProvider.SetUpdated, nothing is cached here) and the commit
-// named by its caller.
+// besides the data layer's cursors: line wrapping of its text (LVCharUtil) and the data store's
+// smart-cache notice (SmartCacheProvider.SetUpdated, nothing is cached here).
 using System.Collections.Generic;
 using GeneXus.Data.NTier;
 
@@ -51,13 +50,5 @@ namespace GeneXus.Data
 	{
 		readonly GxSmartCacheProvider _smartCache = new GxSmartCacheProvider();
 		public GxSmartCacheProvider SmartCacheProvider { get { return _smartCache; } }
-	}
-}
-
-namespace GeneXus.Application
-{
-	public partial interface IGxContext
-	{
-		void CommitDataStores( string callerName, IDataStoreProvider provider );
 	}
 }
