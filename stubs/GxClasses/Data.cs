@@ -36,7 +36,7 @@ namespace GeneXus.Data
 		public const int HARDLY_EVER = 2;
 	}
 
-	public interface IGxDataStore
+	public partial interface IGxDataStore
 	{
 		string Id { get; }
 		GxConnection Connection { get; }
@@ -56,7 +56,7 @@ namespace GeneXus.Data
 		public string DataSource = "";
 	}
 
-	public class GxDataStore : IGxDataStore
+	public partial class GxDataStore : IGxDataStore
 	{
 		IGxContext _context;
 		string _id;

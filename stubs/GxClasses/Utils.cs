@@ -148,7 +148,7 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public class GXUtil
+	public partial class GXUtil
 	{
 		static string LogFile( )
 		{

@@ -1,0 +1,138 @@
+// Stand-in for the GeneXus .NET runtime (GxClasses): the life cycle of web objects (GXHttpHandler,
+// GXDataArea), the master page base (GXMasterPage) and the form (GXWebForm). The page works without
+// the GeneXus client scripts: an event is a plain form POST naming it in "_EventName" (its grid in
+// "_EventGridId", its row in "_EventRowId"); the object dispatches it and answers the page drawn again.
+using System;
+using System.Collections.Generic;
+using System.Web;
+using GeneXus.Application;
+using GeneXus.Utils;
+using GeneXus.WebControls;
+
+namespace GeneXus.Http
+{
+	public abstract partial class GXHttpHandler
+	{
+		protected GXMasterPage MasterPageObj;
+		protected bool isStatic;
+		bool _ajaxCallMode;
+		bool _outputEnabled = true;
+		bool _jsOutputEnabled = true;
+		string[] _parms;
+		int _nextPar;
+		Dictionary<string, string> _changedPost = new Dictionary<string, string>();
+		Dictionary<string, string> _metadata = new Dictionary<string, string>();
+
+		public HttpAjaxContext httpContext { get { return context.httpAjaxContext; } }
+
+		public virtual void initialize_properties( ) { }
+		protected virtual void createObjects( ) { }
+		public virtual bool SupportAjaxEvent( ) { return false; }
+		public virtual string AjaxOnSessionTimeout( ) { return "Ignore"; }
+		public virtual void InitializeDynEvents( ) { }
+
+		// the event metadata (handler and its parameters) the client scripts would use
+		protected void setEventMetadata( string evt, string json )
+		{
+			string text;
+			_metadata.TryGetValue(evt, out text);
+			_metadata[evt] = text + json;
+		}
+
+		// the comma-separated parameters of the query string, one by one
+		protected string GetNextPar( )
+		{
+			if ( _parms == null )
+			{
+				string q = context.GetRequestQueryString();
+				_parms = string.IsNullOrEmpty(q) || q.Contains("=") ? new string[0] : q.Split(',');
+			}
+			return _nextPar < _parms.Length ? HttpUtility.UrlDecode(_parms[_nextPar++]) : "";
+		}
+
+		protected string GetPar( string name )
+		{
+			HttpContext http = context.HttpContext;
+			return http == null ? "" : http.Request.QueryString[name] ?? "";
+		}
+
+		protected string DecryptAjaxCall( string value ) { return value; }
+		protected bool IsValidAjaxCall( bool insideAjaxCall ) { return true; }
+		protected void setAjaxCallMode( ) { _ajaxCallMode = true; }
+		protected void setAjaxEventMode( ) { _ajaxCallMode = true; }
+		public bool isAjaxCallMode( ) { return _ajaxCallMode; }
+		protected bool isJsOutputEnabled( ) { return _jsOutputEnabled; }
+		protected void disableJsOutput( ) { _jsOutputEnabled = false; }
+		protected void enableJsOutput( ) { _jsOutputEnabled = true; }
+		protected void enableOutput( ) { _outputEnabled = true; }
+		protected void disableOutput( ) { _outputEnabled = false; }
+		protected void ValidateSpaRequest( ) { }
+
+		// a posted value; a value changed by the object during the request wins
+		protected string cgiGet( string name )
+		{
+			string v;
+			if ( _changedPost.TryGetValue(name, out v) ) return v;
+			GxContext gx = context as GxContext;
+			return gx != null ? gx.cgiGet(name) : "";
+		}
+
+		protected void ChangePostValue( string name, string value ) { _changedPost[name] = value; }
+
+		public void AddString( string text ) { if ( _outputEnabled ) context.WriteHtmlText(text); }
+
+		protected void flushBuffer( )
+		{
+			GxContext gx = context as GxContext;
+			if ( gx != null ) gx.OutputWriter.Flush();
+		}
+
+		// the value of an attribute or variable shown on the page is drawn with the page
+		public void AssignAttri( string cmpCtx, bool sendAjax, string name, string value ) { }
+		public void AssignProp( string cmpCtx, bool sendAjax, string ctrl, string prop, string value, bool sendAjaxProp ) { }
+	}
+
+	public partial class GXDataArea
+	{
+		public virtual GXWebForm GetForm( ) { return null; }
+		public virtual short ExecuteStartEvent( ) { return 0; }
+		public virtual void DispatchEvents( ) { }
+		public virtual void RenderHtmlHeaders( ) { }
+		public virtual void RenderHtmlOpenForm( ) { }
+		public virtual void RenderHtmlContent( ) { }
+		public virtual void RenderHtmlCloseForm( ) { }
+		public virtual string GetPgmname( ) { return GetType().Name; }
+		public virtual string GetPgmdesc( ) { return GetType().Name; }
+	}
+
+	// the master page draws the page around its data area
+	public abstract class GXMasterPage : GXHttpHandler
+	{
+		GXDataArea _dataArea;
+		public void setDataArea( GXDataArea dataArea, bool isMain ) { _dataArea = dataArea; }
+		public GXDataArea getDataAreaObject( ) { return _dataArea; }
+	}
+}
+
+namespace GeneXus.WebControls
+{
+	public class GXWebForm
+	{
+		public string Headerrawhtml = "";
+		public string Background = "";
+		public int Textcolor;
+		public int Backcolor;
+		public string Caption = "";
+		public string Internalname = "";
+		public string Class = "";
+		public string Jscriptsrc = "";
+		public GXMetaList Meta = new GXMetaList();
+		public GXMetaList Metaequiv = new GXMetaList();
+	}
+
+	public class GXMetaList
+	{
+		public List<KeyValuePair<string, string>> Items = new List<KeyValuePair<string, string>>();
+		public void addItem( string name, string content, int type ) { Items.Add(new KeyValuePair<string, string>(name, content)); }
+	}
+}
