@@ -89,11 +89,6 @@ namespace GeneXus.Programs {
 			context.WriteHtmlText( "</form>") ;
 		}
 
-		protected string formatLink( string url )
-		{
-			return url ;
-		}
-
 		protected void SendCloseFormHiddens( )
 		{
 			GxWebStd.gx_hidden_field( context, "Z30AsiId", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z30AsiId), 5, 0, ",", "")));

@@ -267,3 +267,11 @@ namespace GeneXus.WebControls
 		}
 	}
 }
+
+namespace GeneXus.Utils
+{
+	// the codes and descriptions of a dynamic combo box
+	public class GxStringCollection : List<string>
+	{
+	}
+}

@@ -87,6 +87,34 @@ namespace GeneXus.Http
 			if ( gx != null ) gx.OutputWriter.Flush();
 		}
 
+		protected bool isFullAjaxMode( ) { return false; }
+
+		// links are relative to the application's folder
+		protected string formatLink( string url ) { return url; }
+
+		// parameters of a link, encrypted with the key of the session
+		public static string UriEncrypt64( string value, string key ) { return HttpUtility.UrlEncode(GeneXus.Encryption.Crypto.Encrypt64(value, key)); }
+
+		// goes to another object after the request
+		protected void CallWebObject( string url ) { context.wjLoc = url; }
+
+		// a hash of a value the page sends back unchanged (the object checks it against tampering)
+		protected string GetSecureSignedToken( string cmpCtx, object value, IGxContext context )
+		{
+			GxUserType sdt = value as GxUserType;
+			string text = sdt != null ? sdt.ToJSonString() : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+			using ( System.Security.Cryptography.SHA256 sha = System.Security.Cryptography.SHA256.Create() )
+				return Convert.ToBase64String(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(cmpCtx + GeneXus.Encryption.Crypto.GetServerKey() + text)));
+		}
+
+		// an SDT (or collection) posted back as JSON in a hidden field
+		protected void ajax_req_read_hidden_sdt( string json, object sdt )
+		{
+			if ( string.IsNullOrEmpty(json) || sdt == null ) return;
+			System.Reflection.MethodInfo from = sdt.GetType().GetMethod("FromJSonString", new[] { typeof(string) });
+			if ( from != null ) from.Invoke(sdt, new object[] { json });
+		}
+
 		// the value of an attribute or variable shown on the page is drawn with the page
 		public void AssignAttri( string cmpCtx, bool sendAjax, string name, string value ) { }
 		public void AssignProp( string cmpCtx, bool sendAjax, string ctrl, string prop, string value, bool sendAjaxProp ) { }
