@@ -73,6 +73,8 @@ namespace GeneXus.Programs {
 		{
 			FormProcess = " method=\"post\" action=\"" + formatLink("tasient4.aspx") + "\" autocomplete=\"off\"";
 			context.WriteHtmlText( "<form id=\"MAINFORM\" name=\"MAINFORM\" class=\"form-horizontal Form\""+FormProcess+">") ;
+			/* The Enter key confirms */
+			context.WriteHtmlText( "<button type=\"submit\" name=\"_EventName\" value=\"EENTER.\" tabindex=\"-1\" style=\"position:absolute;left:-9999px\"></button>") ;
 		}
 
 		public override void RenderHtmlContent( )
