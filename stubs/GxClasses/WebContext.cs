@@ -16,23 +16,16 @@ namespace GeneXus.Application
 	{
 		int handle { get; }
 		HttpAjaxContext httpAjaxContext { get; }
-		string wjLoc { get; set; }
-		int wjLocDisableFrm { get; set; }
-		short nUserReturn { get; set; }
 		short wbHandled { get; set; }
 		short wbGlbDoneStart { get; set; }
-		GxHttpResponse GX_webresponse { get; }
-		void WriteHtmlText( string text );
+		GxWebResponse GX_webresponse { get; }
 		void WriteHtmlTextNl( string text );
 		string GetRequestMethod( );
-		string GetRequestQueryString( );
 		bool isAjaxRequest( );
 		bool isSpaRequest( );
 		bool ExposeMetadata( );
 		bool IsLocalStorageSupported( );
 		void PushCurrentUrl( );
-		bool WillRedirect( );
-		void Redirect( string url );
 		void DispatchAjaxCommands( );
 		string getJSONResponse( );
 		void PopUp( string url, Object[] returnParms );
@@ -45,15 +38,12 @@ namespace GeneXus.Application
 		void DoAjaxLoad( int gridId, object row );
 		void setWebReturnParms( Object[] parms );
 		void setWebReturnParmsMetadata( Object[] parms );
-		void CommitDataStores( string callerName, GeneXus.Data.NTier.IDataStoreProvider provider );
-		void RollbackDataStores( string callerName, GeneXus.Data.NTier.IDataStoreProvider provider );
 	}
 
 	public partial class GxContext
 	{
 		int _handle;
 		HttpAjaxContext _ajax;
-		TextWriter _out;
 
 		// a context for another object of the same request (the master page of a data area)
 		public GxContext( int handle, List<IGxDataStore> dataStores, HttpContext httpContext )
@@ -65,35 +55,13 @@ namespace GeneXus.Application
 
 		public int handle { get { return _handle; } }
 		public HttpAjaxContext httpAjaxContext { get { return _ajax ?? ( _ajax = new HttpAjaxContext(this) ); } }
-		public string wjLoc { get; set; } = "";
-		public int wjLocDisableFrm { get; set; }
-		public short nUserReturn { get; set; }
 		public short wbHandled { get; set; }
 		public short wbGlbDoneStart { get; set; }
-		public GxHttpResponse GX_webresponse { get { return new GxHttpResponse(_httpContext); } }
+		public GxWebResponse GX_webresponse { get { return new GxWebResponse(_httpContext); } }
 
-		// the page is written to the response (or to a writer of the context's own when no request is served)
-		public TextWriter OutputWriter
-		{
-			get
-			{
-				if ( _out == null ) _out = _httpContext != null ? _httpContext.Response.Output : new StringWriter();
-				return _out;
-			}
-			set { _out = value; }
-		}
-
-		public void WriteHtmlText( string text ) { OutputWriter.Write(text); }
-		public void WriteHtmlTextNl( string text ) { OutputWriter.WriteLine(text); }
+		public void WriteHtmlTextNl( string text ) { WriteHtmlText(text + Environment.NewLine); }
 
 		public string GetRequestMethod( ) { return _httpContext != null ? _httpContext.Request.HttpMethod : "GET"; }
-
-		public string GetRequestQueryString( )
-		{
-			if ( _httpContext == null ) return "";
-			string q = _httpContext.Request.Url.Query;
-			return q.StartsWith("?") ? q.Substring(1) : q;
-		}
 
 		// posted form value (empty when absent)
 		public string cgiGet( string name )
@@ -107,13 +75,6 @@ namespace GeneXus.Application
 		public bool ExposeMetadata( ) { return false; }
 		public bool IsLocalStorageSupported( ) { return true; }
 		public void PushCurrentUrl( ) { }
-		public bool WillRedirect( ) { return !string.IsNullOrEmpty(wjLoc); }
-
-		public void Redirect( string url )
-		{
-			if ( _httpContext != null ) _httpContext.Response.Redirect(url, false);
-			wjLoc = url;
-		}
 
 		public void DispatchAjaxCommands( ) { }
 		public string getJSONResponse( ) { return ""; }
@@ -157,10 +118,10 @@ namespace GeneXus.Application
 		public override string ToString( ) { return _text.ToString(); }
 	}
 
-	public class GxHttpResponse
+	public class GxWebResponse
 	{
 		HttpContext _http;
-		public GxHttpResponse( HttpContext http ) { _http = http; }
+		public GxWebResponse( HttpContext http ) { _http = http; }
 		public void AppendHeader( string name, string value ) { if ( _http != null ) _http.Response.AppendHeader(name, value); }
 	}
 }
@@ -174,24 +135,5 @@ namespace GeneXus.Utils
 		{
 			return ( s ?? "" ).Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n").Replace("\r", "\\r");
 		}
-	}
-}
-
-namespace GeneXus.Data
-{
-	// the cache of query results that transactions mark as stale after each write; nothing is cached here
-	public partial interface IGxDataStore
-	{
-		GxSmartCacheProvider SmartCacheProvider { get; }
-	}
-
-	public partial class GxDataStore
-	{
-		public GxSmartCacheProvider SmartCacheProvider { get { return new GxSmartCacheProvider(); } }
-	}
-
-	public class GxSmartCacheProvider
-	{
-		public void SetUpdated( string table ) { }
 	}
 }

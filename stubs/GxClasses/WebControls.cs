@@ -40,22 +40,33 @@ namespace GeneXus.Http
 			return true;
 		}
 
-		public static void gx_hidden_field( IGxContext context, string name, string value )
+		public static void gx_hidden_field( IGxContext context, string name, string value ) { context.WriteHtmlText(Hidden(name, value)); }
+
+		internal static string Hidden( string name, string value )
 		{
-			context.WriteHtmlText("<input type=\"hidden\" name=\"" + A(name) + "\" value=\"" + A(value) + "\">");
+			return "<input type=\"hidden\" name=\"" + A(name) + "\" value=\"" + A(value) + "\">";
 		}
 
-		public static void gx_label_ctrl( IGxContext context, string name, string caption, string cls )
+		public static void gx_label_ctrl( IGxContext context, string name, string caption, string cls ) { context.WriteHtmlText(Label(name, caption, cls)); }
+
+		internal static string Label( string name, string caption, string cls )
 		{
-			context.WriteHtmlText("<span id=\"" + A(name) + "\" class=\"" + A(cls) + "\">" + H(caption) + "</span>");
+			return "<span id=\"" + A(name) + "\" class=\"" + A(cls) + "\">" + H(caption) + "</span>";
 		}
 
 		// a text field; onchange is the script run when the value changes (empty for none)
 		public static void gx_single_line_edit( IGxContext context, string name, string value, int size, int enabled, string cls, string onchange )
 		{
-			context.WriteHtmlText("<input type=\"text\" name=\"" + A(name) + "\" id=\"" + A(name) + "\" value=\"" + A(value) + "\" size=\"" + size + "\" class=\"" + A(cls) + "\""
-				+ ( enabled == 0 ? " readonly" : "" ) + ( string.IsNullOrEmpty(onchange) ? "" : " onchange=\"" + A(onchange) + "\"" ) + ">");
+			context.WriteHtmlText(Edit(name, value, size, enabled, cls, onchange));
 		}
+
+		internal static string Edit( string name, string value, int size, int enabled, string cls, string onchange )
+		{
+			return "<input type=\"text\" name=\"" + A(name) + "\" id=\"" + A(name) + "\" value=\"" + A(value) + "\" size=\"" + size + "\" class=\"" + A(cls) + "\""
+				+ ( enabled == 0 ? " readonly" : "" ) + OnChange(onchange) + ">";
+		}
+
+		static string OnChange( string script ) { return string.IsNullOrEmpty(script) ? "" : " onchange=\"" + A(script) + "\""; }
 
 		// a submit button that names its event; "" as event for a reset button
 		public static void gx_button_ctrl( IGxContext context, string name, string caption, string evt, int visible, int enabled, string cls )
@@ -65,31 +76,36 @@ namespace GeneXus.Http
 			context.WriteHtmlText("<button " + kind + " id=\"" + A(name) + "\" class=\"" + A(cls) + "\"" + ( enabled == 0 ? " disabled" : "" ) + ">" + H(caption) + "</button>");
 		}
 
-		public static void gx_radio_ctrl( IGxContext context, GXRadio ctrl, string name, string value, string onchange )
+		public static void gx_radio_ctrl( IGxContext context, GXRadio ctrl, string name, string value, string onchange ) { context.WriteHtmlText(Radio(ctrl, name, value, onchange)); }
+
+		internal static string Radio( GXRadio ctrl, string name, string value, string onchange )
 		{
+			StringBuilder html = new StringBuilder();
 			foreach ( GXItem item in ctrl.Items )
-			{
-				context.WriteHtmlText("<label><input type=\"radio\" name=\"" + A(name) + "\" value=\"" + A(item.Value) + "\""
-					+ ( StringUtil.StrCmp(item.Value, value) == 0 ? " checked" : "" ) + ( ctrl.Enabled == 0 ? " disabled" : "" )
-					+ ( string.IsNullOrEmpty(onchange) ? "" : " onchange=\"" + A(onchange) + "\"" ) + ">" + H(item.Description) + "</label> ");
-			}
-			if ( ctrl.Enabled == 0 ) gx_hidden_field(context, name, value);
+				html.Append("<label><input type=\"radio\" name=\"" + A(name) + "\" value=\"" + A(item.Value) + "\""
+					+ ( StringUtil.StrCmp(item.Value, value) == 0 ? " checked" : "" ) + ( ctrl.Enabled == 0 ? " disabled" : "" ) + OnChange(onchange) + ">" + H(item.Description) + "</label> ");
+			if ( ctrl.Enabled == 0 ) html.Append(Hidden(name, value));
+			return html.ToString();
 		}
 
-		public static void gx_combobox_ctrl1( IGxContext context, GXCombobox ctrl, string name, string value, string onchange )
+		public static void gx_combobox_ctrl1( IGxContext context, GXCombobox ctrl, string name, string value, string onchange ) { context.WriteHtmlText(Combo(ctrl, name, value, onchange)); }
+
+		internal static string Combo( GXCombobox ctrl, string name, string value, string onchange )
 		{
-			context.WriteHtmlText("<select name=\"" + A(name) + "\" id=\"" + A(name) + "\"" + ( ctrl.Enabled == 0 ? " disabled" : "" )
-				+ ( string.IsNullOrEmpty(onchange) ? "" : " onchange=\"" + A(onchange) + "\"" ) + ">");
+			StringBuilder html = new StringBuilder("<select name=\"" + A(name) + "\" id=\"" + A(name) + "\"" + ( ctrl.Enabled == 0 ? " disabled" : "" ) + OnChange(onchange) + ">");
 			foreach ( GXItem item in ctrl.Items )
-				context.WriteHtmlText("<option value=\"" + A(item.Value) + "\"" + ( StringUtil.StrCmp(item.Value, value) == 0 ? " selected" : "" ) + ">" + H(item.Description) + "</option>");
-			context.WriteHtmlText("</select>");
-			if ( ctrl.Enabled == 0 ) gx_hidden_field(context, name, value);
+				html.Append("<option value=\"" + A(item.Value) + "\"" + ( StringUtil.StrCmp(item.Value, value) == 0 ? " selected" : "" ) + ">" + H(item.Description) + "</option>");
+			html.Append("</select>");
+			if ( ctrl.Enabled == 0 ) html.Append(Hidden(name, value));
+			return html.ToString();
 		}
 
-		public static void gx_checkbox_ctrl( IGxContext context, GXCheckbox ctrl, string name, string value )
+		public static void gx_checkbox_ctrl( IGxContext context, GXCheckbox ctrl, string name, string value ) { context.WriteHtmlText(Checkbox(ctrl, name, value)); }
+
+		internal static string Checkbox( GXCheckbox ctrl, string name, string value )
 		{
-			context.WriteHtmlText("<label><input type=\"checkbox\" name=\"" + A(name) + "\" value=\"" + A(ctrl.CheckedValue) + "\""
-				+ ( StringUtil.StrCmp(ctrl.CheckedValue, value) == 0 ? " checked" : "" ) + ( ctrl.Enabled == 0 ? " disabled" : "" ) + ">" + H(ctrl.Caption) + "</label>");
+			return "<label><input type=\"checkbox\" name=\"" + A(name) + "\" value=\"" + A(ctrl.CheckedValue) + "\""
+				+ ( StringUtil.StrCmp(ctrl.CheckedValue, value) == 0 ? " checked" : "" ) + ( ctrl.Enabled == 0 ? " disabled" : "" ) + ">" + H(ctrl.Caption) + "</label>";
 		}
 
 		// the messages of the request (errors in class ErrorViewer)
@@ -172,19 +188,17 @@ namespace GeneXus.WebControls
 		// "label": {name, caption}; "checkbox": {control, name, value}; a caption may precede a cell (AddCaption)
 		public void AddColumnProperties( string type, int ctrlType, bool isAjax, object[] props )
 		{
-			GxContext buf = new GxContext();
-			System.IO.StringWriter w = new System.IO.StringWriter();
-			buf.OutputWriter = w;
+			string cell;
 			switch ( type )
 			{
-				case "edit": GxWebStd.gx_single_line_edit(buf, (string)props[0], Convert.ToString(props[1]), Convert.ToInt32(props[3]), Convert.ToInt32(props[2]), "Attribute", props.Length > 4 ? (string)props[4] : ""); break;
-				case "radio": GxWebStd.gx_radio_ctrl(buf, (GXRadio)props[0], (string)props[1], Convert.ToString(props[2]), props.Length > 3 ? (string)props[3] : ""); break;
-				case "combobox": GxWebStd.gx_combobox_ctrl1(buf, (GXCombobox)props[0], (string)props[1], Convert.ToString(props[2]), props.Length > 3 ? (string)props[3] : ""); break;
-				case "checkbox": GxWebStd.gx_checkbox_ctrl(buf, (GXCheckbox)props[0], (string)props[1], Convert.ToString(props[2])); break;
-				case "label": GxWebStd.gx_label_ctrl(buf, (string)props[0], Convert.ToString(props[1]), "TextBlock"); break;
-				default: w.Write(HttpUtility.HtmlEncode(Convert.ToString(props[0]))); break;
+				case "edit": cell = GxWebStd.Edit((string)props[0], Convert.ToString(props[1]), Convert.ToInt32(props[3]), Convert.ToInt32(props[2]), "Attribute", props.Length > 4 ? (string)props[4] : ""); break;
+				case "radio": cell = GxWebStd.Radio((GXRadio)props[0], (string)props[1], Convert.ToString(props[2]), props.Length > 3 ? (string)props[3] : ""); break;
+				case "combobox": cell = GxWebStd.Combo((GXCombobox)props[0], (string)props[1], Convert.ToString(props[2]), props.Length > 3 ? (string)props[3] : ""); break;
+				case "checkbox": cell = GxWebStd.Checkbox((GXCheckbox)props[0], (string)props[1], Convert.ToString(props[2])); break;
+				case "label": cell = GxWebStd.Label((string)props[0], Convert.ToString(props[1]), "TextBlock"); break;
+				default: cell = HttpUtility.HtmlEncode(Convert.ToString(props[0])); break;
 			}
-			Cells.Add(w.ToString());
+			Cells.Add(cell);
 			Captions.Add(_caption);
 			_caption = null;
 		}

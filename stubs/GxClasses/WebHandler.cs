@@ -26,7 +26,6 @@ namespace GeneXus.Http
 		public HttpAjaxContext httpContext { get { return context.httpAjaxContext; } }
 
 		public virtual void initialize_properties( ) { }
-		protected virtual void createObjects( ) { }
 		public virtual bool SupportAjaxEvent( ) { return false; }
 		public virtual string AjaxOnSessionTimeout( ) { return "Ignore"; }
 		public virtual void InitializeDynEvents( ) { }
@@ -81,19 +80,13 @@ namespace GeneXus.Http
 
 		public void AddString( string text ) { if ( _outputEnabled ) context.WriteHtmlText(text); }
 
-		protected void flushBuffer( )
-		{
-			GxContext gx = context as GxContext;
-			if ( gx != null ) gx.OutputWriter.Flush();
-		}
-
 		protected bool isFullAjaxMode( ) { return false; }
 
 		// links are relative to the application's folder
 		protected string formatLink( string url ) { return url; }
 
 		// parameters of a link, encrypted with the key of the session
-		public static string UriEncrypt64( string value, string key ) { return HttpUtility.UrlEncode(GeneXus.Encryption.Crypto.Encrypt64(value, key)); }
+		public static string UriEncrypt64( string value, string key ) { return GXWebProcedure.UriEncrypt64(value, key); }
 
 		// goes to another object after the request
 		protected void CallWebObject( string url ) { context.wjLoc = url; }

@@ -29,7 +29,8 @@ namespace PlanCapacitacion.Tests
 			foreach ( string f in Directory.GetFiles(baseDir).Where(f => f.EndsWith(".dll") || f.EndsWith(".exe")) )
 				File.Copy(f, Path.Combine(app, "bin", Path.GetFileName(f)), true);
 			string web = File.ReadAllText(Path.Combine(baseDir, "web.config"));
-			web = Regex.Replace(web, "<add key=\"[^\"]*BeforeConnect\"[^>]*/>", "");
+			if ( typeof(tasient4).Assembly.GetType("GeneXus.Programs.beforeconnectnet") == null )
+				web = Regex.Replace(web, "<add key=\"[^\"]*BeforeConnect\"[^>]*/>", "");
 			web = web.Replace("<add key=\"DataFolder\" value=\"data\" />", "<add key=\"DataFolder\" value=\"" + GxDataStore.DataFolder() + "\" />");
 			File.WriteAllText(Path.Combine(app, "web.config"), web);
 			// made from a domain of its own: System.Web takes over the settings of the domain that creates a host
@@ -96,7 +97,7 @@ namespace PlanCapacitacion.Tests
 			TestDatabase.Fresh();
 			Sql("INSERT INTO [Rubros]([RubId], [RubDesc]) VALUES(1001, 'Sueldos a pagar');"
 				+ "INSERT INTO [CentroCosto]([CCId], [CCDesc]) VALUES('ADM', 'Administración');"
-				+ "INSERT INTO [Conceptos]([ConId], [ConDesc]) VALUES(1, 'Sueldo básico');");
+				+ "INSERT INTO [Concept]([ConId], [ConDesc]) VALUES(1, 'Sueldo básico');");
 		}
 
 		[Fact]
