@@ -65,7 +65,8 @@ namespace WebHost
 				{
 					int i = h.IndexOf(':');
 					string name = h.Substring(0, i), value = h.Substring(i + 1).Trim();
-					if ( name.Equals("Content-Length", StringComparison.OrdinalIgnoreCase) ) continue;
+					// the body is sent whole with its own length, also when the page was flushed (chunked) on the way
+					if ( name.Equals("Content-Length", StringComparison.OrdinalIgnoreCase) || name.Equals("Transfer-Encoding", StringComparison.OrdinalIgnoreCase) ) continue;
 					if ( name.Equals("Content-Type", StringComparison.OrdinalIgnoreCase) ) c.Response.ContentType = value;
 					else c.Response.Headers.Add(name, value);
 				}
