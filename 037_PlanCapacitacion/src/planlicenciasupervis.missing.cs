@@ -55,45 +55,24 @@ namespace GeneXus.Programs {
 
       public override void RenderHtmlOpenForm( )
       {
-         if ( context.isSpaRequest( ) )
-         {
-            enableOutput();
-         }
-         context.WriteHtmlText( "<title>") ;
-         context.SendWebValue( Form.Caption) ;
-         context.WriteHtmlTextNl( "</title>") ;
-         if ( context.isSpaRequest( ) )
-         {
-            disableOutput();
-         }
          if ( StringUtil.Len( sDynURL) > 0 )
          {
             context.WriteHtmlText( "<BASE href=\""+sDynURL+"\" />") ;
          }
          define_styles( ) ;
          context.WriteHtmlText( Form.Headerrawhtml) ;
-         context.CloseHtmlHeader();
          if ( context.isSpaRequest( ) )
          {
             disableOutput();
          }
          FormProcess = " data-HasEnter=\"false\" data-Skiponenter=\"false\"";
-         context.WriteHtmlText( "<body ") ;
-         bodyStyle = "";
-         if ( nGXWrapped == 0 )
-         {
-            bodyStyle += "-moz-opacity:0;opacity:0;";
-         }
-         context.WriteHtmlText( " "+"class=\"form-horizontal Form\""+" "+ "style='"+bodyStyle+"'") ;
-         context.WriteHtmlText( FormProcess+">") ;
          if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
          {
             gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", (DateTime)(DateTime.MinValue), "", (int)(context.GetHttpSecure( )));
          }
          GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
          GXEncryptionTmp = "planlicenciasupervis.aspx";
-         context.WriteHtmlText( "<form id=\"MAINFORM\" autocomplete=\"off\" name=\"MAINFORM\" method=\"post\" tabindex=-1  class=\"form-horizontal Form\" data-gx-class=\"form-horizontal Form\" novalidate action=\""+formatLink("planlicenciasupervis.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), GXKey)+"\">") ;
-         GxWebStd.gx_hidden_field( context, "_EventName", "");
+         context.WriteHtmlText( "<form id=\"MAINFORM\" autocomplete=\"off\" name=\"MAINFORM\" method=\"post\" tabindex=-1  class=\"form-horizontal Form\" data-gx-class=\"form-horizontal Form\" novalidate action=\""+formatLink("planlicenciasupervis.aspx")+"\""+FormProcess+">") ;
          GxWebStd.gx_hidden_field( context, "_EventGridId", "");
          GxWebStd.gx_hidden_field( context, "_EventRowId", "");
          context.WriteHtmlText( "<input type=\"submit\" title=\"submit\" style=\"display:none\" disabled>") ;
@@ -1022,7 +1001,7 @@ namespace GeneXus.Programs {
          chkavCtlpliaceptada.WebTags = "";
          chkavCtlpliaceptada.Caption = "";
          AssignProp("", false, chkavCtlpliaceptada_Internalname, "TitleCaption", chkavCtlpliaceptada.Caption, !bGXsfl_103_Refreshing);
-         chkavCtlpliaceptada.CheckedValue = "N";
+         chkavCtlpliaceptada.CheckedValue = "S";
          /* End function init_web_controls */
       }
 
@@ -1148,28 +1127,28 @@ namespace GeneXus.Programs {
             }
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlfunapenom_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Funapenom),(string)"",(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)edtavCtlfunapenom_Jsonclick,(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(int)edtavCtlfunapenom_Enabled,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)60,(short)0,(short)0,(short)103,(short)1,(short)-1,(short)-1,(bool)true,(string)"",(string)"left",(bool)true,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlfunapenom_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Funapenom),(int)edtavCtlfunapenom_Enabled,(short)60,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlcalferdsc_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Calferdsc),(string)"",(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)edtavCtlcalferdsc_Jsonclick,(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(int)edtavCtlcalferdsc_Enabled,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)30,(short)0,(short)0,(short)103,(short)1,(short)-1,(short)-1,(bool)true,(string)"",(string)"left",(bool)true,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlcalferdsc_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Calferdsc),(int)edtavCtlcalferdsc_Enabled,(short)30,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtltlicdesgrid_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Tlicdesgrid),(string)"",(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)edtavCtltlicdesgrid_Jsonclick,(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(int)edtavCtltlicdesgrid_Enabled,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)30,(short)0,(short)0,(short)103,(short)1,(short)-1,(short)-1,(bool)true,(string)"",(string)"left",(bool)true,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtltlicdesgrid_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Tlicdesgrid),(int)edtavCtltlicdesgrid_Enabled,(short)30,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtltotaldias_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Totaldias), 4, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Totaldias), "ZZZ9")),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)edtavCtltotaldias_Jsonclick,(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(int)edtavCtltotaldias_Enabled,(short)0,(string)"number",(string)"1",(short)0,(string)"px",(short)17,(string)"px",(short)4,(short)0,(short)0,(short)103,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"right",(bool)false,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtltotaldias_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Totaldias), 4, 0, ",", "")),(int)edtavCtltotaldias_Enabled,(short)4,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlplidiase_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plidiase), 4, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plidiase), "ZZZ9")),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)edtavCtlplidiase_Jsonclick,(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(int)edtavCtlplidiase_Enabled,(short)0,(string)"number",(string)"1",(short)0,(string)"px",(short)17,(string)"px",(short)4,(short)0,(short)0,(short)103,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"right",(bool)false,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlplidiase_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plidiase), 4, 0, ",", "")),(int)edtavCtlplidiase_Enabled,(short)4,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlplifecinicio_Internalname,context.localUtil.Format(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plifecinicio, "99/99/99"),context.localUtil.Format( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plifecinicio, "99/99/99"),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)edtavCtlplifecinicio_Tooltiptext,(string)"",(string)edtavCtlplifecinicio_Jsonclick,(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(int)edtavCtlplifecinicio_Enabled,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)8,(short)0,(short)0,(short)103,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"right",(bool)false,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlplifecinicio_Internalname,context.localUtil.Format(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plifecinicio, "99/99/99"),(int)edtavCtlplifecinicio_Enabled,(short)8,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlplifecfin_Internalname,context.localUtil.Format(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plifecfin, "99/99/99"),context.localUtil.Format( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plifecfin, "99/99/99"),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)edtavCtlplifecfin_Jsonclick,(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(int)edtavCtlplifecfin_Enabled,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)8,(short)0,(short)0,(short)103,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"right",(bool)false,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlplifecfin_Internalname,context.localUtil.Format(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plifecfin, "99/99/99"),(int)edtavCtlplifecfin_Enabled,(short)8,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlplifecreintegro_Internalname,context.localUtil.Format(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plifecreintegro, "99/99/99"),context.localUtil.Format( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plifecreintegro, "99/99/99"),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)edtavCtlplifecreintegro_Jsonclick,(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(int)edtavCtlplifecreintegro_Visible,(int)edtavCtlplifecreintegro_Enabled,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)8,(short)0,(short)0,(short)103,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"right",(bool)false,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlplifecreintegro_Internalname,context.localUtil.Format(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plifecreintegro, "99/99/99"),(int)edtavCtlplifecreintegro_Enabled,(short)8,(string)""});
             GXCCtl = "CTLPLIESTADO_" + sGXsfl_103_idx;
             cmbavCtlpliestado.Name = GXCCtl;
             cmbavCtlpliestado.WebTags = "";
@@ -1181,7 +1160,7 @@ namespace GeneXus.Programs {
                cmbavCtlpliestado.addItem("LI", "Liquidada", 0);
             }
             /* ComboBox */
-            GridplanlicenciaRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbavCtlpliestado,(string)cmbavCtlpliestado_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Pliestado),(short)1,(string)cmbavCtlpliestado_Jsonclick,(short)0,(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"char",(string)"",(short)-1,cmbavCtlpliestado.Enabled,(short)0,(short)0,(short)0,(string)"px",(short)0,(string)"px",(string)"",(string)"Attribute",(string)"",(string)"",(string)"",(string)"",(bool)true});
+            GridplanlicenciaRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbavCtlpliestado,(string)cmbavCtlpliestado_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Pliestado),(string)""});
             cmbavCtlpliestado.CurrentValue = StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Pliestado);
             AssignProp("", false, cmbavCtlpliestado_Internalname, "Values", (string)(cmbavCtlpliestado.ToJavascriptSource()), !bGXsfl_103_Refreshing);
             /* Check box */
@@ -1191,8 +1170,8 @@ namespace GeneXus.Programs {
             chkavCtlpliaceptada.Name = GXCCtl;
             chkavCtlpliaceptada.WebTags = "";
             chkavCtlpliaceptada.Caption = "";
-            chkavCtlpliaceptada.CheckedValue = "N";
-            GridplanlicenciaRow.AddColumnProperties("checkbox", -1, isAjaxCallMode( ), new Object[] {(string)chkavCtlpliaceptada_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Pliaceptada),(string)"",(string)"",(short)-1,chkavCtlpliaceptada.Enabled,(string)"S",(string)"",(string)StyleString,(string)ClassString,(string)"",(string)"",(string)""});
+            chkavCtlpliaceptada.CheckedValue = "S";
+            GridplanlicenciaRow.AddColumnProperties("checkbox", -1, isAjaxCallMode( ), new Object[] {(GXCheckbox)chkavCtlpliaceptada,(string)chkavCtlpliaceptada_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Pliaceptada)});
             SendImageColumn103( edtavConfirmada_Internalname, AV38confirmada, AV153Confirmada_GXI, AV38confirmada_IsBlob, edtavConfirmada_Visible, edtavConfirmada_Enabled, "Confirmar", edtavConfirmada_Jsonclick, "E\\'CONFIRMADA\\'.") ;
             SendImageColumn103( edtavFormaceptacion_Internalname, AV54formAceptacion, AV152Formaceptacion_GXI, AV54formAceptacion_IsBlob, edtavFormaceptacion_Visible, edtavFormaceptacion_Enabled, "Formulario de aceptación", edtavFormaceptacion_Jsonclick, "E\\'FORMULARIOACEPTACION\\'.") ;
             SendImageColumn103( edtavVer_Internalname, AV96ver, AV154Ver_GXI, AV96ver_IsBlob, edtavVer_Visible, edtavVer_Enabled, "Ver", edtavVer_Jsonclick, "E\\'VER\\'.") ;
@@ -1201,13 +1180,13 @@ namespace GeneXus.Programs {
             SendImageColumn103( edtavEliminar_Internalname, AV47eliminar, AV151Eliminar_GXI, AV47eliminar_IsBlob, edtavEliminar_Visible, edtavEliminar_Enabled, "Eliminar", edtavEliminar_Jsonclick, "E\\'ELIMINAR\\'.") ;
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlfunid_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Funid), 9, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Funid), "ZZZZZZZZ9")),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)edtavCtlfunid_Jsonclick,(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)0,(int)edtavCtlfunid_Enabled,(short)0,(string)"number",(string)"1",(short)0,(string)"px",(short)17,(string)"px",(short)9,(short)0,(short)0,(short)103,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"right",(bool)false,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlfunid_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Funid), 9, 0, ",", "")),(int)edtavCtlfunid_Enabled,(short)9,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlfunal_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Funal), 4, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Funal), "ZZZ9")),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)edtavCtlfunal_Jsonclick,(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)0,(int)edtavCtlfunal_Enabled,(short)0,(string)"number",(string)"1",(short)0,(string)"px",(short)17,(string)"px",(short)4,(short)0,(short)0,(short)103,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"right",(bool)false,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlfunal_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Funal), 4, 0, ",", "")),(int)edtavCtlfunal_Enabled,(short)4,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlplicorrel_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plicorrel), 10, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plicorrel), "ZZZZZZZZZ9")),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)edtavCtlplicorrel_Jsonclick,(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)0,(int)edtavCtlplicorrel_Enabled,(short)0,(string)"number",(string)"1",(short)0,(string)"px",(short)17,(string)"px",(short)10,(short)0,(short)0,(short)103,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"right",(bool)false,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlplicorrel_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plicorrel), 10, 0, ",", "")),(int)edtavCtlplicorrel_Enabled,(short)10,(string)""});
             send_integrity_lvl_hashes4S2( ) ;
             GridplanlicenciaContainer.AddRow(GridplanlicenciaRow);
             if ( GridplanlicenciaContainer.GetWrapped() == 1 )
@@ -1237,7 +1216,8 @@ namespace GeneXus.Programs {
          StyleString = "";
          bIsBlob = (bool)((String.IsNullOrEmpty(StringUtil.RTrim( sImage))&&String.IsNullOrEmpty(StringUtil.RTrim( sImageGXI)))||!String.IsNullOrEmpty(StringUtil.RTrim( sImage)));
          sImgUrl = (String.IsNullOrEmpty(StringUtil.RTrim( sImage)) ? sImageGXI : context.PathToRelativeUrl( sImage));
-         GridplanlicenciaRow.AddColumnProperties("bitmap", 1, isAjaxCallMode( ), new Object[] {(string)sInternalname,(string)sImgUrl,(string)"",(string)"",(string)"",context.GetTheme( ),(int)nVisible,(int)1,(string)"",(string)sTitle,(short)0,(short)-1,(short)0,(string)"px",(short)0,(string)"px",(short)0,(short)0,(short)5,(string)sJsonclick,"'"+""+"'"+",false,"+"'"+sEvent+sGXsfl_103_idx+"'",(string)StyleString,(string)ClassString,(string)"",(string)"",(string)"",(string)"",(string)""+TempTags,(string)"",(string)"",(short)1,(bool)bIsBlob,(bool)false,context.GetImageSrcSet( sImgUrl)});
+         GridplanlicenciaRow.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)sInternalname+"_CELL",(string)""});
+         GridplanlicenciaRow.AddHtml(GxWebStd.Bitmap( sInternalname, sImgUrl, sTitle, nVisible, nEnabled, "'"+""+"'"+",false,"+"'"+sEvent+sGXsfl_103_idx+"'"));
       }
 
       protected void SubsflControlProps_1032( )

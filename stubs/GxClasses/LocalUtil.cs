@@ -6,7 +6,7 @@ using System.Text;
 
 namespace GeneXus.Utils
 {
-	public class LocalUtil
+	public partial class LocalUtil
 	{
 		const int FirstYearOf20thCentury = 40;
 

@@ -99,7 +99,7 @@ namespace GeneXus.Application
 	}
 
 	// the answer of an ajax call; the page is answered whole, so it only collects what is added
-	public class HttpAjaxContext
+	public partial class HttpAjaxContext
 	{
 		IGxContext _context;
 		public HttpAjaxContext( IGxContext context ) { _context = context; ajax_response = new GxAjaxResponse(); }

@@ -13,7 +13,7 @@ using GeneXus.Http;
 
 namespace GeneXus.Http
 {
-	public class GxWebStd
+	public partial class GxWebStd
 	{
 		static string A( string s ) { return HttpUtility.HtmlAttributeEncode(s ?? ""); }
 		static string H( string s ) { return HttpUtility.HtmlEncode(s ?? ""); }
@@ -157,7 +157,7 @@ namespace GeneXus.WebControls
 	public class GXCombobox : GXListControl { }
 	public class GXRadio : GXListControl { }
 
-	public class GXCheckbox
+	public partial class GXCheckbox
 	{
 		public string Name = "";
 		public string Caption = "";
@@ -218,7 +218,7 @@ namespace GeneXus.WebControls
 		public void AddHtml( string html ) { if ( Cells.Count > 0 ) Cells[Cells.Count - 1] += html; else { Cells.Add(html); Captions.Add(null); } }
 	}
 
-	public class GXWebGrid
+	public partial class GXWebGrid
 	{
 		List<GXWebRow> _rows = new List<GXWebRow>();
 		List<GXWebColumn> _columns = new List<GXWebColumn>();
