@@ -9,7 +9,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Application
 {
-	public interface IGxContext
+	public partial interface IGxContext
 	{
 		short Gx_err { get; set; }
 		msglist GX_msglist { get; set; }

@@ -26,8 +26,15 @@ namespace GeneXus.Data
 {
 	public enum GXType { Int16, Int32, Int64, Number, Decimal, Byte, Boolean, Char, NChar, VarChar, NVarChar, LongVarChar, NText, Text, Date, DateTime, DateAsChar, Blob, UniqueIdentifier }
 
-	[Flags]
-	public enum GxErrorMask { GX_NOMASK = 0, GX_MASKNOTFOUND = 1, GX_MASKDUPKEY = 2, GX_MASKLOOPLOCK = 4, GX_MASKOBJEXIST = 8, GX_ROLLBACKSAVEPOINT = 16 }
+	// masks of errors a statement lets pass; the code joins them with | or +
+	public class GxErrorMask
+	{
+		public const int GX_NOMASK = 0;
+		public const int GX_MASKNOTFOUND = 1;
+		public const int GX_MASKDUPKEY = 2;
+		public const int GX_MASKLOOPLOCK = 4;
+		public const int GX_MASKOBJEXIST = 8;
+	}
 
 	public class GxCacheFrequency
 	{
@@ -36,139 +43,35 @@ namespace GeneXus.Data
 		public const int HARDLY_EVER = 2;
 	}
 
-	public interface IGxDataStore
+	public partial interface IGxDataStore
 	{
 		string Id { get; }
-		GxConnection Connection { get; }
+		GeneXus.Data.ADO.GxConnection Connection { get; }
+		IGxDataRecord Db { get; }
+		GxSmartCacheProvider SmartCacheProvider { get; }
 		void Commit( );
 		void Rollback( );
 		void Close( );
 	}
 
-	// what a before-connect procedure may set
-	public class GxConnection
+	// the tables a data store has written, for the query cache (every cursor runs with caching off)
+	public class GxSmartCacheProvider
 	{
-		public string UserId = "";
-		public string UserPassword = "";
-		public string Data = "";
-		public int ShowPrompt;
-		public string DatabaseName = "";
-		public string DataSource = "";
+		Dictionary<string, DateTime> _updated = new Dictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
+
+		public void SetUpdated( string table ) { _updated[table] = DateTime.Now; }
+
+		public DateTime LastUpdate( string table )
+		{
+			DateTime d;
+			return _updated.TryGetValue(table, out d) ? d : DateTime.MinValue;
+		}
 	}
 
-	public class GxDataStore : IGxDataStore
+	// the DBMS the statements run on: SQLite, with the T-SQL it lacks adapted
+	public interface IGxDataRecord
 	{
-		IGxContext _context;
-		string _id;
-		GxConnection _connection = new GxConnection();
-		SqliteConnection _db;
-		SqliteTransaction _tran;
-
-		public GxDataStore( IGxContext context, string id )
-		{
-			_context = context;
-			_id = id;
-		}
-
-		public string Id { get { return _id; } }
-		public GxConnection Connection { get { return _connection; } }
-
-		static string Setting( string key )
-		{
-			return ConfigurationManager.AppSettings[key] ?? "";
-		}
-
-		public static string DataFolder( )
-		{
-			string folder = Setting("DataFolder");
-			if ( string.IsNullOrEmpty(folder) ) folder = "data";
-			return GxFile.ToLocalPath(AppDomain.CurrentDomain.BaseDirectory, folder);
-		}
-
-		public static string DatabaseFile( string database )
-		{
-			return Path.Combine(DataFolder(), database + ".db");
-		}
-
-		internal SqliteConnection Db( )
-		{
-			if ( _db == null )
-			{
-				_connection.DatabaseName = Setting("Connection-" + _id + "-DB");
-				string proc = Setting("Connection-" + _id + "-BeforeConnect");
-				if ( !string.IsNullOrEmpty(proc) ) RunBeforeConnect(proc);
-				Match m = Regex.Match(_connection.Data ?? "", @"(?i)Database=([^;]*)");
-				if ( m.Success && m.Groups[1].Value.Trim().Length > 0 ) _connection.DatabaseName = m.Groups[1].Value.Trim();
-				string file = DatabaseFile(_connection.DatabaseName);
-				if ( !File.Exists(file) ) throw new GxADODataException("Database " + _connection.DatabaseName + " not found: " + file);
-				_db = new SqliteConnection("Data Source=" + file + ";Version=3;");
-				_db.Open();
-				using ( SqliteCommand c = new SqliteCommand("PRAGMA busy_timeout=10000;", _db) ) c.ExecuteNonQuery();
-				SqlServerFunctions.Register();
-			}
-			return _db;
-		}
-
-		void RunBeforeConnect( string name )
-		{
-			Type t = ClassLoader.FindType("GeneXus.Programs." + name) ?? ClassLoader.FindType(name);
-			if ( t == null ) throw new GxADODataException("Before-connect procedure not found: " + name);
-			object proc = Activator.CreateInstance(t, _context);
-			GxDataStore self = this;
-			object[] args = { self };
-			t.GetMethod("execute", new[] { typeof(GxDataStore).MakeByRefType() }).Invoke(proc, args);
-		}
-
-		// writes run in a transaction that lasts to the next commit or rollback
-		internal SqliteTransaction Transaction( )
-		{
-			if ( _tran == null ) _tran = Db().BeginTransaction();
-			return _tran;
-		}
-
-		internal SqliteTransaction CurrentTransaction { get { return _tran; } }
-
-		public void Commit( )
-		{
-			if ( _tran != null ) { _tran.Commit(); _tran.Dispose(); _tran = null; }
-		}
-
-		public void Rollback( )
-		{
-			if ( _tran != null ) { _tran.Rollback(); _tran.Dispose(); _tran = null; }
-		}
-
-		public void Close( )
-		{
-			Rollback();
-			if ( _db != null ) { _db.Dispose(); _db = null; }
-		}
-
-		// creates the databases of schema.sql: each "-- database: <store>" line starts the part of that store
-		public static void CreateDatabases( string schemaFile, bool replace )
-		{
-			Directory.CreateDirectory(DataFolder());
-			string store = "Default";
-			Dictionary<string, StringBuilder> parts = new Dictionary<string, StringBuilder>();
-			foreach ( string line in File.ReadAllLines(schemaFile) )
-			{
-				Match m = Regex.Match(line, @"^--\s*database:\s*(\S+)");
-				if ( m.Success ) { store = m.Groups[1].Value; continue; }
-				if ( !parts.ContainsKey(store) ) parts[store] = new StringBuilder();
-				parts[store].AppendLine(line);
-			}
-			foreach ( var p in parts )
-			{
-				string file = DatabaseFile(Setting("Connection-" + p.Key + "-DB"));
-				if ( File.Exists(file) && !replace ) continue;
-				if ( File.Exists(file) ) File.Delete(file);
-				using ( SqliteConnection db = new SqliteConnection("Data Source=" + file + ";Version=3;") )
-				{
-					db.Open();
-					using ( SqliteCommand c = new SqliteCommand(p.Value.ToString(), db) ) c.ExecuteNonQuery();
-				}
-			}
-		}
+		string AdaptStatement( string sql );
 	}
 
 	public class GxADODataException : Exception
@@ -226,12 +129,14 @@ namespace GeneXus.Data
 
 		static readonly Regex Hints = new Regex(@"\s+WITH\s*\((NOLOCK|UPDLOCK|ROWLOCK|READPAST|HOLDLOCK)\)", RegexOptions.IgnoreCase);
 		static readonly Regex Fast = new Regex(@"\s*OPTION\s*\(FAST\s+\d+\)", RegexOptions.IgnoreCase);
+		static readonly Regex Identity = new Regex(@"SCOPE_IDENTITY\(\)", RegexOptions.IgnoreCase);
 		static readonly Regex Top = new Regex(@"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
 
 		public static string Adapt( string sql )
 		{
 			sql = Hints.Replace(sql, "");
 			sql = Fast.Replace(sql, "");
+			sql = Identity.Replace(sql, "last_insert_rowid()");
 			Match m = Top.Match(sql);
 			if ( m.Success ) sql = "SELECT " + sql.Substring(m.Length).TrimEnd() + " LIMIT " + m.Groups[1].Value;
 			return sql;
@@ -256,6 +161,168 @@ namespace GeneXus.Data.ADO
 		{
 			Name = name; GxType = type; Size = size; Scale = scale;
 		}
+	}
+
+	// what a before-connect procedure may set
+	public class GxConnection
+	{
+		public string UserId = "";
+		public string UserPassword = "";
+		public string Data = "";
+		public int ShowPrompt;
+		public string DatabaseName = "";
+		public string DataSource = "";
+	}
+
+	class SqliteDataRecord : IGxDataRecord
+	{
+		public static readonly SqliteDataRecord Instance = new SqliteDataRecord();
+		public string AdaptStatement( string sql ) { return SqlServerFunctions.Adapt(sql); }
+	}
+
+	public partial class GxDataStore : IGxDataStore
+	{
+		IGxContext _context;
+		string _id;
+		GxConnection _connection = new GxConnection();
+		GxSmartCacheProvider _cache = new GxSmartCacheProvider();
+		SqliteConnection _db;
+		SqliteTransaction _tran;
+
+		public GxDataStore( IGxContext context, string id )
+		{
+			_context = context;
+			_id = id;
+		}
+
+		public string Id { get { return _id; } }
+		public GxConnection Connection { get { return _connection; } }
+		public IGxDataRecord Db { get { return SqliteDataRecord.Instance; } }
+		public GxSmartCacheProvider SmartCacheProvider { get { return _cache; } }
+
+		static string Setting( string key )
+		{
+			return ConfigurationManager.AppSettings[key] ?? "";
+		}
+
+		public static string DataFolder( )
+		{
+			string folder = Setting("DataFolder");
+			if ( string.IsNullOrEmpty(folder) ) folder = "data";
+			return GxFile.ToLocalPath(AppDomain.CurrentDomain.BaseDirectory, folder);
+		}
+
+		public static string DatabaseFile( string database )
+		{
+			return Path.Combine(DataFolder(), database + ".db");
+		}
+
+		// opens the connection on first use: the before-connect procedure runs first and may name the database
+		internal SqliteConnection Sqlite( )
+		{
+			if ( _db == null )
+			{
+				_connection.DatabaseName = Setting("Connection-" + _id + "-DB");
+				string proc = Setting("Connection-" + _id + "-BeforeConnect");
+				if ( !string.IsNullOrEmpty(proc) ) RunBeforeConnect(proc);
+				Match m = Regex.Match(_connection.Data ?? "", @"(?i)Database=([^;]*)");
+				if ( m.Success && m.Groups[1].Value.Trim().Length > 0 ) _connection.DatabaseName = m.Groups[1].Value.Trim();
+				string file = DatabaseFile(_connection.DatabaseName);
+				if ( _connection.DatabaseName.Length == 0 || !File.Exists(file) ) throw new GxADODataException("Database " + _connection.DatabaseName + " not found: " + file);
+				_db = new SqliteConnection("Data Source=" + file + ";Version=3;");
+				_db.Open();
+				using ( SqliteCommand c = new SqliteCommand("PRAGMA busy_timeout=10000;", _db) ) c.ExecuteNonQuery();
+				SqlServerFunctions.Register();
+			}
+			return _db;
+		}
+
+		void RunBeforeConnect( string name )
+		{
+			Type t = ClassLoader.FindType("GeneXus.Programs." + name) ?? ClassLoader.FindType(name);
+			if ( t == null ) throw new GxADODataException("Before-connect procedure not found: " + name);
+			object proc = Activator.CreateInstance(t, _context);
+			object[] args = { this };
+			t.GetMethod("execute", new[] { typeof(GxDataStore).MakeByRefType() }).Invoke(proc, args);
+		}
+
+		// writes run in a transaction that lasts to the next commit or rollback
+		internal SqliteTransaction Transaction( )
+		{
+			if ( _tran == null ) _tran = Sqlite().BeginTransaction();
+			return _tran;
+		}
+
+		internal SqliteTransaction CurrentTransaction { get { return _tran; } }
+
+		public void Commit( )
+		{
+			if ( _tran != null ) { _tran.Commit(); _tran.Dispose(); _tran = null; }
+		}
+
+		public void Rollback( )
+		{
+			if ( _tran != null ) { _tran.Rollback(); _tran.Dispose(); _tran = null; }
+		}
+
+		// what is not committed is rolled back; the next statement opens the connection again
+		public void Close( )
+		{
+			Rollback();
+			if ( _db != null ) { _db.Dispose(); _db = null; }
+		}
+
+		// creates the databases of schema.sql: each "-- database: <store>" line starts the part of that store
+		public static void CreateDatabases( string schemaFile, bool replace )
+		{
+			Directory.CreateDirectory(DataFolder());
+			string store = "Default";
+			Dictionary<string, StringBuilder> parts = new Dictionary<string, StringBuilder>();
+			foreach ( string line in File.ReadAllLines(schemaFile) )
+			{
+				Match m = Regex.Match(line, @"^--\s*database:\s*(\S+)");
+				if ( m.Success ) { store = m.Groups[1].Value; continue; }
+				if ( !parts.ContainsKey(store) ) parts[store] = new StringBuilder();
+				parts[store].AppendLine(line);
+			}
+			foreach ( var p in parts )
+			{
+				string file = DatabaseFile(Setting("Connection-" + p.Key + "-DB"));
+				if ( File.Exists(file) && !replace ) continue;
+				if ( File.Exists(file) ) File.Delete(file);
+				using ( SqliteConnection db = new SqliteConnection("Data Source=" + file + ";Version=3;") )
+				{
+					db.Open();
+					using ( SqliteCommand c = new SqliteCommand(p.Value.ToString(), db) ) c.ExecuteNonQuery();
+				}
+			}
+		}
+	}
+
+	// a statement the code builds and runs itself on a data store
+	public class GxCommand
+	{
+		GxDataStore _ds;
+		string _statement;
+
+		public int ErrorMask { get; set; }
+
+		public GxCommand( IGxDataRecord db, string statement, IGxDataStore ds, int timeout, bool hasNested, bool isForFirst, object cache )
+		{
+			_ds = (GxDataStore)ds;
+			_statement = db.AdaptStatement(statement);
+		}
+
+		public int ExecuteStmt( )
+		{
+			using ( SqliteCommand cmd = new SqliteCommand(_statement, _ds.Sqlite(), _ds.Transaction()) )
+			{
+				try { return cmd.ExecuteNonQuery(); }
+				catch ( SqliteException e ) { throw new GxADODataException(e.Message + " in: " + _statement, e); }
+			}
+		}
+
+		public void Drop( ) { _statement = null; }
 	}
 }
 
@@ -292,7 +359,7 @@ namespace GeneXus.Data.NTier
 	{
 		ICursor[] getCursors( );
 		void getResults( int cursor, IFieldGetter rslt, Object[] buf );
-		void setParameters( int cursor, IFieldSetter stmt, Object[] parms );
+		void setParameters( int cursor, IFieldSetter stmt, params Object[] parms );
 		string getDataStoreName( );
 		Object[] getDynamicStatement( int cursor, IGxContext context, Object[] dynConstraints );
 	}
@@ -301,7 +368,7 @@ namespace GeneXus.Data.NTier
 	{
 		public virtual string getDataStoreName( ) { return "DEFAULT"; }
 
-		public virtual void setParameters( int cursor, IFieldSetter stmt, Object[] parms ) { }
+		public virtual void setParameters( int cursor, IFieldSetter stmt, params Object[] parms ) { }
 
 		public virtual Object[] getDynamicStatement( int cursor, IGxContext context, Object[] dynConstraints ) { return null; }
 
@@ -374,16 +441,15 @@ namespace GeneXus.Data.NTier
 				Object[] dyn = _dyn[cursor] == null ? new Object[0] : (Object[])_dyn[cursor][0];
 				sql = (string)_helper.getDynamicStatement(cursor, _context, dyn)[0];
 			}
-			sql = SqlServerFunctions.Adapt(sql);
 			GxDataStore store = Store();
-			SqliteConnection db = store.Db();
-			SqliteCommand cmd = new SqliteCommand(sql, db);
+			sql = store.Db.AdaptStatement(sql);
+			SqliteCommand cmd = new SqliteCommand(sql, store.Sqlite());
 			Bind(cmd, def, parms ?? new Object[0]);
 			try
 			{
 				if ( _cursors[cursor] is ForEachCursor )
 				{
-					cmd.Transaction = store.CurrentTransaction;
+					cmd.Transaction = Writes.IsMatch(sql) ? store.Transaction() : store.CurrentTransaction;
 					_commands[cursor] = cmd;
 					_readers[cursor] = cmd.ExecuteReader();
 					Fetch(cursor);
@@ -396,24 +462,37 @@ namespace GeneXus.Data.NTier
 					_status[cursor] = 0;
 				}
 			}
-			catch ( SqliteException e ) when ( e.ErrorCode == SQLiteErrorCode.Constraint )
+			catch ( SqliteException e )
 			{
+				close(cursor);
 				cmd.Dispose();
-				_status[cursor] = 1;
+				// 1: duplicate key (or another constraint); 103: the row is locked by another connection
+				if ( e.ErrorCode == SQLiteErrorCode.Constraint ) _status[cursor] = 1;
+				else if ( e.ErrorCode == SQLiteErrorCode.Busy || e.ErrorCode == SQLiteErrorCode.Locked ) _status[cursor] = 103;
+				else throw new GxADODataException(e.Message + " in " + def.Name + ": " + sql, e);
 			}
 		}
 
+		// an INSERT that returns the new identity runs as a fetching cursor
+		static readonly Regex Writes = new Regex(@"^\s*(INSERT|UPDATE|DELETE)\s", RegexOptions.IgnoreCase);
+
 		static readonly Regex ParamName = new Regex(@"@[A-Za-z0-9_]+");
 
+		// parms follow the ParDefs; a nullable one comes as a pair (is null, value). When the count does not
+		// tell, a bool before a value that is not a Boolean is taken for its null flag.
 		static void Bind( SqliteCommand cmd, CursorDef def, Object[] parms )
 		{
 			HashSet<string> used = new HashSet<string>(ParamName.Matches(cmd.CommandText).Cast<Match>().Select(m => m.Value), StringComparer.OrdinalIgnoreCase);
 			HashSet<string> bound = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+			int n = def.Parameters.Length;
+			bool pairs = parms.Length == n + def.Parameters.Count(pd => pd.Nullable);
+			bool flags = !pairs && parms.Length > n;
 			int p = 0;
 			foreach ( ParDef pd in def.Parameters )
 			{
 				bool isNull = false;
-				if ( pd.Nullable && p < parms.Length && parms[p] is bool && p + 1 < parms.Length ) isNull = (bool)parms[p++];
+				bool flagged = pairs ? pd.Nullable : flags && ( pd.Nullable || pd.GxType != GXType.Boolean ) && p + 1 < parms.Length && parms[p] is bool;
+				if ( flagged ) isNull = p < parms.Length && parms[p++] is bool && (bool)parms[p - 1];
 				object value = p < parms.Length ? parms[p++] : null;
 				if ( !used.Contains(pd.Name) || !bound.Add(pd.Name) ) continue;
 				cmd.Parameters.Add(new SqliteParameter(pd.Name, isNull ? DBNull.Value : ToDb(pd, value)));
@@ -427,7 +506,8 @@ namespace GeneXus.Data.NTier
 			{
 				DateTime d = (DateTime)value;
 				if ( d == DateTime.MinValue ) d = new DateTime(1753, 1, 1);
-				return pd.GxType == GXType.DateTime || d.TimeOfDay != TimeSpan.Zero ? d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+				// a date, or a date and time: the same text for a midnight time, so both compare alike
+				return d.ToString(d.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
 			}
 			if ( value is bool ) return (bool)value ? 1 : 0;
 			if ( value is string && ( pd.GxType == GXType.Char || pd.GxType == GXType.NChar ) ) return ( (string)value ).TrimEnd(' ');
@@ -520,12 +600,12 @@ namespace GeneXus.Data.NTier.ADO
 		public string Statement;
 		public ParDef[] Parameters;
 
-		public CursorDef( string name, string stmt, bool current, GxErrorMask mask, bool hold, IDataStoreHelper parent, Object[] parmDefs, int fetchSize, int cacheFrequency, bool blockFetch, bool hasNested )
+		public CursorDef( string name, string stmt, bool current, int mask, bool hold, IDataStoreHelper parent, Object[] parmDefs, int fetchSize, int cacheFrequency, bool blockFetch, bool hasNested )
 		{
 			Init(name, stmt, parmDefs);
 		}
 
-		public CursorDef( string name, string stmt, GxErrorMask mask, Object[] parmDefs )
+		public CursorDef( string name, string stmt, int mask, Object[] parmDefs )
 		{
 			Init(name, stmt, parmDefs);
 		}
@@ -534,7 +614,13 @@ namespace GeneXus.Data.NTier.ADO
 		{
 			Name = name;
 			Statement = stmt;
-			Parameters = ( parmDefs ?? new Object[0] ).Cast<ParDef>().ToArray();
+			// older generators write a parameter as { name, type, size, scale }
+			Parameters = ( parmDefs ?? new Object[0] ).Select(p => p as ParDef ?? OldParDef((Object[])p)).ToArray();
+		}
+
+		static ParDef OldParDef( Object[] p )
+		{
+			return new ParDef("@" + (string)p[0], (GXType)p[1], Convert.ToInt32(p[2]), Convert.ToInt32(p[3]));
 		}
 	}
 
@@ -559,6 +645,13 @@ namespace GeneXus.Data.NTier.ADO
 namespace GeneXus.Application
 {
 	using GeneXus.Data;
+	using GeneXus.Data.ADO;
+
+	public partial interface IGxContext
+	{
+		void CommitDataStores( string callerName, IDataStoreProvider provider );
+		void RollbackDataStores( string callerName, IDataStoreProvider provider );
+	}
 
 	public partial class GxContext
 	{
@@ -588,7 +681,6 @@ namespace GeneXus.Application
 		public void CloseConnections( )
 		{
 			foreach ( IGxDataStore ds in _dataStores ) ds.Close();
-			_dataStores.Clear();
 		}
 	}
 }

@@ -59,7 +59,7 @@ namespace GeneXus.Utils
 
 		public int VCDate( DateTime d, int dateFmt ) { return d == DateTime.MinValue || d.Year >= 1753 ? 1 : 0; }
 
-		public DateTime Time( ) { return DateTime.Now; }
+		public string Time( ) { return DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture); }
 
 		// text to number with the given decimal and thousands separators
 		public decimal CToN( string s, string decSep, string thousandSep )

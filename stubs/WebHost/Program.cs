@@ -93,7 +93,7 @@ namespace WebHost
 		public void Start( )
 		{
 			string schema = Path.Combine(HttpRuntime.AppDomainAppPath, "schema.sql");
-			if ( File.Exists(schema) ) GeneXus.Data.GxDataStore.CreateDatabases(schema, false);
+			if ( File.Exists(schema) ) GeneXus.Data.ADO.GxDataStore.CreateDatabases(schema, false);
 		}
 
 		public byte[] Process( string method, string path, string query, string protocol, string[] headers, byte[] body, string remote, out int status, out string[] outHeaders )

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using GeneXus.Data;
+using GeneXus.Data.ADO;
 
 namespace PlanCapacitacion.Tests
 {
