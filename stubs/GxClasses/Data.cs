@@ -246,6 +246,29 @@ namespace GeneXus.Data.ADO
 			t.GetMethod("execute", new[] { typeof(GxDataStore).MakeByRefType() }).Invoke(proc, args);
 		}
 
+		static readonly Regex OtherDatabase = new Regex(@"\[(\w+)\]\.\.\[");
+
+		// the statement for SQLite; a table named with its database ([db]..[table]) is this database's
+		// own table, or one of the database attached under that name
+		internal string Adapt( string sql )
+		{
+			SqliteConnection db = Sqlite();
+			return OtherDatabase.Replace(Db.AdaptStatement(sql), m =>
+			{
+				string name = m.Groups[1].Value;
+				if ( string.Equals(name, _connection.DatabaseName, StringComparison.OrdinalIgnoreCase) ) return "[";
+				if ( _attached.Add(name) )
+					using ( SqliteCommand c = new SqliteCommand("ATTACH DATABASE @file AS [" + name + "]", db) )
+					{
+						c.Parameters.Add(new SqliteParameter("@file", DatabaseFile(name)));
+						c.ExecuteNonQuery();
+					}
+				return "[" + name + "].[";
+			});
+		}
+
+		HashSet<string> _attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
 		// writes run in a transaction that lasts to the next commit or rollback
 		internal SqliteTransaction Transaction( )
 		{
@@ -270,6 +293,7 @@ namespace GeneXus.Data.ADO
 		{
 			Rollback();
 			if ( _db != null ) { _db.Dispose(); _db = null; }
+			_attached.Clear();
 		}
 
 		// creates the databases of schema.sql: each "-- database: <store>" line starts the part of that store
@@ -310,7 +334,7 @@ namespace GeneXus.Data.ADO
 		public GxCommand( IGxDataRecord db, string statement, IGxDataStore ds, int timeout, bool hasNested, bool isForFirst, object cache )
 		{
 			_ds = (GxDataStore)ds;
-			_statement = db.AdaptStatement(statement);
+			_statement = _ds.Adapt(statement);
 		}
 
 		public int ExecuteStmt( )
@@ -442,7 +466,7 @@ namespace GeneXus.Data.NTier
 				sql = (string)_helper.getDynamicStatement(cursor, _context, dyn)[0];
 			}
 			GxDataStore store = Store();
-			sql = store.Db.AdaptStatement(sql);
+			sql = store.Adapt(sql);
 			SqliteCommand cmd = new SqliteCommand(sql, store.Sqlite());
 			Bind(cmd, def, parms ?? new Object[0]);
 			try
