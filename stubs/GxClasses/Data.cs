@@ -217,10 +217,21 @@ namespace GeneXus.Data.ADO
 			return Path.Combine(DataFolder(), database + ".db");
 		}
 
+		// a database file's connection and its transaction, shared by the stores of a context that name that file
+		class SqliteLink
+		{
+			public string File;
+			public SqliteConnection Db;
+			public SqliteTransaction Tran;
+			public HashSet<string> Attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+		}
+
+		SqliteLink _link;
+
 		// opens the connection on first use: the before-connect procedure runs first and may name the database
 		internal SqliteConnection Sqlite( )
 		{
-			if ( _db == null )
+			if ( _link == null || _link.Db == null )
 			{
 				_connection.DatabaseName = Setting("Connection-" + _id + "-DB");
 				string proc = Setting("Connection-" + _id + "-BeforeConnect");
@@ -229,12 +240,16 @@ namespace GeneXus.Data.ADO
 				if ( m.Success && m.Groups[1].Value.Trim().Length > 0 ) _connection.DatabaseName = m.Groups[1].Value.Trim();
 				string file = DatabaseFile(_connection.DatabaseName);
 				if ( _connection.DatabaseName.Length == 0 || !File.Exists(file) ) throw new GxADODataException("Database " + _connection.DatabaseName + " not found: " + file);
-				_db = new SqliteConnection("Data Source=" + file + ";Version=3;");
-				_db.Open();
-				using ( SqliteCommand c = new SqliteCommand("PRAGMA busy_timeout=10000;", _db) ) c.ExecuteNonQuery();
-				SqlServerFunctions.Register();
+				_link = _context.DataStores.OfType<GxDataStore>().Select(ds => ds._link).FirstOrDefault(l => l != null && l.Db != null && l.File == file);
+				if ( _link == null )
+				{
+					_link = new SqliteLink { File = file, Db = new SqliteConnection("Data Source=" + file + ";Version=3;") };
+					_link.Db.Open();
+					using ( SqliteCommand c = new SqliteCommand("PRAGMA busy_timeout=10000;", _link.Db) ) c.ExecuteNonQuery();
+					SqlServerFunctions.Register();
+				}
 			}
-			return _db;
+			return _link.Db;
 		}
 
 		void RunBeforeConnect( string name )
@@ -257,7 +272,7 @@ namespace GeneXus.Data.ADO
 			{
 				string name = m.Groups[1].Value;
 				if ( string.Equals(name, _connection.DatabaseName, StringComparison.OrdinalIgnoreCase) ) return "[";
-				if ( _attached.Add(name) )
+				if ( _link.Attached.Add(name) )
 					using ( SqliteCommand c = new SqliteCommand("ATTACH DATABASE @file AS [" + name + "]", db) )
 					{
 						c.Parameters.Add(new SqliteParameter("@file", DatabaseFile(name)));
@@ -267,33 +282,32 @@ namespace GeneXus.Data.ADO
 			});
 		}
 
-		HashSet<string> _attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-
 		// writes run in a transaction that lasts to the next commit or rollback
 		internal SqliteTransaction Transaction( )
 		{
-			if ( _tran == null ) _tran = Sqlite().BeginTransaction();
-			return _tran;
+			Sqlite();
+			if ( _link.Tran == null ) _link.Tran = _link.Db.BeginTransaction();
+			return _link.Tran;
 		}
 
-		internal SqliteTransaction CurrentTransaction { get { return _tran; } }
+		internal SqliteTransaction CurrentTransaction { get { return _link == null ? null : _link.Tran; } }
 
 		public void Commit( )
 		{
-			if ( _tran != null ) { _tran.Commit(); _tran.Dispose(); _tran = null; }
+			if ( CurrentTransaction != null ) { _link.Tran.Commit(); _link.Tran.Dispose(); _link.Tran = null; }
 		}
 
 		public void Rollback( )
 		{
-			if ( _tran != null ) { _tran.Rollback(); _tran.Dispose(); _tran = null; }
+			if ( CurrentTransaction != null ) { _link.Tran.Rollback(); _link.Tran.Dispose(); _link.Tran = null; }
 		}
 
 		// what is not committed is rolled back; the next statement opens the connection again
 		public void Close( )
 		{
 			Rollback();
-			if ( _db != null ) { _db.Dispose(); _db = null; }
-			_attached.Clear();
+			if ( _link != null && _link.Db != null ) { _link.Db.Dispose(); _link.Db = null; }
+			_link = null;
 		}
 
 		// creates the databases of schema.sql: each "-- database: <store>" line starts the part of that store

@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using GeneXus.Application;
+using GeneXus.Data;
 using GeneXus.Data.ADO;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Programs;
 using GeneXus.Utils;
@@ -30,6 +35,53 @@ namespace PlanCapacitacion.Tests
 				db.Open();
 				using ( SqliteCommand c = new SqliteCommand(sql, db) ) { c.Parameters.AddRange(parms); c.ExecuteNonQuery(); }
 			}
+		}
+
+		static object Empty( Type t )
+		{
+			return t == typeof(string) ? "" : t == typeof(DateTime) ? DateTime.MinValue : t.IsValueType ? Activator.CreateInstance(t) : null;
+		}
+
+		static object Empty( ParDef pd )
+		{
+			switch ( pd.GxType )
+			{
+				case GXType.Int16: return (short)0;
+				case GXType.Int32: return 0;
+				case GXType.Int64: return 0L;
+				case GXType.Decimal: case GXType.Number: return 0m;
+				case GXType.Boolean: return false;
+				case GXType.Date: case GXType.DateTime: return DateTime.MinValue;
+				default: return "";
+			}
+		}
+
+		// every statement of every built cursor helper, fixed or dynamic, runs on the schema of its store
+		[Fact]
+		public void EveryCursorOfTheBuiltHelpersRunsOnTheSchema( )
+		{
+			TestDatabase.Fresh();
+			GxContext context = new GxContext();
+			List<string> failed = new List<string>();
+			foreach ( Type t in typeof(tbancostr__default).Assembly.GetTypes().Where(t => typeof(IDataStoreHelper).IsAssignableFrom(t) && !t.IsAbstract) )
+			{
+				IDataStoreHelper helper = (IDataStoreHelper)Activator.CreateInstance(t);
+				ICursor[] cursors = helper.getCursors();
+				DataStoreProvider pr = new DataStoreProvider(context, helper, cursors.Select(c => new Object[0]).ToArray());
+				for ( int i = 0; i < cursors.Length; i++ )
+				{
+					CursorDef def = cursors[i].Definition;
+					MethodInfo conditional = t.GetMethod("conditional_" + def.Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+					if ( conditional != null )
+						pr.dynParam(i, new Object[] { conditional.GetParameters().Skip(1).Select(p => Empty(p.ParameterType)).ToArray(), new int[0] });
+					try { pr.execute(i, def.Parameters.Select(Empty).ToArray()); }
+					catch ( GxADODataException e ) { failed.Add(t.Name + " " + def.Name + ": " + e.Message); }
+					catch ( Exception ) { } // the row read does not fit the empty buffers: the statement ran
+					pr.close(i);
+				}
+			}
+			context.RollbackDataStores();
+			Assert.Empty(failed);
 		}
 
 		[Fact]
