@@ -504,12 +504,14 @@ namespace GeneXus.Data.NTier
 			{
 				close(cursor);
 				cmd.Dispose();
-				// 1: duplicate key (or another constraint); 103: the row is locked by another connection
-				if ( e.ErrorCode == SQLiteErrorCode.Constraint ) _status[cursor] = 1;
+				// 1: duplicate key; 103: the database is locked by another connection
+				if ( e.ErrorCode == SQLiteErrorCode.Constraint && Duplicate.IsMatch(e.Message) ) _status[cursor] = 1;
 				else if ( e.ErrorCode == SQLiteErrorCode.Busy || e.ErrorCode == SQLiteErrorCode.Locked ) _status[cursor] = 103;
 				else throw new GxADODataException(e.Message + " in " + def.Name + ": " + sql, e);
 			}
 		}
+
+		static readonly Regex Duplicate = new Regex(@"UNIQUE|PRIMARY KEY", RegexOptions.IgnoreCase);
 
 		// an INSERT that returns the new identity runs as a fetching cursor
 		static readonly Regex Writes = new Regex(@"^\s*(INSERT|UPDATE|DELETE)\s", RegexOptions.IgnoreCase);

@@ -129,6 +129,35 @@ namespace PlanCapacitacion.Tests
 			Assert.Equal("12", seen);
 		}
 
+		// a procedure's for-each that updates the row it reads, with a null passed through its pair
+		[Fact]
+		public void ForEachUpdatesTheRowItReadsWithNullablePairs( )
+		{
+			TestDatabase.Fresh();
+			Run("gente", "INSERT INTO [Funciona] ([FunId], [FunPwdAgAu], [FunPwdAG], [FunPwdFech]) VALUES (7, 'auto', 'vieja', '2025-01-31')");
+			GxContext context = new GxContext();
+			int[] funId = { 0 };
+			string[] agAu = { "" }, ag = { "" };
+			bool[] nAgAu = { false }, nAg = { false }, nFech = { false };
+			DateTime[] fech = { DateTime.MinValue };
+			Object[] row = { funId, agAu, nAgAu, ag, nAg, fech, nFech }, none = { };
+			IDataStoreProvider pr = new DataStoreProvider(context, new grabapwd__default(), new Object[][] { row, none, row, none, none });
+			pr.execute(0, new Object[] { 7 });
+			while ( pr.getStatus(0) != 101 )
+			{
+				Assert.Equal(new DateTime(2025, 1, 31), fech[0]);
+				pr.execute(1, new Object[] { false, "", false, "nueva", true, DateTime.MinValue, funId[0] });
+				pr.readNext(0);
+			}
+			pr.close(0);
+			context.CommitDataStores();
+			pr.execute(0, new Object[] { 7 });
+			Assert.Equal("nueva", ag[0]);
+			Assert.True(nFech[0]);
+			Assert.Equal(DateTime.MinValue, fech[0]);
+			pr.close(0);
+		}
+
 		[Fact]
 		public void EachHelperRunsOnTheDatabaseOfItsStore( )
 		{
