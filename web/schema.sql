@@ -13,7 +13,7 @@ CREATE TABLE IF NOT EXISTS [EdFunCap] ([FunId] INTEGER NOT NULL, [CapaCabId] DEC
 CREATE TABLE IF NOT EXISTS [Funciona] ([FunId] INTEGER NOT NULL, [FunPwdAgAu] NVARCHAR(512), [FunPwdAG] NVARCHAR(512), [FunPwdFech] DATE, [FunApeNom] NCHAR(35), [FunDocumNr] NCHAR(15), [FunNomApe] NCHAR(35), PRIMARY KEY ([FunId]));
 CREATE TABLE IF NOT EXISTS [CapaCab] ([CapaCabNom] NCHAR(100), [CapaFecIni] DATE, [CapaFecFin] DATE, [CapaCabId] DECIMAL(10,0) NOT NULL, PRIMARY KEY ([CapaCabId]));
 CREATE TABLE IF NOT EXISTS [CapaLin] ([CurId] BIGINT, [CapaCabId] DECIMAL(10,0) NOT NULL, [CapaLinId] DECIMAL(10,0) NOT NULL, PRIMARY KEY ([CapaCabId], [CapaLinId]));
-CREATE TABLE IF NOT EXISTS [CapaCurs] ([CurNom] NCHAR(100), [CurModalid] NCHAR(2), [CurInterno] BIT, [CurId] DECIMAL(10,0) NOT NULL, PRIMARY KEY ([CurId]));
+CREATE TABLE IF NOT EXISTS [CapaCurs] ([CurNom] NVARCHAR(30), [CurInterno] BIT, [CurId] BIGINT NOT NULL, [CurObjetivo] NVARCHAR(30), [CurTemas] NVARCHAR(2048), [CurModalidad] NCHAR(6), [CurModalid] NCHAR(6) GENERATED ALWAYS AS ([CurModalidad]), [CurChoraria] INTEGER, [CurValor] DECIMAL(9,2), [CurAnotacion] SMALLINT, [CurOrigen] NVARCHAR(3), [CurFecCreado] DATETIME, [CurFecUltModificado] DATETIME, PRIMARY KEY ([CurId]));
 CREATE TABLE IF NOT EXISTS [Asiento] ([AsiProvisi] NCHAR(1), [AsiDesc] NCHAR(40), [AsiId] INTEGER NOT NULL, PRIMARY KEY ([AsiId]));
 CREATE TABLE IF NOT EXISTS [TipoRemu] ([IdTipRem] SMALLINT NOT NULL, [TipRemDesc] NCHAR(21), PRIMARY KEY ([IdTipRem]));
 CREATE TABLE IF NOT EXISTS [CargosFu] ([FunId] INTEGER, [FunAL] SMALLINT, [FunHLTipRe] SMALLINT, [CalFerId] NCHAR(1));
