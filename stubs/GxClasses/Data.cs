@@ -1,9 +1,11 @@
 // Stand-in for the GeneXus .NET runtime (GxClasses): the data layer. Cursor helpers written for
 // SQL Server run on SQLite through Mono.Data.Sqlite; the statement text is adapted only where SQLite
-// lacks the T-SQL (table hints, OPTION (FAST n), TOP n, LIKE with [..] character sets).
+// lacks the T-SQL (table hints, OPTION (FAST n), TOP n, SCOPE_IDENTITY(), [db]..[table] names,
+// LIKE with [..] character sets). Status codes: 0, 101 end of data, 1 duplicate key, 103 locked.
 // Each data store's database is a SQLite file of the data folder (setting DataFolder), named by the
 // setting Connection-<store>-DB or by "Database=" in the Connection.Data that its before-connect
-// procedure (setting Connection-<store>-BeforeConnect) sets.
+// procedure (setting Connection-<store>-BeforeConnect) sets; stores of a context that name the same
+// file share its connection and transaction.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
