@@ -479,7 +479,8 @@ namespace GeneXus.Data.NTier
 			if ( _dyn[cursor] != null || sql == "scmdbuf" )
 			{
 				Object[] dyn = _dyn[cursor] == null ? new Object[0] : (Object[])_dyn[cursor][0];
-				sql = (string)_helper.getDynamicStatement(cursor, _context, dyn)[0];
+				Object[] stmt = _helper.getDynamicStatement(cursor, _context, dyn);
+				if ( stmt != null ) sql = (string)stmt[0];
 			}
 			GxDataStore store = Store();
 			sql = store.Adapt(sql);
