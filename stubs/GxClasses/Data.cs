@@ -204,7 +204,7 @@ namespace GeneXus.Data.ADO
 
 		static string Setting( string key )
 		{
-			return ConfigurationManager.AppSettings[key] ?? "";
+			return GeneXus.Configuration.Config.GetValue(key) ?? "";
 		}
 
 		public static string DataFolder( )
@@ -689,12 +689,6 @@ namespace GeneXus.Application
 {
 	using GeneXus.Data;
 	using GeneXus.Data.ADO;
-
-	public partial interface IGxContext
-	{
-		void CommitDataStores( string callerName, IDataStoreProvider provider );
-		void RollbackDataStores( string callerName, IDataStoreProvider provider );
-	}
 
 	public partial class GxContext
 	{
