@@ -1,9 +1,11 @@
 // Stand-in for the GeneXus .NET runtime (GxClasses): the data layer. Cursor helpers written for
 // SQL Server run on SQLite through Mono.Data.Sqlite; the statement text is adapted only where SQLite
-// lacks the T-SQL (table hints, OPTION (FAST n), TOP n, LIKE with [..] character sets).
+// lacks the T-SQL (table hints, OPTION (FAST n), TOP n, SCOPE_IDENTITY(), [db]..[table] names,
+// LIKE with [..] character sets). Status codes: 0, 101 end of data, 1 duplicate key, 103 locked.
 // Each data store's database is a SQLite file of the data folder (setting DataFolder), named by the
 // setting Connection-<store>-DB or by "Database=" in the Connection.Data that its before-connect
-// procedure (setting Connection-<store>-BeforeConnect) sets.
+// procedure (setting Connection-<store>-BeforeConnect) sets; stores of a context that name the same
+// file share its connection and transaction.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -26,8 +28,15 @@ namespace GeneXus.Data
 {
 	public enum GXType { Int16, Int32, Int64, Number, Decimal, Byte, Boolean, Char, NChar, VarChar, NVarChar, LongVarChar, NText, Text, Date, DateTime, DateAsChar, Blob, UniqueIdentifier }
 
-	[Flags]
-	public enum GxErrorMask { GX_NOMASK = 0, GX_MASKNOTFOUND = 1, GX_MASKDUPKEY = 2, GX_MASKLOOPLOCK = 4, GX_MASKOBJEXIST = 8, GX_ROLLBACKSAVEPOINT = 16 }
+	// masks of errors a statement lets pass; the code joins them with | or +
+	public class GxErrorMask
+	{
+		public const int GX_NOMASK = 0;
+		public const int GX_MASKNOTFOUND = 1;
+		public const int GX_MASKDUPKEY = 2;
+		public const int GX_MASKLOOPLOCK = 4;
+		public const int GX_MASKOBJEXIST = 8;
+	}
 
 	public class GxCacheFrequency
 	{
@@ -39,136 +48,32 @@ namespace GeneXus.Data
 	public partial interface IGxDataStore
 	{
 		string Id { get; }
-		GxConnection Connection { get; }
+		GeneXus.Data.ADO.GxConnection Connection { get; }
+		IGxDataRecord Db { get; }
+		GxSmartCacheProvider SmartCacheProvider { get; }
 		void Commit( );
 		void Rollback( );
 		void Close( );
 	}
 
-	// what a before-connect procedure may set
-	public class GxConnection
+	// the tables a data store has written, for the query cache (every cursor runs with caching off)
+	public class GxSmartCacheProvider
 	{
-		public string UserId = "";
-		public string UserPassword = "";
-		public string Data = "";
-		public int ShowPrompt;
-		public string DatabaseName = "";
-		public string DataSource = "";
+		Dictionary<string, DateTime> _updated = new Dictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
+
+		public void SetUpdated( string table ) { _updated[table] = DateTime.Now; }
+
+		public DateTime LastUpdate( string table )
+		{
+			DateTime d;
+			return _updated.TryGetValue(table, out d) ? d : DateTime.MinValue;
+		}
 	}
 
-	public partial class GxDataStore : IGxDataStore
+	// the DBMS the statements run on: SQLite, with the T-SQL it lacks adapted
+	public interface IGxDataRecord
 	{
-		IGxContext _context;
-		string _id;
-		GxConnection _connection = new GxConnection();
-		SqliteConnection _db;
-		SqliteTransaction _tran;
-
-		public GxDataStore( IGxContext context, string id )
-		{
-			_context = context;
-			_id = id;
-		}
-
-		public string Id { get { return _id; } }
-		public GxConnection Connection { get { return _connection; } }
-
-		static string Setting( string key )
-		{
-			return GeneXus.Configuration.Config.GetValue(key) ?? "";
-		}
-
-		public static string DataFolder( )
-		{
-			string folder = Setting("DataFolder");
-			if ( string.IsNullOrEmpty(folder) ) folder = "data";
-			return GxFile.ToLocalPath(AppDomain.CurrentDomain.BaseDirectory, folder);
-		}
-
-		public static string DatabaseFile( string database )
-		{
-			return Path.Combine(DataFolder(), database + ".db");
-		}
-
-		internal SqliteConnection Db( )
-		{
-			if ( _db == null )
-			{
-				_connection.DatabaseName = Setting("Connection-" + _id + "-DB");
-				string proc = Setting("Connection-" + _id + "-BeforeConnect");
-				if ( !string.IsNullOrEmpty(proc) ) RunBeforeConnect(proc);
-				Match m = Regex.Match(_connection.Data ?? "", @"(?i)Database=([^;]*)");
-				if ( m.Success && m.Groups[1].Value.Trim().Length > 0 ) _connection.DatabaseName = m.Groups[1].Value.Trim();
-				string file = DatabaseFile(_connection.DatabaseName);
-				if ( !File.Exists(file) ) throw new GxADODataException("Database " + _connection.DatabaseName + " not found: " + file);
-				_db = new SqliteConnection("Data Source=" + file + ";Version=3;");
-				_db.Open();
-				using ( SqliteCommand c = new SqliteCommand("PRAGMA busy_timeout=10000;", _db) ) c.ExecuteNonQuery();
-				SqlServerFunctions.Register();
-			}
-			return _db;
-		}
-
-		void RunBeforeConnect( string name )
-		{
-			Type t = ClassLoader.FindType("GeneXus.Programs." + name) ?? ClassLoader.FindType(name);
-			if ( t == null ) throw new GxADODataException("Before-connect procedure not found: " + name);
-			object proc = Activator.CreateInstance(t, _context);
-			GxDataStore self = this;
-			object[] args = { self };
-			t.GetMethod("execute", new[] { typeof(GxDataStore).MakeByRefType() }).Invoke(proc, args);
-		}
-
-		// writes run in a transaction that lasts to the next commit or rollback
-		internal SqliteTransaction Transaction( )
-		{
-			if ( _tran == null ) _tran = Db().BeginTransaction();
-			return _tran;
-		}
-
-		internal SqliteTransaction CurrentTransaction { get { return _tran; } }
-
-		public void Commit( )
-		{
-			if ( _tran != null ) { _tran.Commit(); _tran.Dispose(); _tran = null; }
-		}
-
-		public void Rollback( )
-		{
-			if ( _tran != null ) { _tran.Rollback(); _tran.Dispose(); _tran = null; }
-		}
-
-		public void Close( )
-		{
-			Rollback();
-			if ( _db != null ) { _db.Dispose(); _db = null; }
-		}
-
-		// creates the databases of schema.sql: each "-- database: <store>" line starts the part of that store
-		public static void CreateDatabases( string schemaFile, bool replace )
-		{
-			Directory.CreateDirectory(DataFolder());
-			string store = "Default";
-			Dictionary<string, StringBuilder> parts = new Dictionary<string, StringBuilder>();
-			foreach ( string line in File.ReadAllLines(schemaFile) )
-			{
-				Match m = Regex.Match(line, @"^--\s*database:\s*(\S+)");
-				if ( m.Success ) { store = m.Groups[1].Value; continue; }
-				if ( !parts.ContainsKey(store) ) parts[store] = new StringBuilder();
-				parts[store].AppendLine(line);
-			}
-			foreach ( var p in parts )
-			{
-				string file = DatabaseFile(Setting("Connection-" + p.Key + "-DB"));
-				if ( File.Exists(file) && !replace ) continue;
-				if ( File.Exists(file) ) File.Delete(file);
-				using ( SqliteConnection db = new SqliteConnection("Data Source=" + file + ";Version=3;") )
-				{
-					db.Open();
-					using ( SqliteCommand c = new SqliteCommand(p.Value.ToString(), db) ) c.ExecuteNonQuery();
-				}
-			}
-		}
+		string AdaptStatement( string sql );
 	}
 
 	public class GxADODataException : Exception
@@ -259,6 +164,206 @@ namespace GeneXus.Data.ADO
 			Name = name; GxType = type; Size = size; Scale = scale;
 		}
 	}
+
+	// what a before-connect procedure may set
+	public class GxConnection
+	{
+		public string UserId = "";
+		public string UserPassword = "";
+		public string Data = "";
+		public int ShowPrompt;
+		public string DatabaseName = "";
+		public string DataSource = "";
+	}
+
+	class SqliteDataRecord : IGxDataRecord
+	{
+		public static readonly SqliteDataRecord Instance = new SqliteDataRecord();
+		public string AdaptStatement( string sql ) { return SqlServerFunctions.Adapt(sql); }
+	}
+
+	public partial class GxDataStore : IGxDataStore
+	{
+		IGxContext _context;
+		string _id;
+		GxConnection _connection = new GxConnection();
+		GxSmartCacheProvider _cache = new GxSmartCacheProvider();
+		SqliteConnection _db;
+		SqliteTransaction _tran;
+
+		public GxDataStore( IGxContext context, string id )
+		{
+			_context = context;
+			_id = id;
+		}
+
+		public string Id { get { return _id; } }
+		public GxConnection Connection { get { return _connection; } }
+		public IGxDataRecord Db { get { return SqliteDataRecord.Instance; } }
+		public GxSmartCacheProvider SmartCacheProvider { get { return _cache; } }
+
+		static string Setting( string key )
+		{
+			return GeneXus.Configuration.Config.GetValue(key) ?? "";
+		}
+
+		public static string DataFolder( )
+		{
+			string folder = Setting("DataFolder");
+			if ( string.IsNullOrEmpty(folder) ) folder = "data";
+			return GxFile.ToLocalPath(AppDomain.CurrentDomain.BaseDirectory, folder);
+		}
+
+		public static string DatabaseFile( string database )
+		{
+			return Path.Combine(DataFolder(), database + ".db");
+		}
+
+		// a database file's connection and its transaction, shared by the stores of a context that name that file
+		class SqliteLink
+		{
+			public string File;
+			public SqliteConnection Db;
+			public SqliteTransaction Tran;
+			public HashSet<string> Attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+		}
+
+		SqliteLink _link;
+
+		// opens the connection on first use: the before-connect procedure runs first and may name the database
+		internal SqliteConnection Sqlite( )
+		{
+			if ( _link == null || _link.Db == null )
+			{
+				_connection.DatabaseName = Setting("Connection-" + _id + "-DB");
+				string proc = Setting("Connection-" + _id + "-BeforeConnect");
+				if ( !string.IsNullOrEmpty(proc) ) RunBeforeConnect(proc);
+				Match m = Regex.Match(_connection.Data ?? "", @"(?i)Database=([^;]*)");
+				if ( m.Success && m.Groups[1].Value.Trim().Length > 0 ) _connection.DatabaseName = m.Groups[1].Value.Trim();
+				string file = DatabaseFile(_connection.DatabaseName);
+				if ( _connection.DatabaseName.Length == 0 || !File.Exists(file) ) throw new GxADODataException("Database " + _connection.DatabaseName + " not found: " + file);
+				_link = _context.DataStores.OfType<GxDataStore>().Select(ds => ds._link).FirstOrDefault(l => l != null && l.Db != null && l.File == file);
+				if ( _link == null )
+				{
+					_link = new SqliteLink { File = file, Db = new SqliteConnection("Data Source=" + file + ";Version=3;") };
+					_link.Db.Open();
+					using ( SqliteCommand c = new SqliteCommand("PRAGMA busy_timeout=10000;", _link.Db) ) c.ExecuteNonQuery();
+					SqlServerFunctions.Register();
+				}
+			}
+			return _link.Db;
+		}
+
+		void RunBeforeConnect( string name )
+		{
+			Type t = ClassLoader.FindType("GeneXus.Programs." + name) ?? ClassLoader.FindType(name);
+			if ( t == null ) throw new GxADODataException("Before-connect procedure not found: " + name);
+			object proc = Activator.CreateInstance(t, _context);
+			object[] args = { this };
+			t.GetMethod("execute", new[] { typeof(GxDataStore).MakeByRefType() }).Invoke(proc, args);
+		}
+
+		static readonly Regex OtherDatabase = new Regex(@"\[(\w+)\]\.\.\[");
+
+		// the statement for SQLite; a table named with its database ([db]..[table]) is this database's
+		// own table, or one of the database attached under that name
+		internal string Adapt( string sql )
+		{
+			SqliteConnection db = Sqlite();
+			return OtherDatabase.Replace(Db.AdaptStatement(sql), m =>
+			{
+				string name = m.Groups[1].Value;
+				if ( string.Equals(name, _connection.DatabaseName, StringComparison.OrdinalIgnoreCase) ) return "[";
+				if ( _link.Attached.Add(name) )
+					using ( SqliteCommand c = new SqliteCommand("ATTACH DATABASE @file AS [" + name + "]", db) )
+					{
+						c.Parameters.Add(new SqliteParameter("@file", DatabaseFile(name)));
+						c.ExecuteNonQuery();
+					}
+				return "[" + name + "].[";
+			});
+		}
+
+		// writes run in a transaction that lasts to the next commit or rollback
+		internal SqliteTransaction Transaction( )
+		{
+			Sqlite();
+			if ( _link.Tran == null ) _link.Tran = _link.Db.BeginTransaction();
+			return _link.Tran;
+		}
+
+		internal SqliteTransaction CurrentTransaction { get { return _link == null ? null : _link.Tran; } }
+
+		public void Commit( )
+		{
+			if ( CurrentTransaction != null ) { _link.Tran.Commit(); _link.Tran.Dispose(); _link.Tran = null; }
+		}
+
+		public void Rollback( )
+		{
+			if ( CurrentTransaction != null ) { _link.Tran.Rollback(); _link.Tran.Dispose(); _link.Tran = null; }
+		}
+
+		// what is not committed is rolled back; the next statement opens the connection again
+		public void Close( )
+		{
+			Rollback();
+			if ( _link != null && _link.Db != null ) { _link.Db.Dispose(); _link.Db = null; }
+			_link = null;
+		}
+
+		// creates the databases of schema.sql: each "-- database: <store>" line starts the part of that store
+		public static void CreateDatabases( string schemaFile, bool replace )
+		{
+			Directory.CreateDirectory(DataFolder());
+			string store = "Default";
+			Dictionary<string, StringBuilder> parts = new Dictionary<string, StringBuilder>();
+			foreach ( string line in File.ReadAllLines(schemaFile) )
+			{
+				Match m = Regex.Match(line, @"^--\s*database:\s*(\S+)");
+				if ( m.Success ) { store = m.Groups[1].Value; continue; }
+				if ( !parts.ContainsKey(store) ) parts[store] = new StringBuilder();
+				parts[store].AppendLine(line);
+			}
+			foreach ( var p in parts )
+			{
+				string file = DatabaseFile(Setting("Connection-" + p.Key + "-DB"));
+				if ( File.Exists(file) && !replace ) continue;
+				if ( File.Exists(file) ) File.Delete(file);
+				using ( SqliteConnection db = new SqliteConnection("Data Source=" + file + ";Version=3;") )
+				{
+					db.Open();
+					using ( SqliteCommand c = new SqliteCommand(p.Value.ToString(), db) ) c.ExecuteNonQuery();
+				}
+			}
+		}
+	}
+
+	// a statement the code builds and runs itself on a data store
+	public class GxCommand
+	{
+		GxDataStore _ds;
+		string _statement;
+
+		public int ErrorMask { get; set; }
+
+		public GxCommand( IGxDataRecord db, string statement, IGxDataStore ds, int timeout, bool hasNested, bool isForFirst, object cache )
+		{
+			_ds = (GxDataStore)ds;
+			_statement = _ds.Adapt(statement);
+		}
+
+		public int ExecuteStmt( )
+		{
+			using ( SqliteCommand cmd = new SqliteCommand(_statement, _ds.Sqlite(), _ds.Transaction()) )
+			{
+				try { return cmd.ExecuteNonQuery(); }
+				catch ( SqliteException e ) { throw new GxADODataException(e.Message + " in: " + _statement, e); }
+			}
+		}
+
+		public void Drop( ) { _statement = null; }
+	}
 }
 
 namespace GeneXus.Data.NTier
@@ -294,7 +399,7 @@ namespace GeneXus.Data.NTier
 	{
 		ICursor[] getCursors( );
 		void getResults( int cursor, IFieldGetter rslt, Object[] buf );
-		void setParameters( int cursor, IFieldSetter stmt, Object[] parms );
+		void setParameters( int cursor, IFieldSetter stmt, params Object[] parms );
 		string getDataStoreName( );
 		Object[] getDynamicStatement( int cursor, IGxContext context, Object[] dynConstraints );
 	}
@@ -303,7 +408,7 @@ namespace GeneXus.Data.NTier
 	{
 		public virtual string getDataStoreName( ) { return "DEFAULT"; }
 
-		public virtual void setParameters( int cursor, IFieldSetter stmt, Object[] parms ) { }
+		public virtual void setParameters( int cursor, IFieldSetter stmt, params Object[] parms ) { }
 
 		public virtual Object[] getDynamicStatement( int cursor, IGxContext context, Object[] dynConstraints ) { return null; }
 
@@ -374,12 +479,12 @@ namespace GeneXus.Data.NTier
 			if ( _dyn[cursor] != null || sql == "scmdbuf" )
 			{
 				Object[] dyn = _dyn[cursor] == null ? new Object[0] : (Object[])_dyn[cursor][0];
-				sql = (string)_helper.getDynamicStatement(cursor, _context, dyn)[0];
+				Object[] stmt = _helper.getDynamicStatement(cursor, _context, dyn);
+				if ( stmt != null ) sql = (string)stmt[0];
 			}
-			sql = SqlServerFunctions.Adapt(sql);
 			GxDataStore store = Store();
-			SqliteConnection db = store.Db();
-			SqliteCommand cmd = new SqliteCommand(sql, db);
+			sql = store.Adapt(sql);
+			SqliteCommand cmd = new SqliteCommand(sql, store.Sqlite());
 			Bind(cmd, def, parms ?? new Object[0]);
 			try
 			{
@@ -398,29 +503,39 @@ namespace GeneXus.Data.NTier
 					_status[cursor] = 0;
 				}
 			}
-			catch ( SqliteException e ) when ( e.ErrorCode == SQLiteErrorCode.Constraint )
+			catch ( SqliteException e )
 			{
+				close(cursor);
 				cmd.Dispose();
-				_status[cursor] = 1;
+				// 1: duplicate key; 103: the database is locked by another connection
+				if ( e.ErrorCode == SQLiteErrorCode.Constraint && Duplicate.IsMatch(e.Message) ) _status[cursor] = 1;
+				else if ( e.ErrorCode == SQLiteErrorCode.Busy || e.ErrorCode == SQLiteErrorCode.Locked ) _status[cursor] = 103;
+				else throw new GxADODataException(e.Message + " in " + def.Name + ": " + sql, e);
 			}
 		}
+
+		static readonly Regex Duplicate = new Regex(@"UNIQUE|PRIMARY KEY", RegexOptions.IgnoreCase);
 
 		// an INSERT that returns the new identity runs as a fetching cursor
 		static readonly Regex Writes = new Regex(@"^\s*(INSERT|UPDATE|DELETE)\s", RegexOptions.IgnoreCase);
 
 		static readonly Regex ParamName = new Regex(@"@[A-Za-z0-9_]+");
 
+		// parms follow the ParDefs; a nullable one comes as a pair (is null, value). When the count does not
+		// tell, a bool before a value that is not a Boolean is taken for its null flag.
 		static void Bind( SqliteCommand cmd, CursorDef def, Object[] parms )
 		{
 			HashSet<string> used = new HashSet<string>(ParamName.Matches(cmd.CommandText).Cast<Match>().Select(m => m.Value), StringComparer.OrdinalIgnoreCase);
 			HashSet<string> bound = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+			int n = def.Parameters.Length;
+			bool pairs = parms.Length == n + def.Parameters.Count(pd => pd.Nullable);
+			bool flags = !pairs && parms.Length > n;
 			int p = 0;
-			// with more values than parameters, a bool before a value that is not a Boolean is its null flag
-			bool flags = parms.Length > def.Parameters.Length;
 			foreach ( ParDef pd in def.Parameters )
 			{
 				bool isNull = false;
-				if ( ( pd.Nullable || flags && pd.GxType != GXType.Boolean ) && p < parms.Length && parms[p] is bool && p + 1 < parms.Length ) isNull = (bool)parms[p++];
+				bool flagged = pairs ? pd.Nullable : flags && ( pd.Nullable || pd.GxType != GXType.Boolean ) && p + 1 < parms.Length && parms[p] is bool;
+				if ( flagged ) isNull = p < parms.Length && parms[p++] is bool && (bool)parms[p - 1];
 				object value = p < parms.Length ? parms[p++] : null;
 				if ( !used.Contains(pd.Name) || !bound.Add(pd.Name) ) continue;
 				cmd.Parameters.Add(new SqliteParameter(pd.Name, isNull ? DBNull.Value : ToDb(pd, value)));
@@ -434,7 +549,8 @@ namespace GeneXus.Data.NTier
 			{
 				DateTime d = (DateTime)value;
 				if ( d == DateTime.MinValue ) d = new DateTime(1753, 1, 1);
-				return pd.GxType == GXType.DateTime || d.TimeOfDay != TimeSpan.Zero ? d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+				// a date, or a date and time: the same text for a midnight time, so both compare alike
+				return d.ToString(d.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
 			}
 			if ( value is bool ) return (bool)value ? 1 : 0;
 			if ( value is string && ( pd.GxType == GXType.Char || pd.GxType == GXType.NChar ) ) return ( (string)value ).TrimEnd(' ');
@@ -527,12 +643,12 @@ namespace GeneXus.Data.NTier.ADO
 		public string Statement;
 		public ParDef[] Parameters;
 
-		public CursorDef( string name, string stmt, bool current, GxErrorMask mask, bool hold, IDataStoreHelper parent, Object[] parmDefs, int fetchSize, int cacheFrequency, bool blockFetch, bool hasNested )
+		public CursorDef( string name, string stmt, bool current, int mask, bool hold, IDataStoreHelper parent, Object[] parmDefs, int fetchSize, int cacheFrequency, bool blockFetch, bool hasNested )
 		{
 			Init(name, stmt, parmDefs);
 		}
 
-		public CursorDef( string name, string stmt, GxErrorMask mask, Object[] parmDefs )
+		public CursorDef( string name, string stmt, int mask, Object[] parmDefs )
 		{
 			Init(name, stmt, parmDefs);
 		}
@@ -572,6 +688,7 @@ namespace GeneXus.Data.NTier.ADO
 namespace GeneXus.Application
 {
 	using GeneXus.Data;
+	using GeneXus.Data.ADO;
 
 	public partial class GxContext
 	{
@@ -601,7 +718,6 @@ namespace GeneXus.Application
 		public void CloseConnections( )
 		{
 			foreach ( IGxDataStore ds in _dataStores ) ds.Close();
-			_dataStores.Clear();
 		}
 	}
 }

@@ -1,6 +1,5 @@
 // Stand-in for the GeneXus .NET runtime (GxClasses): what the audit procedure pauditoriaw calls
-// besides the data layer's cursors: line wrapping of its text (LVCharUtil) and the data store's
-// smart-cache notice (SmartCacheProvider.SetUpdated, nothing is cached here).
+// besides the data layer's cursors: line wrapping of its text (LVCharUtil).
 using System.Collections.Generic;
 using GeneXus.Data.NTier;
 
@@ -31,24 +30,5 @@ namespace GeneXus.Utils
 			List<string> lines = Wrap(text, width);
 			return line >= 1 && line <= lines.Count ? lines[line - 1] : "";
 		}
-	}
-}
-
-namespace GeneXus.Data
-{
-	public class GxSmartCacheProvider
-	{
-		public void SetUpdated( string table ) { }
-	}
-
-	public partial interface IGxDataStore
-	{
-		GxSmartCacheProvider SmartCacheProvider { get; }
-	}
-
-	public partial class GxDataStore
-	{
-		readonly GxSmartCacheProvider _smartCache = new GxSmartCacheProvider();
-		public GxSmartCacheProvider SmartCacheProvider { get { return _smartCache; } }
 	}
 }

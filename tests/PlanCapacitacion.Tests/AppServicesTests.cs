@@ -4,6 +4,7 @@ using System.Web;
 using System.Web.Hosting;
 using GeneXus.Application;
 using GeneXus.Data;
+using GeneXus.Data.ADO;
 using GeneXus.Programs;
 using Mono.Data.Sqlite;
 using Xunit;

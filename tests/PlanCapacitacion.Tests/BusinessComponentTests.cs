@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using GeneXus.Application;
 using GeneXus.Data;
+using GeneXus.Data.ADO;
 using GeneXus.Programs;
 using GeneXus.Utils;
 using Mono.Data.Sqlite;

@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using GeneXus.Application;
 using GeneXus.Data;
+using GeneXus.Data.ADO;
 using GeneXus.Office;
 using GeneXus.Programs;
 using GeneXus.Utils;

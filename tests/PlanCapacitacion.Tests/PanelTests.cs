@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using GeneXus.Data;
+using GeneXus.Data.ADO;
 using Mono.Data.Sqlite;
 using Xunit;
 

@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using GeneXus.Application;
 using GeneXus.Data;
+using GeneXus.Data.ADO;
 using GeneXus.Programs;
 using Mono.Data.Sqlite;
 using Xunit;
