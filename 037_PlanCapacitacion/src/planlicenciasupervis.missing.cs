@@ -86,18 +86,13 @@ namespace GeneXus.Programs {
 
       protected void send_integrity_footer_hashes( )
       {
-         GxWebStd.gx_hidden_field( context, "vANIOHABILITADO", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV34anioHabilitado), 4, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "gxhash_vANIOHABILITADO", GetSecureSignedToken( "", context.localUtil.Format( (decimal)(AV34anioHabilitado), "ZZZ9"), context));
-         GxWebStd.gx_hidden_field( context, "vANIOCERRADO", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV32anioCerrado), 4, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "gxhash_vANIOCERRADO", GetSecureSignedToken( "", context.localUtil.Format( (decimal)(AV32anioCerrado), "ZZZ9"), context));
-         GxWebStd.gx_hidden_field( context, "vFECHACIERRE", context.localUtil.DToC( AV51FechaCierre, 0, "/"));
-         GxWebStd.gx_hidden_field( context, "gxhash_vFECHACIERRE", GetSecureSignedToken( "", AV51FechaCierre, context));
          GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
       }
 
       protected void SendCloseFormHiddens( )
       {
          /* Send hidden variables. */
+         send_integrity_lvl_hashes4S2( ) ;
          /* Send saved values. */
          send_integrity_footer_hashes( ) ;
          if ( context.isAjaxRequest( ) )
@@ -111,37 +106,12 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, "nRC_GXsfl_103", StringUtil.LTrim( StringUtil.NToC( (decimal)(nRC_GXsfl_103), 8, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "vFUNAID", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV8FunAId), 4, 0, ",", "")));
          GxWebStd.gx_boolean_hidden_field( context, "vCARGARGRID", AV36cargarGrid);
-         GxWebStd.gx_hidden_field( context, "vTLICTIPO", StringUtil.RTrim( AV27TLicTipo));
-         GxWebStd.gx_hidden_field( context, "gxhash_vTLICTIPO", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV27TLicTipo, "")), context));
-         GxWebStd.gx_hidden_field( context, "vREDONDEOMODO", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV84RedondeoModo), 4, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "gxhash_vREDONDEOMODO", GetSecureSignedToken( "", context.localUtil.Format( (decimal)(AV84RedondeoModo), "ZZZ9"), context));
          GxWebStd.gx_hidden_field( context, "vFLAGREFRESH", StringUtil.RTrim( AV7flagRefresh));
          GxWebStd.gx_hidden_field( context, "vRESPUESTA", StringUtil.RTrim( AV85respuesta));
-         if ( context.isAjaxRequest( ) )
-         {
-            context.httpAjaxContext.ajax_rsp_assign_sdt_attri("", false, "vSDTPLANLICENCIAGRID", AV87SDTPlanLicenciaGrid);
-         }
-         else
-         {
-            context.httpAjaxContext.ajax_rsp_assign_hidden_sdt("vSDTPLANLICENCIAGRID", AV87SDTPlanLicenciaGrid);
-         }
-         GxWebStd.gx_hidden_field( context, "gxhash_vSDTPLANLICENCIAGRID", GetSecureSignedToken( "", AV87SDTPlanLicenciaGrid, context));
-         GxWebStd.gx_hidden_field( context, "vHABILITACORREO", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV108HabilitaCorreo), 1, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "gxhash_vHABILITACORREO", GetSecureSignedToken( "", context.localUtil.Format( (decimal)(AV108HabilitaCorreo), "9"), context));
-         GxWebStd.gx_hidden_field( context, "vARCHIVODETALLEENVIO", StringUtil.RTrim( AV122ArchivoDetalleEnvio));
-         GxWebStd.gx_hidden_field( context, "gxhash_vARCHIVODETALLEENVIO", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV122ArchivoDetalleEnvio, "")), context));
-         GxWebStd.gx_hidden_field( context, "vMENSAJESENVIADOS", StringUtil.LTrim( StringUtil.NToC( AV158Mensajesenviados, 10, 2, ",", "")));
-         GxWebStd.gx_hidden_field( context, "gxhash_vMENSAJESENVIADOS", GetSecureSignedToken( "", context.localUtil.Format( AV158Mensajesenviados, "9999999.99"), context));
          GxWebStd.gx_hidden_field( context, "vFUNIDGRID", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV60FunIdGrid), 9, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "vFUNALGRID", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV55FunALGrid), 4, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "vPLICORRELGRID", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV80PLiCorrelGrid), 10, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "vOCULTAFECHAREINTEGRO", StringUtil.RTrim( AV126OcultaFechaReintegro));
-         GxWebStd.gx_hidden_field( context, "gxhash_vOCULTAFECHAREINTEGRO", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV126OcultaFechaReintegro, "")), context));
-         GxWebStd.gx_hidden_field( context, "vTLICIDFANT", StringUtil.RTrim( AV91TLicIdFAnt));
-         GxWebStd.gx_hidden_field( context, "gxhash_vTLICIDFANT", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV91TLicIdFAnt, "@!")), context));
          GxWebStd.gx_hidden_field( context, "GRIDPLANLICENCIA_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRIDPLANLICENCIA_nFirstRecordOnPage), 15, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRIDPLANLICENCIA_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRIDPLANLICENCIA_nEOF), 1, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, subGridplanlicencia_Internalname+"_ROW", "");
       }
 
       public override void RenderHtmlCloseForm( )
@@ -1187,7 +1157,6 @@ namespace GeneXus.Programs {
             /* Single line edit */
             ROClassString = "Attribute";
             GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlplicorrel_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Plicorrel), 10, 0, ",", "")),(int)edtavCtlplicorrel_Enabled,(short)10,(string)""});
-            send_integrity_lvl_hashes4S2( ) ;
             GridplanlicenciaContainer.AddRow(GridplanlicenciaRow);
             if ( GridplanlicenciaContainer.GetWrapped() == 1 )
             {

@@ -41,6 +41,7 @@ namespace PlanCapacitacion.Tests
 			readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 			public string Location;
 			public string Page;
+			string _raw = "";
 
 			public string Open( string method, string path, string query, string body )
 			{
@@ -62,7 +63,8 @@ namespace PlanCapacitacion.Tests
 					if ( m.Success ) _cookies[m.Groups[1].Value] = m.Groups[2].Value;
 				}
 				Assert.True(status == 200 || status == 302, "status " + status + ": " + Encoding.UTF8.GetString(page));
-				Page = WebUtility.HtmlDecode(Encoding.UTF8.GetString(page));
+				_raw = Encoding.UTF8.GetString(page);
+				Page = WebUtility.HtmlDecode(_raw);
 				return Page;
 			}
 
@@ -70,15 +72,15 @@ namespace PlanCapacitacion.Tests
 			public string Post( string evt, params string[] values )
 			{
 				Dictionary<string, string> form = new Dictionary<string, string>();
-				foreach ( Match m in Regex.Matches(Page, "<input type=\"(text|hidden)\" name=\"([^\"]*)\"[^>]*? value=\"([^\"]*)\"") )
-					form[m.Groups[2].Value] = m.Groups[3].Value;
-				foreach ( Match m in Regex.Matches(Page, "<select name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline) )
+				foreach ( Match m in Regex.Matches(_raw, "<input type=\"(text|hidden)\" name=\"([^\"]*)\"[^>]*? value=\"([^\"]*)\"") )
+					if ( !form.ContainsKey(m.Groups[2].Value) ) form[m.Groups[2].Value] = WebUtility.HtmlDecode(m.Groups[3].Value);
+				foreach ( Match m in Regex.Matches(_raw, "<select name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline) )
 				{
 					Match sel = Regex.Match(m.Groups[2].Value, "<option value=\"([^\"]*)\" selected>");
-					form[m.Groups[1].Value] = sel.Success ? sel.Groups[1].Value : "";
+					form[m.Groups[1].Value] = sel.Success ? WebUtility.HtmlDecode(sel.Groups[1].Value) : "";
 				}
-				foreach ( Match m in Regex.Matches(Page, "<input type=\"checkbox\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\" checked") )
-					form[m.Groups[1].Value] = m.Groups[2].Value;
+				foreach ( Match m in Regex.Matches(_raw, "<input type=\"checkbox\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\" checked") )
+					form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
 				for ( int i = 0; i < values.Length; i += 2 ) form[values[i]] = values[i + 1];
 				form["_EventName"] = evt;
 				return Open("POST", "/planlicenciasupervis.aspx", "", string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value))));
@@ -104,7 +106,7 @@ namespace PlanCapacitacion.Tests
 			}
 		}
 
-		// supervisor 1 supervises GRUPO A (attribute 5): Ana; Beto is in GRUPO B; plan year 2025, 2024 closed
+		// supervisor 1 supervises GRUPO A (attribute 5): Ana; Beto is in GRUPO B; plan year 2030, 2029 closed
 		static Browser SignedIn( )
 		{
 			TestDatabase.Fresh();
@@ -115,10 +117,10 @@ namespace PlanCapacitacion.Tests
 				"INSERT INTO [FunAtrib] ([FunAId], [FunADescri]) VALUES (5, 'Grupo de licencia')",
 				"INSERT INTO [FunAtrVa] ([FunId], [FunAL], [FunAId], [FunAValF], [FunAValN], [FunAValor]) VALUES (2, 1, 5, NULL, 0, 'GRUPO A'), (3, 1, 5, NULL, 0, 'GRUPO B')",
 				"INSERT INTO [Supervis] ([SupFunId], [SupFunAId], [SupA]) VALUES (1, 5, 'GRUPO A')",
-				"INSERT INTO [Configur] ([CfId], [CfFchCierr]) VALUES (0, '2025-12-31')",
-				"INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorNu]) VALUES ('PLANLICEN', 'FunAId', 0, 5), ('PLANLICEN', 'ANIOHABIL', 0, 2025), ('PLANLICEN', 'ANIODESDE', 0, 2024), ('PLANLICEN', 'ANIOCERRA', 0, 2024)",
-				"INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (101, 2, 1, 'ANUAL', 3, '2025-02-03', '2025-02-05', '2025-02-06', 'SO', 'N', '', '', NULL, 2025, 0)",
-				"INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (102, 2, 1, 'ESTUD', 5, '2025-05-05', '2025-05-09', '2025-05-12', 'CO', 'N', '', '', NULL, 2025, 0)");
+				"INSERT INTO [Configur] ([CfId], [CfFchCierr]) VALUES (0, '2030-12-31')",
+				"INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorNu]) VALUES ('PLANLICEN', 'FunAId', 0, 5), ('PLANLICEN', 'ANIOHABIL', 0, 2030), ('PLANLICEN', 'ANIODESDE', 0, 2029), ('PLANLICEN', 'ANIOCERRA', 0, 2029)",
+				"INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (101, 2, 1, 'ANUAL', 3, '2030-02-03', '2030-02-05', '2030-02-06', 'SO', 'N', '', '', NULL, 2030, 0)",
+				"INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (102, 2, 1, 'ESTUD', 5, '2030-05-05', '2030-05-09', '2030-05-12', 'CO', 'N', '', '', NULL, 2030, 0)");
 			Browser browser = new Browser();
 			browser.Open("GET", "/login.aspx", "FunId=1&Usuario=dora&Empresa=1&Url=planlicenciasupervis.aspx", "");
 			Assert.EndsWith("planlicenciasupervis.aspx", browser.Location);
@@ -132,10 +134,105 @@ namespace PlanCapacitacion.Tests
 			string page = browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
 			Assert.Contains("Alvarez, Ana", page);
 			Assert.Contains("Licencia anual", page);
-			Assert.Contains("03/02/25", page);
+			Assert.Contains("03/02/30", page);
 			Assert.Contains("Estudio", page);
 			Assert.DoesNotContain("Bentos, Beto", page);
 			Assert.Contains("value=\"E'ELIMINAR'.0001\"", page);
+		}
+
+		// the grid's rows as "name|type|state" (row 1 first)
+		static string Rows( string page )
+		{
+			List<string> rows = new List<string>();
+			for ( int i = 1; ; i++ )
+			{
+				string row = i.ToString("0000");
+				Match type = Regex.Match(page, "name=\"CTLTLICDESGRID_" + row + "\" id=\"[^\"]*\" value=\"([^\"]*)\"");
+				if ( !type.Success ) break;
+				Match state = Regex.Match(page, "<select name=\"CTLPLIESTADO_" + row + "\".*?<option value=\"([^\"]*)\" selected>", RegexOptions.Singleline);
+				Match correl = Regex.Match(page, "name=\"CTLPLICORREL_" + row + "\" id=\"[^\"]*\" value=\"([^\"]*)\"");
+				rows.Add(correl.Groups[1].Value + "|" + type.Groups[1].Value + "|" + state.Groups[1].Value);
+			}
+			return string.Join("; ", rows);
+		}
+
+		[Fact]
+		public void FiltersChangeTheRows( )
+		{
+			Browser browser = SignedIn();
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			Assert.Equal("102|Estudio|CO; 101|Licencia anual|SO", Rows(browser.Page));
+			Assert.Equal("101|Licencia anual|SO", Rows(browser.Post("E'RENOVAR'.", "vPLIESTADOF", "SO")));
+			Assert.Equal("102|Estudio|CO", Rows(browser.Post("E'RENOVAR'.", "vPLIESTADOF", "TO", "vTLICIDF", "ESTUD")));
+			// the filters are kept in the session: the page opened again shows the same rows
+			Assert.Equal("102|Estudio|CO", Rows(browser.Open("GET", "/planlicenciasupervis.aspx", "", "")));
+			// a closed year: its leaves can no longer be added, changed or deleted
+			string closed = browser.Post("E'RENOVAR'.", "vANIO", "2029", "vTLICIDF", "");
+			Assert.DoesNotContain("E'AGREGAR'.", closed);
+			Assert.DoesNotContain("E'ELIMINAR'.", closed);
+			// dates of another year are refused
+			Assert.Contains("La fechas Desde/Hasta deben ser del año 2030", browser.Post("E'RENOVAR'.", "vANIO", "2030", "vPLIFECINICIOF", "01/01/29"));
+		}
+
+		[Fact]
+		public void DeleteAndConfirmFollowTheStateOfTheLeave( )
+		{
+			Browser browser = SignedIn();
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			// row 1 is confirmed, row 2 requested
+			Assert.Contains("No puede eliminar una licencia confirmada.", browser.Post("E'ELIMINAR'.0001"));
+			Assert.Contains("No puede confirmar la licencia. Debe estar en estado de solicitud.", browser.Post("E'CONFIRMADA'.0001"));
+			browser.Post("E'ELIMINAR'.0002");
+			Assert.StartsWith("/confirmeliminalicencia.aspx?", browser.Location);
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			browser.Post("E'CONFIRMADA'.0002");
+			Assert.StartsWith("/confirm.aspx?", browser.Location);
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			browser.Post("E'CONFIRMARTODOS'.");
+			Assert.StartsWith("/confirm.aspx?", browser.Location);
+			// nothing changes before the answer of the confirmation
+			Assert.Equal("SO", Scalar("SELECT [PLiEstado] FROM [PlanLice] WHERE [PLiCorrel] = 101"));
+			Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM [PlanLice]"));
+		}
+
+		[Fact]
+		public void AcceptanceFormConfirmsTheRequestedLeave( )
+		{
+			Browser browser = SignedIn();
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			browser.Post("E'FORMULARIOACEPTACION'.0002");
+			Assert.StartsWith("/formaceptacion.aspx?", browser.Location);
+			Assert.Equal("CO", Scalar("SELECT [PLiEstado] FROM [PlanLice] WHERE [PLiCorrel] = 101"));
+			Assert.Equal("102|Estudio|CO; 101|Licencia anual|CO", Rows(browser.Open("GET", "/planlicenciasupervis.aspx", "", "")));
+		}
+
+		[Fact]
+		public void RowsOpenTheLeaveTransactionWhenTheTypeAllowsIt( )
+		{
+			Browser browser = SignedIn();
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			browser.Post("E'VER'.0002");
+			Assert.StartsWith("/tplanlicencia.aspx?", browser.Location);
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			browser.Post("E'MODIFICAR'.0001");
+			Assert.StartsWith("/tplanlicencia.aspx?", browser.Location);
+			// a type the supervisor may only see
+			Sql("UPDATE [TipoLice] SET [TLicPermSu] = 'V' WHERE [TLicId] = 'ESTUD'");
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			Assert.Contains("No tiene permiso para este tipo de licencia", browser.Post("E'MODIFICAR'.0001"));
+		}
+
+		[Fact]
+		public void ExportAndPrintTakeTheRowsOfThePage( )
+		{
+			Browser browser = SignedIn();
+			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testpanel", "PublicTempStorage");
+			int before = Directory.Exists(folder) ? Directory.GetFiles(folder, "PlanLicencia*.xlsx").Length : 0;
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			browser.Post("E'EXCELEXPORTA'.");
+			Assert.Equal(before + 1, Directory.GetFiles(folder, "PlanLicencia*.xlsx").Length);
+			browser.Post("E'IMPRESION'.");
+			Assert.StartsWith("/redireccion.aspx?", browser.Location);
 		}
 	}
 }
