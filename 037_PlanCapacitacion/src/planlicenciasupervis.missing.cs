@@ -311,7 +311,7 @@ namespace GeneXus.Programs {
             /* Check box */
             ClassString = "Attribute";
             StyleString = "";
-            GxWebStd.gx_checkbox_ctrl( context, chkavReglasinper_Internalname, StringUtil.BoolToStr( AV127RegLASinPer), "", "Licencia anual sin período", 1, 1, "true", "", StyleString, ClassString, "", "", TempTags+" onclick="+"\"gx.fn.checkboxClick(55, this, 'true', 'false',"+"''"+");"+"gx.evt.onchange(this, event);\""+" onblur=\""+""+";gx.evt.onblur(this,55);\"");
+            GxWebStd.gx_checkbox_ctrl( context, chkavReglasinper_Internalname, StringUtil.BoolToStr( AV127RegLASinPer), "", "", 1, 1, "true", "", StyleString, ClassString, "", "", TempTags+" onclick="+"\"gx.fn.checkboxClick(55, this, 'true', 'false',"+"''"+");"+"gx.evt.onchange(this, event);\""+" onblur=\""+""+";gx.evt.onblur(this,55);\"");
             GxWebStd.gx_div_end( context, "left", "top", "div");
             GxWebStd.gx_div_end( context, "left", "top", "div");
             GxWebStd.gx_group_end( context);
@@ -1097,13 +1097,13 @@ namespace GeneXus.Programs {
             }
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlfunapenom_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Funapenom),(int)edtavCtlfunapenom_Enabled,(short)60,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlfunapenom_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Funapenom),(int)edtavCtlfunapenom_Enabled,(short)35,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlcalferdsc_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Calferdsc),(int)edtavCtlcalferdsc_Enabled,(short)30,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtlcalferdsc_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Calferdsc),(int)edtavCtlcalferdsc_Enabled,(short)20,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
-            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtltlicdesgrid_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Tlicdesgrid),(int)edtavCtltlicdesgrid_Enabled,(short)30,(string)""});
+            GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtltlicdesgrid_Internalname,StringUtil.RTrim( ((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Tlicdesgrid),(int)edtavCtltlicdesgrid_Enabled,(short)25,(string)""});
             /* Single line edit */
             ROClassString = "Attribute";
             GridplanlicenciaRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtavCtltotaldias_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(((SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem)AV87SDTPlanLicenciaGrid.Item(AV134GXV1)).gxTpr_Totaldias), 4, 0, ",", "")),(int)edtavCtltotaldias_Enabled,(short)4,(string)""});

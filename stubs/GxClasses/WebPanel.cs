@@ -119,10 +119,12 @@ namespace GeneXus.Http
 			gx_button_ctrl(context, name, caption, EventOf(jsEvent), visible, enabled, cls);
 		}
 
-		// an image; one that names an event is a submit button holding the image (its title when there is no image)
+		// an image; one that names an event is a submit button holding the image (its title when the image file is absent)
 		public static string Bitmap( string name, string url, string title, int visible, int enabled, string jsEvent )
 		{
 			if ( visible == 0 ) return "";
+			HttpContext http = HttpContext.Current;
+			if ( !string.IsNullOrEmpty(url) && http != null && !System.IO.File.Exists(http.Request.MapPath("~/" + url)) ) url = "";
 			string img = string.IsNullOrEmpty(url) ? HttpUtility.HtmlEncode(title) : "<img src=\"" + Attr(url) + "\" alt=\"" + Attr(title) + "\">";
 			string evt = EventOf(jsEvent);
 			if ( string.IsNullOrEmpty(evt) || enabled == 0 ) return img;

@@ -220,6 +220,12 @@ namespace PlanCapacitacion.Tests
 			Sql("UPDATE [TipoLice] SET [TLicPermSu] = 'V' WHERE [TLicId] = 'ESTUD'");
 			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
 			Assert.Contains("No tiene permiso para este tipo de licencia", browser.Post("E'MODIFICAR'.0001"));
+			// adding needs a type the supervisor may enter (other than the annual leave, which the plan makes)
+			Assert.Contains("No tiene permiso para ingresar ningún tipo de licencia", browser.Post("E'AGREGAR'.0002"));
+			Sql("INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicPermSu]) VALUES ('DUELO', 'Duelo', 'N', 'S')");
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			browser.Post("E'AGREGAR'.0002");
+			Assert.StartsWith("/tplanlicencia.aspx?", browser.Location);
 		}
 
 		[Fact]
