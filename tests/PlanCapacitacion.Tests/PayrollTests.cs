@@ -255,5 +255,17 @@ namespace PlanCapacitacion.Tests
 			new leebinario(new GxContext()).execute(AppFile("noexiste.txt"), out texto, out estado);
 			Assert.Equal("E", estado);
 		}
+	
+
+		[Fact]
+		public void Pparr353WritesTheEightConceptsAndReadsThemBack( )
+		{
+			TestDatabase.Fresh();
+			short[] conceptos = { 11, 12, 13, 14, 15, 16, 17, 18 };
+			new pparr353(new GxContext()).execute("G", ref conceptos);
+			short[] leidos = new short[8];
+			new pparr353(new GxContext()).execute("L", ref leidos);
+			Assert.Equal(conceptos, leidos);
+		}
 	}
 }
