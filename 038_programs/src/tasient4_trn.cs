@@ -20,16 +20,6 @@ namespace GeneXus.Programs {
 			return Form ;
 		}
 
-		public override string GetPgmname( )
-		{
-			return "tasient4" ;
-		}
-
-		public override string GetPgmdesc( )
-		{
-			return "Cálculos de la línea" ;
-		}
-
 		protected void dyncall( string GX_Function )
 		{
 			if ( StringUtil.StrCmp(GX_Function, "Valid_Asiid") == 0 )

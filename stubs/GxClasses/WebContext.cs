@@ -1,10 +1,9 @@
 // Stand-in for the GeneXus .NET runtime (GxClasses): the web members of the execution context
 // (GxContext): the page output, the request (method, query, posted values), redirects and pop-ups
-// (wjLoc), cookies-free ajax answers (httpAjaxContext) and image paths. The page works without the
+// (wjLoc, PopUp), the ajax answer (httpAjaxContext, not used without client scripts) and image paths. The page works without the
 // GeneXus client scripts: a pop-up or a redirect is answered as a plain HTTP redirect.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Text;
 using System.Web;
 using GeneXus.Data;
@@ -19,7 +18,6 @@ namespace GeneXus.Application
 		short wbHandled { get; set; }
 		short wbGlbDoneStart { get; set; }
 		GxWebResponse GX_webresponse { get; }
-		void WriteHtmlTextNl( string text );
 		string GetRequestMethod( );
 		bool isAjaxRequest( );
 		bool isSpaRequest( );
@@ -58,8 +56,6 @@ namespace GeneXus.Application
 		public short wbHandled { get; set; }
 		public short wbGlbDoneStart { get; set; }
 		public GxWebResponse GX_webresponse { get { return new GxWebResponse(_httpContext); } }
-
-		public void WriteHtmlTextNl( string text ) { WriteHtmlText(text + Environment.NewLine); }
 
 		public string GetRequestMethod( ) { return _httpContext != null ? _httpContext.Request.HttpMethod : "GET"; }
 
@@ -108,7 +104,6 @@ namespace GeneXus.Application
 		public void ajax_rsp_assign_sdt_attri( string cmpCtx, bool sendAjax, string name, object sdt ) { }
 		public void ajax_rsp_assign_hidden_sdt( string name, object sdt ) { }
 		public void AssignAttri( string cmpCtx, bool sendAjax, string name, string value ) { }
-		public void ajax_rsp_assign_prop( string cmpCtx, bool sendAjax, string ctrl, string prop, string value, bool sendAjaxProp ) { }
 	}
 
 	public class GxAjaxResponse

@@ -149,7 +149,6 @@ namespace GeneXus.WebControls
 			return _items.Count > 0 ? _items[0].Value : value;
 		}
 
-		public string getItemText( int i ) { return i >= 1 && i <= _items.Count ? _items[i - 1].Description : ""; }
 		public string ToJavascriptSource( ) { return CurrentValue ?? ""; }
 		public void FromJSonString( string value ) { CurrentValue = value ?? ""; }
 	}
@@ -182,7 +181,6 @@ namespace GeneXus.WebControls
 		public string Class = "";
 
 		public static GXWebRow GetNew( IGxContext context, GXWebGrid container ) { return new GXWebRow(); }
-		public static GXWebRow GetNew( IGxContext context ) { return new GXWebRow(); }
 
 		// type "edit": {name, value, enabled, size, onchange}; "radio"/"combobox": {control, name, value, onchange};
 		// "label": {name, caption}; "checkbox": {control, name, value}; a caption may precede a cell (AddCaption)
@@ -213,9 +211,6 @@ namespace GeneXus.WebControls
 			Cells.Add(w.ToString());
 			Captions.Add(null);
 		}
-
-		// any other cell content written by the object (hidden fields of the row)
-		public void AddHtml( string html ) { if ( Cells.Count > 0 ) Cells[Cells.Count - 1] += html; else { Cells.Add(html); Captions.Add(null); } }
 	}
 
 	public class GXWebGrid
@@ -225,7 +220,6 @@ namespace GeneXus.WebControls
 		Dictionary<string, string> _props = new Dictionary<string, string>();
 		IGxContext _context;
 		public int PageSize;
-		public string Header = "";
 		public string ClassName = "Grid";
 		public bool IsFreestyle;
 
@@ -235,8 +229,6 @@ namespace GeneXus.WebControls
 		public void AddColumnProperties( GXWebColumn column ) { _columns.Add(column); }
 		public void AddRow( GXWebRow row ) { _rows.Add(row); }
 		public void ClearRows( ) { _rows.Clear(); }
-		public void Clear( ) { _rows.Clear(); _columns.Clear(); }
-		public int RowCount { get { return _rows.Count; } }
 		public void SetIsFreestyle( bool value ) { IsFreestyle = value; }
 
 		// a table with a title row (the columns' "Title") or, for a free-style grid, one block per row

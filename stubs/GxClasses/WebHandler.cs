@@ -122,8 +122,6 @@ namespace GeneXus.Http
 		public virtual void RenderHtmlOpenForm( ) { }
 		public virtual void RenderHtmlContent( ) { }
 		public virtual void RenderHtmlCloseForm( ) { }
-		public virtual string GetPgmname( ) { return GetType().Name; }
-		public virtual string GetPgmdesc( ) { return GetType().Name; }
 	}
 
 	// the master page draws the page around its data area
@@ -145,8 +143,6 @@ namespace GeneXus.WebControls
 		public int Backcolor;
 		public string Caption = "";
 		public string Internalname = "";
-		public string Class = "";
-		public string Jscriptsrc = "";
 		public GXMetaList Meta = new GXMetaList();
 		public GXMetaList Metaequiv = new GXMetaList();
 	}
