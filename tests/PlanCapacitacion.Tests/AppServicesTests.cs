@@ -4,6 +4,7 @@ using System.Web;
 using System.Web.Hosting;
 using GeneXus.Application;
 using GeneXus.Data;
+using GeneXus.Data.ADO;
 using GeneXus.Programs;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -161,7 +162,7 @@ namespace PlanCapacitacion.Tests
 			using ( SqliteConnection db = new SqliteConnection("Data Source=" + GxDataStore.DatabaseFile("gente") + ";Version=3;") )
 			{
 				db.Open();
-				using ( SqliteCommand c = new SqliteCommand("INSERT INTO [CAMPANIAS] VALUES (1, 'N', '###,###,##0.00##'), (2, 'F', NULL), (3, 'C', NULL), (4, 'N', '####')", db) )
+				using ( SqliteCommand c = new SqliteCommand("INSERT INTO [CAMPANIAS] (CamId, CamTipo, CamPLEdici) VALUES (1, 'N', '###,###,##0.00##'), (2, 'F', NULL), (3, 'C', NULL), (4, 'N', '####')", db) )
 					c.ExecuteNonQuery();
 			}
 			GxContext context = new GxContext();

@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using GeneXus.Application;
 using GeneXus.Data;
+using GeneXus.Data.ADO;
 using GeneXus.Programs;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -25,12 +26,12 @@ namespace PlanCapacitacion.Tests
 		static void Liquidation( )
 		{
 			TestDatabase.Fresh();
-			Sql("INSERT INTO Configur VALUES (0, 'Transportes del Sur SA', '210000000019');"
-				+ "INSERT INTO Funciona VALUES (7, 'Pérez Gómez, Ana', 'Ana Pérez Gómez', '1.234.567-8', 3), (8, 'Suárez, Luis', 'Luis Suárez', '2.345.678-9', 5);"
-				+ "INSERT INTO Concept VALUES (1, 'Sueldo básico', 'H'), (50, 'Aporte jubilatorio', 'M'), (60, 'IRPF', 'I'), (70, 'Cuota sindical', 'D'), (80, 'Aguinaldo', 'A');"
-				+ "INSERT INTO TipLiqui VALUES ('M', 'Mensual', 'N'), ('A', 'Adelanto', 'S');"
-				+ "INSERT INTO HisLiq VALUES (12, '2024-03-31', 'M', 'Sueldos marzo 2024');"
-				+ "INSERT INTO Historia VALUES (7, 12, 1, 'M', '2024-03-31', 1, 50000, 50000), (7, 12, 2, 'M', '2024-03-31', 50, -7500, 0),"
+			Sql("INSERT INTO Configur (CfId, CfEmpresa, CfRUC) VALUES (0, 'Transportes del Sur SA', '210000000019');"
+				+ "INSERT INTO Funciona (FunId, FunApeNom, FunNomApe, FunDocumNr, CobId) VALUES (7, 'Pérez Gómez, Ana', 'Ana Pérez Gómez', '1.234.567-8', 3), (8, 'Suárez, Luis', 'Luis Suárez', '2.345.678-9', 5);"
+				+ "INSERT INTO Concept (ConId, ConDesc, ConClase) VALUES (1, 'Sueldo básico', 'H'), (50, 'Aporte jubilatorio', 'M'), (60, 'IRPF', 'I'), (70, 'Cuota sindical', 'D'), (80, 'Aguinaldo', 'A');"
+				+ "INSERT INTO TipLiqui (TLId, TLDesc, TLAdelanto) VALUES ('M', 'Mensual', 'N'), ('A', 'Adelanto', 'S');"
+				+ "INSERT INTO HisLiq (HLCorLiq, HLFch, HLTLId, HLDesc) VALUES (12, '2024-03-31', 'M', 'Sueldos marzo 2024');"
+				+ "INSERT INTO Historia (FunId, HCorLiq, HCorLin, TLId, HPLFch, HConId, HMovImp, HMovImpGrI) VALUES (7, 12, 1, 'M', '2024-03-31', 1, 50000, 50000), (7, 12, 2, 'M', '2024-03-31', 50, -7500, 0),"
 				+ " (7, 12, 3, 'M', '2024-03-31', 60, -1200, 0), (7, 12, 4, 'M', '2024-03-31', 70, -300, 0), (8, 12, 1, 'M', '2024-03-31', 1, 40000, 40000);");
 		}
 
@@ -127,8 +128,8 @@ namespace PlanCapacitacion.Tests
 		public void PapoimponiblesSortsContributionsByConceptClass( )
 		{
 			Liquidation();
-			Sql("INSERT INTO Concept VALUES (51, 'FONASA', 'N'), (61, 'IRNR', 'K');"
-				+ "INSERT INTO Aportes VALUES (1, 1, 50, 15), (1, 2, 51, 4.5), (1, 3, 60, 10), (1, 4, 61, 12), (1, 5, 70, 1);");
+			Sql("INSERT INTO Concept (ConId, ConDesc, ConClase) VALUES (51, 'FONASA', 'N'), (61, 'IRNR', 'K');"
+				+ "INSERT INTO Aportes (ConId, AporId, AporConId, AporPorGra) VALUES (1, 1, 50, 15), (1, 2, 51, 4.5), (1, 3, 60, 10), (1, 4, 61, 12), (1, 5, 70, 1);");
 			decimal[][] montep = Matrix(), irpf = Matrix(), irnr = Matrix();
 			montep[5][0] = 9;
 			new papoimponibles(new GxContext()).execute(ref montep, ref irpf, ref irnr);
@@ -153,8 +154,8 @@ namespace PlanCapacitacion.Tests
 		public void Pfunres353SumsTheMonthsOfThePeriod( )
 		{
 			Liquidation();
-			Sql("INSERT INTO Concept VALUES (81, 'Salario vacacional', 'V');"
-				+ "INSERT INTO Historia VALUES (7, 13, 1, 'A', '2024-03-15', 1, 10000, 10000), (7, 14, 1, 'M', '2024-04-30', 80, 4000, 4000),"
+			Sql("INSERT INTO Concept (ConId, ConDesc, ConClase) VALUES (81, 'Salario vacacional', 'V');"
+				+ "INSERT INTO Historia (FunId, HCorLiq, HCorLin, TLId, HPLFch, HConId, HMovImp, HMovImpGrI) VALUES (7, 13, 1, 'A', '2024-03-15', 1, 10000, 10000), (7, 14, 1, 'M', '2024-04-30', 80, 4000, 4000),"
 				+ " (7, 14, 2, 'M', '2024-04-30', 81, 2000, 2000), (7, 14, 3, 'M', '2024-04-30', 60, -500, 0), (7, 15, 1, 'M', '2024-05-02', 1, 999, 999);");
 			short[] concep = { 70, 0, 0, 0, 0, 0, 0, 0 };
 			decimal[][] a = Matrix(), b = Matrix(), c = Matrix(), importes;
@@ -176,8 +177,8 @@ namespace PlanCapacitacion.Tests
 		public void PlanlicenciaimpresoPrintsTheLeavesThatMatchTheFilters( )
 		{
 			Liquidation();
-			Sql("INSERT INTO TipoLice VALUES ('ANUAL', 'Licencia anual', 'A'), ('ESTUDIO', 'Licencia por estudio', 'E');"
-				+ "INSERT INTO PlanLice VALUES (1, 7, 1, 'ANUAL', '2024-01-08', '2024-01-19', 10, 'AP', 'S', 2024),"
+			Sql("INSERT INTO TipoLice (TLicId, TLicDes, TLicTipo) VALUES ('ANUAL', 'Licencia anual', 'A'), ('ESTUDIO', 'Licencia por estudio', 'E');"
+				+ "INSERT INTO PlanLice (PLiCorrel, FunId, FunAL, TLicId, PLiFecInic, PLiFecFin, PLiDias, PLiEstado, PLiAceptad, PLiAnioGoz) VALUES (1, 7, 1, 'ANUAL', '2024-01-08', '2024-01-19', 10, 'AP', 'S', 2024),"
 				+ " (2, 8, 1, 'ANUAL', '2024-02-05', '2024-02-09', 5, 'PE', 'N', 2024),"
 				+ " (3, 8, 1, 'ESTUDIO', '2024-06-03', '2024-06-04', 2, 'AP', 'S', 2024),"
 				+ " (4, 7, 1, 'ANUAL', '2023-01-09', '2023-01-13', 5, 'AP', 'S', 2023);");
@@ -210,7 +211,7 @@ namespace PlanCapacitacion.Tests
 		public void ArecelecAuditsTheReceiptOfTheSignedInEmployee( )
 		{
 			Liquidation();
-			Sql("INSERT INTO HisLiqFun VALUES (12, 7, 'recibos\\12_7.pdf'), (12, 8, NULL);");
+			Sql("INSERT INTO HisLiqFun (HLFCorLiq, FunId, HLFRecElec) VALUES (12, 7, 'recibos\\12_7.pdf'), (12, 8, NULL);");
 			GxContext context = new GxContext();
 			SdtsdtGlobal global = new SdtsdtGlobal(context);
 			global.gxTpr_Funid = 7;

@@ -7,6 +7,7 @@ using System.Text.RegularExpressions;
 using System.Net;
 using System.Web.Hosting;
 using GeneXus.Data;
+using GeneXus.Data.ADO;
 using GeneXus.Programs;
 using Mono.Data.Sqlite;
 using Xunit;
