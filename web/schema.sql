@@ -54,6 +54,10 @@ CREATE TABLE IF NOT EXISTS [NotifAG] ([NotiTipo] NCHAR(20), [NotiEstado] NCHAR(1
 CREATE TABLE IF NOT EXISTS [GruposHo] ([GHId] NCHAR(10), [GHCalFerId] NCHAR(1));
 CREATE TABLE IF NOT EXISTS [CalFer1] ([CalFerId] NCHAR(1), [CalFerFch] DATE);
 CREATE TABLE IF NOT EXISTS [ScrAreas] ([SCRAreaId] SMALLINT NOT NULL, [SCRAreaDes] NCHAR(35), PRIMARY KEY ([SCRAreaId]));
+-- accounting entries (tasient4)
+CREATE TABLE IF NOT EXISTS [Asiento1] ([AsiId] INT NOT NULL, [AsiLin] SMALLINT NOT NULL, [AsiDH] NCHAR(1), [AsiApCC] NCHAR(1), [AsiMarA] NCHAR(1), [AsiMarB] NCHAR(1), [AsiDetalle] NCHAR(40), [AsiUltCorL] SMALLINT, [RubId] DECIMAL(15,0), [CCId] NCHAR(10), PRIMARY KEY ([AsiId], [AsiLin]));
+CREATE TABLE IF NOT EXISTS [Asient4] ([AsiId] INT NOT NULL, [AsiLin] SMALLINT NOT NULL, [AsiCorLin] SMALLINT NOT NULL, [AsiCalculo] NCHAR(1), [AsiConGrup] NCHAR(3), [AsiMult] DECIMAL(13,7), [AsiDiv] DECIMAL(13,7), [ConId] SMALLINT, PRIMARY KEY ([AsiId], [AsiLin], [AsiCorLin]));
+CREATE TABLE IF NOT EXISTS [CentroCosto] ([CCId] NCHAR(10) NOT NULL, [CCDesc] NCHAR(40), PRIMARY KEY ([CCId]));
 -- database: Master
 -- data layer
 CREATE TABLE IF NOT EXISTS [sysdatabases] ([name] NCHAR(128) NOT NULL, PRIMARY KEY ([name]));
