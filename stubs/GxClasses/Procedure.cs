@@ -27,6 +27,18 @@ namespace GeneXus.Application
 		}
 
 		public static string Encrypt64( string value, string key ) { return GeneXus.Encryption.Crypto.Encrypt64(value, key); }
+
+		// Encrypt64 made fit for a URL ('+' '/' '=' replaced): the parameters of a link
+		public static string UriEncrypt64( string value, string key )
+		{
+			return Encrypt64(value, key).Replace('+', '-').Replace('/', '_').Replace('=', '.');
+		}
+
+		// links are relative to the application's folder
+		protected string formatLink( string url ) { return url; }
+
+		// goes to another object after the request
+		protected void CallWebObject( string url ) { context.wjLoc = url; }
 		public static string Decrypt64( string value, string key ) { return GeneXus.Encryption.Crypto.Decrypt64(value, key); }
 
 		// a worker keeps the culture of the thread that queued it

@@ -82,15 +82,6 @@ namespace GeneXus.Http
 
 		protected bool isFullAjaxMode( ) { return false; }
 
-		// links are relative to the application's folder
-		protected string formatLink( string url ) { return url; }
-
-		// parameters of a link, encrypted with the key of the session
-		public static string UriEncrypt64( string value, string key ) { return GXWebProcedure.UriEncrypt64(value, key); }
-
-		// goes to another object after the request
-		protected void CallWebObject( string url ) { context.wjLoc = url; }
-
 		// a hash of a value the page sends back unchanged (the object checks it against tampering)
 		protected string GetSecureSignedToken( string cmpCtx, object value, IGxContext context )
 		{

@@ -72,12 +72,6 @@ namespace GeneXus.Http
 		string _queryString;
 		int _nextPar;
 
-		// Encrypt64 made fit for a URL ('+' '/' '=' replaced), and back
-		public static string UriEncrypt64( string value, string key )
-		{
-			return Encrypt64(value, key).Replace('+', '-').Replace('/', '_').Replace('=', '.');
-		}
-
 		public static string UriDecrypt64( string value, string key )
 		{
 			return Decrypt64(UrlDecode(value).Replace('-', '+').Replace('_', '/').Replace('.', '='), key);
@@ -86,10 +80,6 @@ namespace GeneXus.Http
 		// without HttpUtility, whose encoder would load the web configuration outside a web request
 		public static string UrlEncode( string s ) { return Uri.EscapeDataString(s ?? ""); }
 		static string UrlDecode( string s ) { return Uri.UnescapeDataString(( s ?? "" ).Replace('+', ' ')); }
-
-		protected string formatLink( string link ) { return link; }
-
-		protected void CallWebObject( string url ) { context.wjLoc = url; }
 
 		protected bool isJsOutputEnabled( ) { return false; }
 

@@ -346,5 +346,16 @@ namespace PlanCapacitacion.Tests
 			Assert.Equal(new[] { "enviado a ana@example.com", "enviado a carla@example.com" }, File.ReadAllLines(archivo));
 			Assert.Equal("veintiuno de julio de dos mil veinticinco", new pfectostr(context).executeUdp(new DateTime(2025, 7, 21)));
 		}
+
+		[Fact]
+		public void CreaformaceptacionFillsTheFormAndSendsItForDownload( )
+		{
+			GxContext context = Seed();
+			string form = Path.Combine(Path.GetTempPath(), "formaceptacion-test.txt");
+			File.WriteAllText(form, "Yo <<NOMBRE_APELLIDO_FUN------------>> acepto <<TIPOLIC--------->> <<AA>>: <<DI>> dias del <<FINI>> al <<FFIN>>, reintegro <<FREI>>.");
+			new creaformaceptacion(context).execute(101, 2, form);
+			Assert.Equal("Yo " + "Ana Alvarez".PadRight(35, '-') + " acepto " + "Licencia anual".PadRight(20, '-') + "   2025:      3 dias del 03/02/25 al 05/02/25, reintegro 06/02/25.", File.ReadAllText(form));
+			Assert.StartsWith("apdownload.aspx?", context.wjLoc);
+		}
 	}
 }
