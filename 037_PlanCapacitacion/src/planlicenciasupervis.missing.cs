@@ -122,7 +122,7 @@ namespace GeneXus.Programs {
          {
             disableOutput();
          }
-         context.WriteHtmlTextNl( "</form>") ;
+         context.WriteHtmlText( "</form>") ;
          if ( context.isSpaRequest( ) )
          {
             enableOutput();
@@ -136,7 +136,7 @@ namespace GeneXus.Programs {
          if ( ( gxajaxcallmode == 0 ) && ( GxWebError == 0 ) )
          {
             context.WriteHtmlText( "<div") ;
-            GxWebStd.ClassAttribute( context, "gx-ct-body"+" "+(String.IsNullOrEmpty(StringUtil.RTrim( Form.Class)) ? "form-horizontal Form" : Form.Class)+"-fx");
+            GxWebStd.ClassAttribute( context, "gx-ct-body"+" "+"form-horizontal Form"+"-fx");
             context.WriteHtmlText( ">") ;
             Draw( ) ;
             context.WriteHtmlText( "</div>") ;
@@ -164,16 +164,6 @@ namespace GeneXus.Programs {
       public override GXWebForm GetForm( )
       {
          return Form ;
-      }
-
-      public override string GetPgmname( )
-      {
-         return "PlanLicenciaSupervis" ;
-      }
-
-      public override string GetPgmdesc( )
-      {
-         return "Plan de licencias" ;
       }
 
       protected void WB4S0( )
@@ -299,13 +289,13 @@ namespace GeneXus.Programs {
             TempTags = "  onfocus=\"gx.evt.onfocus(this, 51,'',false,'',0)\"";
             context.WriteHtmlText( "<div id=\""+edtavPlifeciniciof_Internalname+"_dp_container\" class=\"dp_container\" style=\"white-space:nowrap;display:inline;\">") ;
             GxWebStd.gx_single_line_edit( context, edtavPlifeciniciof_Internalname, context.localUtil.Format(AV83PLiFecInicioF, "99/99/99"), context.localUtil.Format( AV83PLiFecInicioF, "99/99/99"), TempTags+" onchange=\""+"gx.date.valid_date(this, 8,'DMY',0,24,'spa',false,0);"+";gx.evt.onchange(this, event)\" "+" onblur=\""+"gx.date.valid_date(this, 8,'DMY',0,24,'spa',false,0);"+";gx.evt.onblur(this,51);\"", "'"+""+"'"+",false,"+"'"+""+"'", "", "", "", "", edtavPlifeciniciof_Jsonclick, 0, "Attribute", "", "", "", "", 1, edtavPlifeciniciof_Enabled, 0, "text", "", 8, "chr", 1, "row", 8, 0, 0, 0, 1, -1, 0, true, "", "right", false, "", "HLP_PlanLicenciaSupervis.htm");
-            context.WriteHtmlTextNl( "</div>") ;
+            context.WriteHtmlText( "</div>") ;
             /* Attribute/Variable Label */
             GxWebStd.gx_label_element( context, edtavPlifecfinf_Internalname, "Hasta", "col-sm-3 AttributeLabel", 1, true, "");
             TempTags = "  onfocus=\"gx.evt.onfocus(this, 53,'',false,'',0)\"";
             context.WriteHtmlText( "<div id=\""+edtavPlifecfinf_Internalname+"_dp_container\" class=\"dp_container\" style=\"white-space:nowrap;display:inline;\">") ;
             GxWebStd.gx_single_line_edit( context, edtavPlifecfinf_Internalname, context.localUtil.Format(AV82PLiFecFinF, "99/99/99"), context.localUtil.Format( AV82PLiFecFinF, "99/99/99"), TempTags+" onchange=\""+"gx.date.valid_date(this, 8,'DMY',0,24,'spa',false,0);"+";gx.evt.onchange(this, event)\" "+" onblur=\""+"gx.date.valid_date(this, 8,'DMY',0,24,'spa',false,0);"+";gx.evt.onblur(this,53);\"", "'"+""+"'"+",false,"+"'"+""+"'", "", "", "", "", edtavPlifecfinf_Jsonclick, 0, "Attribute", "", "", "", "", 1, edtavPlifecfinf_Enabled, 0, "text", "", 8, "chr", 1, "row", 8, 0, 0, 0, 1, -1, 0, true, "", "right", false, "", "HLP_PlanLicenciaSupervis.htm");
-            context.WriteHtmlTextNl( "</div>") ;
+            context.WriteHtmlText( "</div>") ;
             /* Attribute/Variable Label */
             GxWebStd.gx_label_element( context, chkavReglasinper_Internalname, "Licencia anual sin período", "col-sm-3 AttributeLabel", 1, true, "");
             /* Check box */
@@ -985,7 +975,7 @@ namespace GeneXus.Programs {
             GxWebStd.gx_table_start( context, subGridplanlicencia_Internalname, subGridplanlicencia_Internalname, "", "Grid", 0, "", "", 1, 2, sStyleString, "", "", 0);
             /* Subfile titles */
             context.WriteHtmlText( "<tr") ;
-            context.WriteHtmlTextNl( ">") ;
+            context.WriteHtmlText( ">") ;
             if ( subGridplanlicencia_Backcolorstyle == 0 )
             {
                subGridplanlicencia_Titlebackstyle = 0;
@@ -999,7 +989,7 @@ namespace GeneXus.Programs {
                subGridplanlicencia_Titlebackstyle = 1;
                subGridplanlicencia_Linesclass = subGridplanlicencia_Class+"Title";
             }
-            context.WriteHtmlTextNl( "</tr>") ;
+            context.WriteHtmlText( "</tr>") ;
             GridplanlicenciaContainer.AddObjectProperty("GridName", "Gridplanlicencia");
          }
          else
@@ -1160,7 +1150,7 @@ namespace GeneXus.Programs {
             GridplanlicenciaContainer.AddRow(GridplanlicenciaRow);
             if ( GridplanlicenciaContainer.GetWrapped() == 1 )
             {
-               context.WriteHtmlTextNl( "</tr>") ;
+               context.WriteHtmlText( "</tr>") ;
             }
             nGXsfl_103_idx = ((subGridplanlicencia_Islastpage==1)&&(nGXsfl_103_idx+1>subGridplanlicencia_fnc_Recordsperpage( )) ? 1 : nGXsfl_103_idx+1);
             sGXsfl_103_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_103_idx), 4, 0), 4, "0");

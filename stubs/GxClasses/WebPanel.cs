@@ -183,6 +183,12 @@ namespace GeneXus.WebControls
 		public string WebTags = "";
 	}
 
+	public partial class GXWebRow
+	{
+		// more HTML of the last cell (an image that names an event)
+		public void AddHtml( string html ) { if ( Cells.Count > 0 ) Cells[Cells.Count - 1] += html; else { Cells.Add(html); Captions.Add(null); } }
+	}
+
 	// a generated panel draws its grid "wrapped" (as HTML rows of its own) or leaves it to the grid
 	public partial class GXWebGrid
 	{
