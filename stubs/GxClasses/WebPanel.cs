@@ -8,7 +8,6 @@ using System.Web;
 using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.WebControls;
-using GeneXus.Encryption;
 
 namespace GeneXus.Http
 {
