@@ -240,5 +240,35 @@ namespace PlanCapacitacion.Tests
 			browser.Post("E'IMPRESION'.");
 			Assert.StartsWith("/redireccion.aspx?", browser.Location);
 		}
+
+		[Fact]
+		public void ConfirmingARequestMailsTheEmployeeWhenNoticesAreOn( )
+		{
+			Browser browser = SignedIn();
+			string folder = Path.Combine(Path.GetTempPath(), "panel-mail-" + Guid.NewGuid().ToString("N"));
+			SmtpSink.SmtpSink sink = null;
+			for ( int port = 20000 + new Random().Next(10000); sink == null; port++ )
+			{
+				try { sink = new SmtpSink.SmtpSink(port, folder); sink.Start(); }
+				catch ( System.Net.Sockets.SocketException ) { sink = null; }
+			}
+			try
+			{
+				Sql("UPDATE [Funciona] SET [FunEmail] = 'ana@example.com' WHERE [FunId] = 2",
+					"INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorCa], [ParValorNu]) VALUES ('GENTEAG', 'NOTILICE', 0, NULL, 1), ('AGSMTP', 'NomRemite', 0, 'Recursos humanos', NULL), ('AGSMTP', 'direccion', 0, 'rrhh@example.com', NULL), ('AGSMTP', 'host', 0, '127.0.0.1', NULL), ('AGSMTP', 'PUERTOSMTP', 0, NULL, " + sink.Port + ")");
+				browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+				browser.Post("E'CONFIRMADA'.0002");
+				Assert.StartsWith("/confirm.aspx?", browser.Location);
+				for ( int i = 0; i < 200 && ( !Directory.Exists(folder) || Directory.GetFiles(folder, "*.eml").Length == 0 ); i++ ) System.Threading.Thread.Sleep(50);
+				string mail = File.ReadAllText(Directory.GetFiles(folder, "*.eml").Single());
+				Assert.Contains("To: ana@example.com", mail);
+				Assert.Contains("Subject: Solicitud de Licencia confirmada", mail);
+				Assert.Contains("Se ha aprobado la licencia de tipo Licencia anual", mail);
+			}
+			finally
+			{
+				sink.Stop();
+			}
+		}
 	}
 }
