@@ -352,6 +352,14 @@ namespace GeneXus.Programs {
                   GxWebStd.gx_hidden_field( context, "GridplanlicenciaContainerData", GridplanlicenciaContainer.ToJavascriptSource());
                }
             }
+            if ( subGridplanlicencia_fnc_Recordcount( ) > subGridplanlicencia_fnc_Recordsperpage( ) )
+            {
+               /* Paging bar of the grid: the page to go to and the button that posts it */
+               context.WriteHtmlText( "<div class=\"GridPaging\">"+StringUtil.Trim( StringUtil.Str( (decimal)(subGridplanlicencia_fnc_Currentpage( )), 4, 0))+" / "+StringUtil.Trim( StringUtil.Str( (decimal)(subGridplanlicencia_fnc_Pagecount( )), 4, 0))+" ") ;
+               context.WriteHtmlText( "<select name=\"GRIDPLANLICENCIAPAGING\"><option value=\"FIRST\">Primera</option><option value=\"PREV\">Anterior</option><option value=\"NEXT\" selected>Siguiente</option><option value=\"LAST\">Última</option></select>") ;
+               GxWebStd.gx_button_ctrl( context, "GRIDPLANLICENCIAPAGINGBUTTON", "Ir", "EGRIDPLANLICENCIAPAGING.", 1, 1, "BtnPaging");
+               context.WriteHtmlText( "</div>") ;
+            }
             /* Text block */
             GxWebStd.gx_label_ctrl( context, lblTbmasde400_Internalname, lblTbmasde400_Caption, "", "", lblTbmasde400_Jsonclick, "'"+""+"'"+",false,"+"'"+""+"'", "", "TextBlock", 0, "", lblTbmasde400_Visible, 1, 0, 0, "HLP_PlanLicenciaSupervis.htm");
             /* Div Control */

@@ -270,5 +270,21 @@ namespace PlanCapacitacion.Tests
 				sink.Stop();
 			}
 		}
+
+		[Fact]
+		public void TheGridShowsTwelveLeavesAPage( )
+		{
+			Browser browser = SignedIn();
+			for ( int i = 1; i <= 13; i++ )
+				Sql("INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES ("
+					+ ( 200 + i ) + ", 2, 1, 'ESTUD', 1, '2030-07-" + i.ToString("00") + "', '2030-07-" + i.ToString("00") + "', '2030-07-" + ( i + 1 ).ToString("00") + "', 'SO', 'N', '', '', NULL, 2030, 0)");
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			Assert.Equal(12, Rows(browser.Page).Split(';').Length);
+			Assert.Contains("1 / 2", browser.Page);
+			string second = browser.Post("EGRIDPLANLICENCIAPAGING.", "GRIDPLANLICENCIAPAGING", "NEXT");
+			Assert.Contains("2 / 2", second);
+			Assert.Equal("212||SO; 213||SO; 101|Licencia anual|SO", Rows(second));
+			Assert.Equal(12, Rows(browser.Post("EGRIDPLANLICENCIAPAGING.", "GRIDPLANLICENCIAPAGING", "FIRST")).Split(';').Length);
+		}
 	}
 }
