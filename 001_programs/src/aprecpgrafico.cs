@@ -10,20 +10,15 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs
 {
-   public class aprecpgrafico : GXWebReport
+   /* The receipt of arrec2413 printed over a template image (NomPlantilla) */
+   public class aprecpgrafico : arrec2413
    {
       public aprecpgrafico( )
       {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("FennovanCarmine");
       }
 
-      public aprecpgrafico( IGxContext context )
+      public aprecpgrafico( IGxContext context ) : base( context )
       {
-         this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_NomPlantilla ,
@@ -40,383 +35,26 @@ namespace GeneXus.Programs
                            short aP11_ImprimeFechaLiquidacion )
       {
          this.AV19NomPlantilla = aP0_NomPlantilla;
-         this.AV3FechaDesde = aP1_FechaDesde;
-         this.AV4FechaHasta = aP2_FechaHasta;
-         this.AV5pHCorLiq = aP3_pHCorLiq;
-         this.AV2fechaPago = aP4_fechaPago;
-         this.AV6FunIdDesde = aP5_FunIdDesde;
-         this.AV7FunIdHasta = aP6_FunIdHasta;
-         this.AV8cobIdDesde = aP7_cobIdDesde;
-         this.AV9cobIdHasta = aP8_cobIdHasta;
-         this.AV10SinCorreoE = aP9_SinCorreoE;
-         this.AV11AgAutorizada = aP10_AgAutorizada;
-         this.AV12ImprimeFechaLiquidacion = aP11_ImprimeFechaLiquidacion;
-         initialize();
-         executePrivate();
-         aP4_fechaPago=this.AV2fechaPago;
+         base.execute( ref aP4_fechaPago, ref aP1_FechaDesde, ref aP2_FechaHasta, ref aP3_pHCorLiq, ref aP5_FunIdDesde, ref aP6_FunIdHasta, ref aP7_cobIdDesde, ref aP8_cobIdHasta, ref aP9_SinCorreoE, ref aP10_AgAutorizada, ref aP11_ImprimeFechaLiquidacion) ;
       }
 
-      void executePrivate( )
+      protected override void S111( )
       {
-         M_top = 0;
-         M_bot = 6;
-         P_lines = (int)(gxYPage-(lineHeight*6));
-         Gx_line = (int)(P_lines+1);
-         getPrinter().GxSetDocName("") ;
-         try
-         {
-            Gx_out = "FIL" ;
-            if (!initPrinter (Gx_out, gxXPage, gxYPage, "GXPRN.INI", "", "", 2, 1, 1, 15840, 12240, 0, 1, 1, 0, 1, 1) )
-            {
-               cleanup();
-               return;
-            }
-            getPrinter().setModal(false) ;
-            P_lines = (int)(gxYPage-(lineHeight*6));
-            Gx_line = (int)(P_lines+1);
-            setPageMargins( 0, 0, 0, 0);
-            AV20File.Source = AV19NomPlantilla;
-            AV21Plantilla = AV20File.GetAbsoluteName();
-            /* Using cursor P00292 */
-            pr_default.execute(0, new Object[] {AV5pHCorLiq});
-            while ( (pr_default.getStatus(0) != 101) )
-            {
-               A413HLCorLiq = P00292_A413HLCorLiq[0];
-               A416HLFch = P00292_A416HLFch[0];
-               A414HLTLId = P00292_A414HLTLId[0];
-               A415HLTLDesc = P00292_A415HLTLDesc[0];
-               A417HLDesc = P00292_A417HLDesc[0];
-               AV15HLFch = A416HLFch;
-               AV16HLTLDesc = A415HLTLDesc;
-               AV17HLDesc = A417HLDesc;
-               break;
-            }
-            pr_default.close(0);
-            /* Using cursor P00293 */
-            pr_default.execute(1);
-            while ( (pr_default.getStatus(1) != 101) )
-            {
-               A1CfId = P00293_A1CfId[0];
-               A2CfEmpresa = P00293_A2CfEmpresa[0];
-               A3CfRUC = P00293_A3CfRUC[0];
-               AV13CfEmpresa = A2CfEmpresa;
-               AV14CfRUC = A3CfRUC;
-               break;
-            }
-            pr_default.close(1);
-            /* Using cursor P00294 */
-            pr_default.execute(2, new Object[] {AV5pHCorLiq, AV6FunIdDesde, AV7FunIdHasta, AV8cobIdDesde, AV9cobIdHasta});
-            while ( (pr_default.getStatus(2) != 101) )
-            {
-               BRK294 = false;
-               A81FunId = P00294_A81FunId[0];
-               A82FunApeNom = P00294_A82FunApeNom[0];
-               A83FunDocumNr = P00294_A83FunDocumNr[0];
-               AV18Liquido = 0;
-               Gx_line = (int)(P_lines+1);
-               H290( false, 120) ;
-               getPrinter().GxDrawBitMap(AV21Plantilla, 30, Gx_line+0, 790, Gx_line+500) ;
-               getPrinter().GxAttris("Arial", 10, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText(StringUtil.RTrim( AV13CfEmpresa), 40, Gx_line+0, 500, Gx_line+18, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("RUT "+StringUtil.RTrim( AV14CfRUC), 520, Gx_line+0, 780, Gx_line+18, 2, 0, 0, 0) ;
-               getPrinter().GxDrawText("RECIBO DE HABERES", 40, Gx_line+20, 780, Gx_line+38, 1, 0, 0, 0) ;
-               getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText("Liquidación "+StringUtil.Trim( StringUtil.Str( (decimal)(AV5pHCorLiq), 6, 0))+" "+StringUtil.RTrim( AV16HLTLDesc)+" "+StringUtil.RTrim( AV17HLDesc), 40, Gx_line+42, 520, Gx_line+57, 0, 0, 0, 0) ;
-               if ( AV12ImprimeFechaLiquidacion == 1 )
-               {
-                  getPrinter().GxDrawText("Fecha "+context.localUtil.DToC( AV15HLFch, 2, "/"), 520, Gx_line+42, 780, Gx_line+57, 2, 0, 0, 0) ;
-               }
-               getPrinter().GxDrawText("Período "+context.localUtil.DToC( AV3FechaDesde, 2, "/")+" - "+context.localUtil.DToC( AV4FechaHasta, 2, "/"), 40, Gx_line+60, 520, Gx_line+75, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("Funcionario "+StringUtil.Trim( StringUtil.Str( (decimal)(A81FunId), 9, 0))+" "+StringUtil.RTrim( A82FunApeNom), 40, Gx_line+82, 520, Gx_line+97, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("Documento "+StringUtil.RTrim( A83FunDocumNr), 520, Gx_line+82, 780, Gx_line+97, 2, 0, 0, 0) ;
-               getPrinter().GxDrawLine(40, Gx_line+110, 780, Gx_line+110, 1, 0, 0, 0) ;
-               Gx_OldLine = Gx_line;
-               Gx_line = (int)(Gx_line+120);
-               while ( (pr_default.getStatus(2) != 101) && ( P00294_A81FunId[0] == A81FunId ) )
-               {
-                  A573HConId = P00294_A573HConId[0];
-                  A574HConDesc = P00294_A574HConDesc[0];
-                  A577HMovImp = P00294_A577HMovImp[0];
-                  A569HCorLin = P00294_A569HCorLin[0];
-                  AV18Liquido = (decimal)(AV18Liquido+A577HMovImp);
-                  H290( false, 16) ;
-                  getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-                  getPrinter().GxDrawText(StringUtil.Trim( StringUtil.Str( (decimal)(A573HConId), 4, 0)), 40, Gx_line+0, 90, Gx_line+15, 2, 0, 0, 0) ;
-                  getPrinter().GxDrawText(StringUtil.RTrim( A574HConDesc), 100, Gx_line+0, 560, Gx_line+15, 0, 0, 0, 0) ;
-                  getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( A577HMovImp, "ZZZZZZZZZZ9.99")), 600, Gx_line+0, 780, Gx_line+15, 2, 0, 0, 0) ;
-                  Gx_OldLine = Gx_line;
-                  Gx_line = (int)(Gx_line+16);
-                  BRK294 = true;
-                  pr_default.readNext(2);
-               }
-               H290( false, 60) ;
-               getPrinter().GxDrawLine(40, Gx_line+4, 780, Gx_line+4, 1, 0, 0, 0) ;
-               getPrinter().GxAttris("Arial", 10, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText("Líquido a cobrar", 100, Gx_line+10, 560, Gx_line+26, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV18Liquido, "ZZZZZZZZZZ9.99")), 600, Gx_line+10, 780, Gx_line+26, 2, 0, 0, 0) ;
-               getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText("Fecha de pago "+context.localUtil.DToC( AV2fechaPago, 2, "/"), 40, Gx_line+36, 400, Gx_line+51, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("Firma ______________________", 480, Gx_line+36, 780, Gx_line+51, 2, 0, 0, 0) ;
-               Gx_OldLine = Gx_line;
-               Gx_line = (int)(Gx_line+60);
-               if ( ! BRK294 )
-               {
-                  BRK294 = true;
-                  pr_default.readNext(2);
-               }
-            }
-            pr_default.close(2);
-            /* Print footer for last page */
-            ToSkip = (int)(P_lines+1);
-            H290( true, 0) ;
-         }
-         catch ( GeneXus.Printer.ProcessInterruptedException  )
-         {
-         }
-         finally
-         {
-            /* Close printer file */
-            try
-            {
-               getPrinter().GxEndPage() ;
-               getPrinter().GxEndDocument() ;
-            }
-            catch ( GeneXus.Printer.ProcessInterruptedException  )
-            {
-            }
-            endPrinter();
-         }
-         cleanup();
-      }
-
-      protected void H290( bool bFoot ,
-                           int Inc )
-      {
-         /* Skip the required number of lines */
-         while ( ( ToSkip > 0 ) || ( Gx_line + Inc > P_lines ) )
-         {
-            if ( Gx_line + Inc >= P_lines )
-            {
-               if ( Gx_page > 0 )
-               {
-                  /* Print footers */
-                  Gx_line = P_lines;
-                  getPrinter().GxEndPage() ;
-                  if ( bFoot )
-                  {
-                     return  ;
-                  }
-               }
-               ToSkip = 0;
-               Gx_line = 0;
-               Gx_page = (int)(Gx_page+1);
-               /* Skip Margin Top Lines */
-               Gx_line = (int)(Gx_line+(M_top*lineHeight));
-               /* Print headers */
-               getPrinter().GxStartPage() ;
-               if (true) break;
-            }
-            else
-            {
-               PrtOffset = 0;
-               Gx_line = (int)(Gx_line+1);
-            }
-            ToSkip = (int)(ToSkip-1);
-         }
-         getPrinter().setPage(Gx_page);
-      }
-
-      public override void cleanup( )
-      {
-         CloseOpenCursors();
-         if ( IsMain )
-         {
-            context.CloseConnections();
-         }
-         ExitApp();
-      }
-
-      protected void CloseOpenCursors( )
-      {
+         /* 'DIBUJAFONDO' Routine */
+         getPrinter().GxDrawBitMap(AV21Plantilla, 30, Gx_line+0, 790, Gx_line+500) ;
       }
 
       public override void initialize( )
       {
-         scmdbuf = "";
-         P00292_A413HLCorLiq = new int[1] ;
-         P00292_A416HLFch = new DateTime[] {DateTime.MinValue} ;
-         P00292_A414HLTLId = new string[] {""} ;
-         P00292_A415HLTLDesc = new string[] {""} ;
-         P00292_A417HLDesc = new string[] {""} ;
-         P00293_A1CfId = new short[1] ;
-         P00293_A2CfEmpresa = new string[] {""} ;
-         P00293_A3CfRUC = new string[] {""} ;
-         P00294_A81FunId = new int[1] ;
-         P00294_A82FunApeNom = new string[] {""} ;
-         P00294_A83FunDocumNr = new string[] {""} ;
-         P00294_A573HConId = new short[1] ;
-         P00294_A574HConDesc = new string[] {""} ;
-         P00294_A577HMovImp = new decimal[1] ;
-         P00294_A569HCorLin = new short[1] ;
-         A416HLFch = DateTime.MinValue;
-         A414HLTLId = "";
-         A415HLTLDesc = "";
-         A417HLDesc = "";
-         A2CfEmpresa = "";
-         A3CfRUC = "";
-         A82FunApeNom = "";
-         A83FunDocumNr = "";
-         A574HConDesc = "";
-         AV13CfEmpresa = "";
-         AV14CfRUC = "";
-         AV15HLFch = DateTime.MinValue;
-         AV16HLTLDesc = "";
-         AV17HLDesc = "";
+         base.initialize();
          AV20File = new GxFile(context.GetPhysicalPath());
-         AV21Plantilla = "";
-         pr_default = new DataStoreProvider(context, new aprecpgrafico__default(),
-            new Object[][] {
-                new Object[] {
-               P00292_A413HLCorLiq, P00292_A416HLFch, P00292_A414HLTLId, P00292_A415HLTLDesc, P00292_A417HLDesc
-               }
-               , new Object[] {
-               P00293_A1CfId, P00293_A2CfEmpresa, P00293_A3CfRUC
-               }
-               , new Object[] {
-               P00294_A81FunId, P00294_A82FunApeNom, P00294_A83FunDocumNr, P00294_A573HConId, P00294_A574HConDesc, P00294_A577HMovImp, P00294_A569HCorLin
-               }
-            }
-         );
-         /* GeneXus formulas. */
-         Gx_line = 0;
-         context.Gx_err = 0;
+         AV20File.Source = AV19NomPlantilla;
+         AV21Plantilla = AV20File.GetAbsoluteName();
       }
 
-      private short AV8cobIdDesde ;
-      private short AV9cobIdHasta ;
-      private short AV10SinCorreoE ;
-      private short AV11AgAutorizada ;
-      private short AV12ImprimeFechaLiquidacion ;
-      private short A1CfId ;
-      private short A573HConId ;
-      private short A569HCorLin ;
-      private int AV5pHCorLiq ;
-      private int AV6FunIdDesde ;
-      private int AV7FunIdHasta ;
-      private int A413HLCorLiq ;
-      private int A81FunId ;
-      private decimal A577HMovImp ;
-      private decimal AV18Liquido ;
       private string AV19NomPlantilla ;
       private string AV21Plantilla ;
       private GxFile AV20File ;
-      private string scmdbuf ;
-      private string A414HLTLId ;
-      private string A415HLTLDesc ;
-      private string A417HLDesc ;
-      private string A2CfEmpresa ;
-      private string A3CfRUC ;
-      private string A82FunApeNom ;
-      private string A83FunDocumNr ;
-      private string A574HConDesc ;
-      private string AV13CfEmpresa ;
-      private string AV14CfRUC ;
-      private string AV16HLTLDesc ;
-      private string AV17HLDesc ;
-      private DateTime AV2fechaPago ;
-      private DateTime AV3FechaDesde ;
-      private DateTime AV4FechaHasta ;
-      private DateTime A416HLFch ;
-      private DateTime AV15HLFch ;
-      private bool BRK294 ;
-      private IDataStoreProvider pr_default ;
-      private int[] P00292_A413HLCorLiq ;
-      private DateTime[] P00292_A416HLFch ;
-      private string[] P00292_A414HLTLId ;
-      private string[] P00292_A415HLTLDesc ;
-      private string[] P00292_A417HLDesc ;
-      private short[] P00293_A1CfId ;
-      private string[] P00293_A2CfEmpresa ;
-      private string[] P00293_A3CfRUC ;
-      private int[] P00294_A81FunId ;
-      private string[] P00294_A82FunApeNom ;
-      private string[] P00294_A83FunDocumNr ;
-      private short[] P00294_A573HConId ;
-      private string[] P00294_A574HConDesc ;
-      private decimal[] P00294_A577HMovImp ;
-      private short[] P00294_A569HCorLin ;
    }
-
-   public class aprecpgrafico__default : DataStoreHelperBase, IDataStoreHelper
-   {
-      public ICursor[] getCursors( )
-      {
-         cursorDefinitions();
-         return new Cursor[] {
-          new ForEachCursor(def[0])
-         ,new ForEachCursor(def[1])
-         ,new ForEachCursor(def[2])
-       };
-    }
-
-    private static CursorDef[] def;
-    private void cursorDefinitions( )
-    {
-       if ( def == null )
-       {
-          Object[] prmP00292;
-          prmP00292 = new Object[] {
-          new ParDef("@AV5pHCorLiq",GXType.Int32,6,0)
-          };
-          Object[] prmP00293;
-          prmP00293 = new Object[] {
-          };
-          Object[] prmP00294;
-          prmP00294 = new Object[] {
-          new ParDef("@AV5pHCorLiq",GXType.Int32,6,0) ,
-          new ParDef("@AV6FunIdDesde",GXType.Int32,9,0) ,
-          new ParDef("@AV7FunIdHasta",GXType.Int32,9,0) ,
-          new ParDef("@AV8cobIdDesde",GXType.Int16,4,0) ,
-          new ParDef("@AV9cobIdHasta",GXType.Int16,4,0)
-          };
-          def= new CursorDef[] {
-              new CursorDef("P00292", "SELECT T1.[HLCorLiq], T1.[HLFch], T1.[HLTLId] AS HLTLId, T2.[TLDesc] AS HLTLDesc, T1.[HLDesc] FROM ([HisLiq] T1 WITH (NOLOCK) INNER JOIN [TipLiqui] T2 WITH (NOLOCK) ON T2.[TLId] = T1.[HLTLId]) WHERE T1.[HLCorLiq] = @AV5pHCorLiq ORDER BY T1.[HLCorLiq] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00292, 1, GxCacheFrequency.OFF ,false,true )
-             ,new CursorDef("P00293", "SELECT [CfId], [CfEmpresa], [CfRUC] FROM [Configur] WITH (NOLOCK) WHERE [CfId] = 0 ORDER BY [CfId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00293, 1, GxCacheFrequency.OFF ,false,true )
-             ,new CursorDef("P00294", "SELECT T1.[FunId], T2.[FunApeNom], T2.[FunDocumNr], T1.[HConId] AS HConId, T3.[ConDesc] AS HConDesc, T1.[HMovImp], T1.[HCorLin], T1.[HCorLiq] FROM (([Historia] T1 WITH (NOLOCK) INNER JOIN [Funciona] T2 WITH (NOLOCK) ON T2.[FunId] = T1.[FunId]) INNER JOIN [Concept] T3 WITH (NOLOCK) ON T3.[ConId] = T1.[HConId]) WHERE (T1.[HCorLiq] = @AV5pHCorLiq) AND (T1.[FunId] >= @AV6FunIdDesde and T1.[FunId] <= @AV7FunIdHasta) AND (T2.[CobId] >= @AV8cobIdDesde and T2.[CobId] <= @AV9cobIdHasta) ORDER BY T1.[FunId], T1.[HCorLin] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00294, 100, GxCacheFrequency.OFF ,true,false )
-          };
-       }
-    }
-
-    public void getResults( int cursor ,
-                            IFieldGetter rslt ,
-                            Object[] buf )
-    {
-       switch ( cursor )
-       {
-             case 0 :
-                ((int[]) buf[0])[0] = rslt.getInt(1);
-                ((DateTime[]) buf[1])[0] = rslt.getGXDate(2);
-                ((string[]) buf[2])[0] = rslt.getString(3, 1);
-                ((string[]) buf[3])[0] = rslt.getString(4, 20);
-                ((string[]) buf[4])[0] = rslt.getString(5, 40);
-                return;
-             case 1 :
-                ((short[]) buf[0])[0] = rslt.getShort(1);
-                ((string[]) buf[1])[0] = rslt.getString(2, 50);
-                ((string[]) buf[2])[0] = rslt.getString(3, 14);
-                return;
-             case 2 :
-                ((int[]) buf[0])[0] = rslt.getInt(1);
-                ((string[]) buf[1])[0] = rslt.getString(2, 35);
-                ((string[]) buf[2])[0] = rslt.getString(3, 15);
-                ((short[]) buf[3])[0] = rslt.getShort(4);
-                ((string[]) buf[4])[0] = rslt.getString(5, 30);
-                ((decimal[]) buf[5])[0] = rslt.getDecimal(6);
-                ((short[]) buf[6])[0] = rslt.getShort(7);
-                return;
-       }
-    }
-
- }
 
 }

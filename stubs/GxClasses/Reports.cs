@@ -75,6 +75,79 @@ namespace GeneXus.Procedure
 
 		protected void add_metrics( ) { }
 
+		// a report's run as its executePrivate makes it: the printer opened with the page of its initPrinter
+		// call (orientation 1 upright, 2 turned), the body, and the document ended and written even when the
+		// body is interrupted; the body prints the footer of its last page
+		protected void GxPrintReport( int orientation, Action body )
+		{
+			M_top = 0;
+			M_bot = 6;
+			P_lines = gxYPage - lineHeight * 6;
+			Gx_line = P_lines + 1;
+			getPrinter().GxSetDocName("");
+			try
+			{
+				Gx_out = "FIL";
+				if ( !initPrinter(Gx_out, gxXPage, gxYPage, "GXPRN.INI", "", "", 2, orientation, 1, 15840, 12240, 0, 1, 1, 0, 1, 1) )
+				{
+					cleanup();
+					return;
+				}
+				getPrinter().setModal(false);
+				P_lines = gxYPage - lineHeight * 6;
+				Gx_line = P_lines + 1;
+				setPageMargins(0, 0, 0, 0);
+				body();
+			}
+			catch ( ProcessInterruptedException )
+			{
+			}
+			finally
+			{
+				try
+				{
+					getPrinter().GxEndPage();
+					getPrinter().GxEndDocument();
+				}
+				catch ( ProcessInterruptedException )
+				{
+				}
+				endPrinter();
+			}
+			cleanup();
+		}
+
+		// the skip of a report's print blocks (its H routines): Inc pixels that do not fit on the page (or
+		// ToSkip lines to skip) end the page and start the next one; true when a page was started, for the
+		// caller to print its headers on it; a footer block (bFoot) only ends the last page
+		protected bool GxSkipLines( bool bFoot, int Inc )
+		{
+			bool started = false;
+			while ( ToSkip > 0 || Gx_line + Inc > P_lines )
+			{
+				if ( Gx_line + Inc >= P_lines )
+				{
+					if ( Gx_page > 0 )
+					{
+						Gx_line = P_lines;
+						getPrinter().GxEndPage();
+						if ( bFoot ) return false;
+					}
+					ToSkip = 0;
+					Gx_page++;
+					Gx_line = M_top * lineHeight;
+					getPrinter().GxStartPage();
+					started = true;
+					break;
+				}
+				PrtOffset = 0;
+				Gx_line++;
+				ToSkip--;
+			}
+			getPrinter().setPage(Gx_page);
+			return started;
+		}
+
 		// the document goes to the page's answer when the report is served, else to its file
 		protected void endPrinter( )
 		{

@@ -50,7 +50,7 @@ namespace GeneXus.Programs
          this.AV11AgAutorizada = aP9_AgAutorizada;
          this.AV12ImprimeFechaLiquidacion = aP10_ImprimeFechaLiquidacion;
          initialize();
-         executePrivate();
+         GxPrintReport( 1, executePrivate) ;
          aP0_fechaPago=this.AV2fechaPago;
          aP1_FechaDesde=this.AV3FechaDesde;
          aP2_FechaHasta=this.AV4FechaHasta;
@@ -66,169 +66,134 @@ namespace GeneXus.Programs
 
       void executePrivate( )
       {
-         M_top = 0;
-         M_bot = 6;
-         P_lines = (int)(gxYPage-(lineHeight*6));
-         Gx_line = (int)(P_lines+1);
-         getPrinter().GxSetDocName("") ;
-         try
+         /* Using cursor P00262 */
+         pr_default.execute(0, new Object[] {AV5pHCorLiq});
+         while ( (pr_default.getStatus(0) != 101) )
          {
-            Gx_out = "FIL" ;
-            if (!initPrinter (Gx_out, gxXPage, gxYPage, "GXPRN.INI", "", "", 2, 1, 1, 15840, 12240, 0, 1, 1, 0, 1, 1) )
-            {
-               cleanup();
-               return;
-            }
-            getPrinter().setModal(false) ;
-            P_lines = (int)(gxYPage-(lineHeight*6));
+            A413HLCorLiq = P00262_A413HLCorLiq[0];
+            A416HLFch = P00262_A416HLFch[0];
+            A414HLTLId = P00262_A414HLTLId[0];
+            A415HLTLDesc = P00262_A415HLTLDesc[0];
+            A417HLDesc = P00262_A417HLDesc[0];
+            AV15HLFch = A416HLFch;
+            AV16HLTLDesc = A415HLTLDesc;
+            AV17HLDesc = A417HLDesc;
+            break;
+         }
+         pr_default.close(0);
+         /* Using cursor P00263 */
+         pr_default.execute(1);
+         while ( (pr_default.getStatus(1) != 101) )
+         {
+            A1CfId = P00263_A1CfId[0];
+            A2CfEmpresa = P00263_A2CfEmpresa[0];
+            A3CfRUC = P00263_A3CfRUC[0];
+            AV13CfEmpresa = A2CfEmpresa;
+            AV14CfRUC = A3CfRUC;
+            break;
+         }
+         pr_default.close(1);
+         /* Using cursor P00264 */
+         pr_default.execute(2, new Object[] {AV5pHCorLiq, AV6FunIdDesde, AV7FunIdHasta, AV8cobIdDesde, AV9cobIdHasta});
+         while ( (pr_default.getStatus(2) != 101) )
+         {
+            BRK264 = false;
+            A81FunId = P00264_A81FunId[0];
+            A82FunApeNom = P00264_A82FunApeNom[0];
+            A83FunDocumNr = P00264_A83FunDocumNr[0];
+            AV18Liquido = 0;
             Gx_line = (int)(P_lines+1);
-            setPageMargins( 0, 0, 0, 0);
-            /* Using cursor P00262 */
-            pr_default.execute(0, new Object[] {AV5pHCorLiq});
-            while ( (pr_default.getStatus(0) != 101) )
+            H260( false, 120) ;
+            S111( ) ;
+            getPrinter().GxAttris("Arial", 10, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+            getPrinter().GxDrawText(StringUtil.RTrim( AV13CfEmpresa), 40, Gx_line+0, 500, Gx_line+18, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText("RUT "+StringUtil.RTrim( AV14CfRUC), 520, Gx_line+0, 780, Gx_line+18, 2, 0, 0, 0) ;
+            getPrinter().GxDrawText(Titulo( ), 40, Gx_line+20, 780, Gx_line+38, 1, 0, 0, 0) ;
+            getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+            getPrinter().GxDrawText("Liquidación "+StringUtil.Trim( StringUtil.Str( (decimal)(AV5pHCorLiq), 6, 0))+" "+StringUtil.RTrim( AV16HLTLDesc)+" "+StringUtil.RTrim( AV17HLDesc), 40, Gx_line+42, 520, Gx_line+57, 0, 0, 0, 0) ;
+            if ( AV12ImprimeFechaLiquidacion == 1 )
             {
-               A413HLCorLiq = P00262_A413HLCorLiq[0];
-               A416HLFch = P00262_A416HLFch[0];
-               A414HLTLId = P00262_A414HLTLId[0];
-               A415HLTLDesc = P00262_A415HLTLDesc[0];
-               A417HLDesc = P00262_A417HLDesc[0];
-               AV15HLFch = A416HLFch;
-               AV16HLTLDesc = A415HLTLDesc;
-               AV17HLDesc = A417HLDesc;
-               break;
+               getPrinter().GxDrawText("Fecha "+context.localUtil.DToC( AV15HLFch, 2, "/"), 520, Gx_line+42, 780, Gx_line+57, 2, 0, 0, 0) ;
             }
-            pr_default.close(0);
-            /* Using cursor P00263 */
-            pr_default.execute(1);
-            while ( (pr_default.getStatus(1) != 101) )
+            getPrinter().GxDrawText("Período "+context.localUtil.DToC( AV3FechaDesde, 2, "/")+" - "+context.localUtil.DToC( AV4FechaHasta, 2, "/"), 40, Gx_line+60, 520, Gx_line+75, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText("Funcionario "+StringUtil.Trim( StringUtil.Str( (decimal)(A81FunId), 9, 0))+" "+StringUtil.RTrim( A82FunApeNom), 40, Gx_line+82, 520, Gx_line+97, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText("Documento "+StringUtil.RTrim( A83FunDocumNr), 520, Gx_line+82, 780, Gx_line+97, 2, 0, 0, 0) ;
+            S121( ) ;
+            Gx_OldLine = Gx_line;
+            Gx_line = (int)(Gx_line+120);
+            while ( (pr_default.getStatus(2) != 101) && ( P00264_A81FunId[0] == A81FunId ) )
             {
-               A1CfId = P00263_A1CfId[0];
-               A2CfEmpresa = P00263_A2CfEmpresa[0];
-               A3CfRUC = P00263_A3CfRUC[0];
-               AV13CfEmpresa = A2CfEmpresa;
-               AV14CfRUC = A3CfRUC;
-               break;
-            }
-            pr_default.close(1);
-            /* Using cursor P00264 */
-            pr_default.execute(2, new Object[] {AV5pHCorLiq, AV6FunIdDesde, AV7FunIdHasta, AV8cobIdDesde, AV9cobIdHasta});
-            while ( (pr_default.getStatus(2) != 101) )
-            {
-               BRK264 = false;
-               A81FunId = P00264_A81FunId[0];
-               A82FunApeNom = P00264_A82FunApeNom[0];
-               A83FunDocumNr = P00264_A83FunDocumNr[0];
-               AV18Liquido = 0;
-               Gx_line = (int)(P_lines+1);
-               H260( false, 120) ;
-               getPrinter().GxAttris("Arial", 10, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText(StringUtil.RTrim( AV13CfEmpresa), 40, Gx_line+0, 500, Gx_line+18, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("RUT "+StringUtil.RTrim( AV14CfRUC), 520, Gx_line+0, 780, Gx_line+18, 2, 0, 0, 0) ;
-               getPrinter().GxDrawText("RECIBO DE HABERES", 40, Gx_line+20, 780, Gx_line+38, 1, 0, 0, 0) ;
+               A573HConId = P00264_A573HConId[0];
+               A574HConDesc = P00264_A574HConDesc[0];
+               A577HMovImp = P00264_A577HMovImp[0];
+               A569HCorLin = P00264_A569HCorLin[0];
+               AV18Liquido = (decimal)(AV18Liquido+A577HMovImp);
+               H260( false, 16) ;
                getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText("Liquidación "+StringUtil.Trim( StringUtil.Str( (decimal)(AV5pHCorLiq), 6, 0))+" "+StringUtil.RTrim( AV16HLTLDesc)+" "+StringUtil.RTrim( AV17HLDesc), 40, Gx_line+42, 520, Gx_line+57, 0, 0, 0, 0) ;
-               if ( AV12ImprimeFechaLiquidacion == 1 )
-               {
-                  getPrinter().GxDrawText("Fecha "+context.localUtil.DToC( AV15HLFch, 2, "/"), 520, Gx_line+42, 780, Gx_line+57, 2, 0, 0, 0) ;
-               }
-               getPrinter().GxDrawText("Período "+context.localUtil.DToC( AV3FechaDesde, 2, "/")+" - "+context.localUtil.DToC( AV4FechaHasta, 2, "/"), 40, Gx_line+60, 520, Gx_line+75, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("Funcionario "+StringUtil.Trim( StringUtil.Str( (decimal)(A81FunId), 9, 0))+" "+StringUtil.RTrim( A82FunApeNom), 40, Gx_line+82, 520, Gx_line+97, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("Documento "+StringUtil.RTrim( A83FunDocumNr), 520, Gx_line+82, 780, Gx_line+97, 2, 0, 0, 0) ;
-               getPrinter().GxDrawLine(40, Gx_line+110, 780, Gx_line+110, 1, 0, 0, 0) ;
+               getPrinter().GxDrawText(StringUtil.Trim( StringUtil.Str( (decimal)(A573HConId), 4, 0)), 40, Gx_line+0, 90, Gx_line+15, 2, 0, 0, 0) ;
+               S131( ) ;
                Gx_OldLine = Gx_line;
-               Gx_line = (int)(Gx_line+120);
-               while ( (pr_default.getStatus(2) != 101) && ( P00264_A81FunId[0] == A81FunId ) )
-               {
-                  A573HConId = P00264_A573HConId[0];
-                  A574HConDesc = P00264_A574HConDesc[0];
-                  A577HMovImp = P00264_A577HMovImp[0];
-                  A569HCorLin = P00264_A569HCorLin[0];
-                  AV18Liquido = (decimal)(AV18Liquido+A577HMovImp);
-                  H260( false, 16) ;
-                  getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-                  getPrinter().GxDrawText(StringUtil.Trim( StringUtil.Str( (decimal)(A573HConId), 4, 0)), 40, Gx_line+0, 90, Gx_line+15, 2, 0, 0, 0) ;
-                  getPrinter().GxDrawText(StringUtil.RTrim( A574HConDesc), 100, Gx_line+0, 560, Gx_line+15, 0, 0, 0, 0) ;
-                  getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( A577HMovImp, "ZZZZZZZZZZ9.99")), 600, Gx_line+0, 780, Gx_line+15, 2, 0, 0, 0) ;
-                  Gx_OldLine = Gx_line;
-                  Gx_line = (int)(Gx_line+16);
-                  BRK264 = true;
-                  pr_default.readNext(2);
-               }
-               H260( false, 60) ;
-               getPrinter().GxDrawLine(40, Gx_line+4, 780, Gx_line+4, 1, 0, 0, 0) ;
-               getPrinter().GxAttris("Arial", 10, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText("Líquido a cobrar", 100, Gx_line+10, 560, Gx_line+26, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV18Liquido, "ZZZZZZZZZZ9.99")), 600, Gx_line+10, 780, Gx_line+26, 2, 0, 0, 0) ;
-               getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText("Fecha de pago "+context.localUtil.DToC( AV2fechaPago, 2, "/"), 40, Gx_line+36, 400, Gx_line+51, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("Firma ______________________", 480, Gx_line+36, 780, Gx_line+51, 2, 0, 0, 0) ;
-               Gx_OldLine = Gx_line;
-               Gx_line = (int)(Gx_line+60);
-               if ( ! BRK264 )
-               {
-                  BRK264 = true;
-                  pr_default.readNext(2);
-               }
+               Gx_line = (int)(Gx_line+16);
+               BRK264 = true;
+               pr_default.readNext(2);
             }
-            pr_default.close(2);
-            /* Print footer for last page */
-            ToSkip = (int)(P_lines+1);
-            H260( true, 0) ;
-         }
-         catch ( GeneXus.Printer.ProcessInterruptedException  )
-         {
-         }
-         finally
-         {
-            /* Close printer file */
-            try
+            S141( ) ;
+            getPrinter().GxAttris("Arial", 10, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+            getPrinter().GxDrawText("Líquido a cobrar", 100, Gx_line+10, 560, Gx_line+26, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV18Liquido, "ZZZZZZZZZZ9.99")), 600, Gx_line+10, 780, Gx_line+26, 2, 0, 0, 0) ;
+            getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+            getPrinter().GxDrawText("Fecha de pago "+context.localUtil.DToC( AV2fechaPago, 2, "/"), 40, Gx_line+36, 400, Gx_line+51, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText("Firma ______________________", 480, Gx_line+36, 780, Gx_line+51, 2, 0, 0, 0) ;
+            Gx_OldLine = Gx_line;
+            Gx_line = (int)(Gx_line+60);
+            if ( ! BRK264 )
             {
-               getPrinter().GxEndPage() ;
-               getPrinter().GxEndDocument() ;
+               BRK264 = true;
+               pr_default.readNext(2);
             }
-            catch ( GeneXus.Printer.ProcessInterruptedException  )
-            {
-            }
-            endPrinter();
          }
-         cleanup();
+         pr_default.close(2);
+         /* Print footer for last page */
+         ToSkip = (int)(P_lines+1);
+         H260( true, 0) ;
+      }
+
+      /* The layouts of the receipt (arrecblamatriz, arrecbla2col, aprecpgrafico) print the same
+         liquidation as this one and change only these parts of it */
+      protected virtual string Titulo( )
+      {
+         return "RECIBO DE HABERES" ;
+      }
+
+      protected virtual void S111( )
+      {
+         /* 'DIBUJAFONDO' Routine: what goes under the employee's header */
+      }
+
+      protected virtual void S121( )
+      {
+         /* 'CIERRAENCABEZADO' Routine: the close of the employee's header */
+         getPrinter().GxDrawLine(40, Gx_line+110, 780, Gx_line+110, 1, 0, 0, 0) ;
+      }
+
+      protected virtual void S131( )
+      {
+         /* 'IMPRIMECONCEPTO' Routine: the concept's description and amount */
+         getPrinter().GxDrawText(StringUtil.RTrim( A574HConDesc), 100, Gx_line+0, 560, Gx_line+15, 0, 0, 0, 0) ;
+         getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( A577HMovImp, "ZZZZZZZZZZ9.99")), 600, Gx_line+0, 780, Gx_line+15, 2, 0, 0, 0) ;
+      }
+
+      protected virtual void S141( )
+      {
+         /* 'ABRETOTALES' Routine: the block of the totals and what opens it */
+         H260( false, 60) ;
+         getPrinter().GxDrawLine(40, Gx_line+4, 780, Gx_line+4, 1, 0, 0, 0) ;
       }
 
       protected void H260( bool bFoot ,
                            int Inc )
       {
-         /* Skip the required number of lines */
-         while ( ( ToSkip > 0 ) || ( Gx_line + Inc > P_lines ) )
-         {
-            if ( Gx_line + Inc >= P_lines )
-            {
-               if ( Gx_page > 0 )
-               {
-                  /* Print footers */
-                  Gx_line = P_lines;
-                  getPrinter().GxEndPage() ;
-                  if ( bFoot )
-                  {
-                     return  ;
-                  }
-               }
-               ToSkip = 0;
-               Gx_line = 0;
-               Gx_page = (int)(Gx_page+1);
-               /* Skip Margin Top Lines */
-               Gx_line = (int)(Gx_line+(M_top*lineHeight));
-               /* Print headers */
-               getPrinter().GxStartPage() ;
-               if (true) break;
-            }
-            else
-            {
-               PrtOffset = 0;
-               Gx_line = (int)(Gx_line+1);
-            }
-            ToSkip = (int)(ToSkip-1);
-         }
-         getPrinter().setPage(Gx_page);
+         GxSkipLines( bFoot, Inc) ;
       }
 
       public override void cleanup( )
@@ -308,7 +273,7 @@ namespace GeneXus.Programs
       private int AV7FunIdHasta ;
       private int A413HLCorLiq ;
       private int A81FunId ;
-      private decimal A577HMovImp ;
+      protected decimal A577HMovImp ;
       private decimal AV18Liquido ;
       private string scmdbuf ;
       private string A414HLTLId ;
@@ -318,7 +283,7 @@ namespace GeneXus.Programs
       private string A3CfRUC ;
       private string A82FunApeNom ;
       private string A83FunDocumNr ;
-      private string A574HConDesc ;
+      protected string A574HConDesc ;
       private string AV13CfEmpresa ;
       private string AV14CfRUC ;
       private string AV16HLTLDesc ;

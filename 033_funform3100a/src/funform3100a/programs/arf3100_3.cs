@@ -34,7 +34,7 @@ namespace GeneXus.Programs
          this.AV3FecHasta = aP1_FecHasta;
          this.AV4MesDesde = aP2_MesDesde;
          initialize();
-         executePrivate();
+         GxPrintReport( 1, executePrivate) ;
          aP0_FunId=this.AV2FunId;
          aP1_FecHasta=this.AV3FecHasta;
          aP2_MesDesde=this.AV4MesDesde;
@@ -42,178 +42,118 @@ namespace GeneXus.Programs
 
       void executePrivate( )
       {
-         M_top = 0;
-         M_bot = 6;
-         P_lines = (int)(gxYPage-(lineHeight*6));
-         Gx_line = (int)(P_lines+1);
-         getPrinter().GxSetDocName("") ;
-         try
+         if ( ( AV4MesDesde < 1 ) || ( AV4MesDesde > 12 ) )
          {
-            Gx_out = "FIL" ;
-            if (!initPrinter (Gx_out, gxXPage, gxYPage, "GXPRN.INI", "", "", 2, 1, 1, 15840, 12240, 0, 1, 1, 0, 1, 1) )
+            AV4MesDesde = 1;
+         }
+         AV5FecDesde = context.localUtil.YMDToD( DateTimeUtil.Year( AV3FecHasta), AV4MesDesde, 1);
+         /* Using cursor P00312 */
+         pr_default.execute(0);
+         while ( (pr_default.getStatus(0) != 101) )
+         {
+            A1CfId = P00312_A1CfId[0];
+            A2CfEmpresa = P00312_A2CfEmpresa[0];
+            A3CfRUC = P00312_A3CfRUC[0];
+            AV6CfEmpresa = A2CfEmpresa;
+            AV7CfRUC = A3CfRUC;
+            break;
+         }
+         pr_default.close(0);
+         /* Using cursor P00313 */
+         pr_default.execute(1, new Object[] {AV2FunId});
+         while ( (pr_default.getStatus(1) != 101) )
+         {
+            A81FunId = P00313_A81FunId[0];
+            A82FunApeNom = P00313_A82FunApeNom[0];
+            A83FunDocumNr = P00313_A83FunDocumNr[0];
+            AV8FunApeNom = A82FunApeNom;
+            AV9FunDocumNr = A83FunDocumNr;
+            break;
+         }
+         pr_default.close(1);
+         /* Using cursor P00314 */
+         pr_default.execute(2);
+         while ( (pr_default.getStatus(2) != 101) )
+         {
+            A4ParIndice = P00314_A4ParIndice[0];
+            A5ParValorNu = P00314_A5ParValorNu[0];
+            AV10VecConcep[A4ParIndice-1] = (short)(A5ParValorNu);
+            pr_default.readNext(2);
+         }
+         pr_default.close(2);
+         new papoimponibles(context ).execute( ref  AV11ImponMontep, ref  AV12ImponIRPF, ref  AV13ImponIRNR) ;
+         new pfunres353(context ).execute(  AV2FunId,  AV5FecDesde,  AV3FecHasta, ref  AV10VecConcep, ref  AV11ImponMontep, ref  AV12ImponIRPF, ref  AV13ImponIRNR, out  AV14VecImportes, out  AV15HayLiquidaciones, out  AV16HayImportesGravadosIRPF) ;
+         H310( false, 150) ;
+         getPrinter().GxAttris("Arial", 11, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+         getPrinter().GxDrawText(Titulo( ), 40, Gx_line+0, 780, Gx_line+18, 1, 0, 0, 0) ;
+         getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+         getPrinter().GxDrawText("Empresa "+StringUtil.RTrim( AV6CfEmpresa), 40, Gx_line+30, 520, Gx_line+45, 0, 0, 0, 0) ;
+         getPrinter().GxDrawText("RUT "+StringUtil.RTrim( AV7CfRUC), 520, Gx_line+30, 780, Gx_line+45, 2, 0, 0, 0) ;
+         getPrinter().GxDrawText("Funcionario "+StringUtil.Trim( StringUtil.Str( (decimal)(AV2FunId), 9, 0))+" "+StringUtil.RTrim( AV8FunApeNom), 40, Gx_line+50, 520, Gx_line+65, 0, 0, 0, 0) ;
+         getPrinter().GxDrawText("Documento "+StringUtil.RTrim( AV9FunDocumNr), 520, Gx_line+50, 780, Gx_line+65, 2, 0, 0, 0) ;
+         getPrinter().GxDrawText("Período "+context.localUtil.DToC( AV5FecDesde, 2, "/")+" - "+context.localUtil.DToC( AV3FecHasta, 2, "/"), 40, Gx_line+70, 520, Gx_line+85, 0, 0, 0, 0) ;
+         getPrinter().GxAttris("Arial", 9, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+         getPrinter().GxDrawText("Mes", 40, Gx_line+120, 140, Gx_line+135, 0, 0, 0, 0) ;
+         getPrinter().GxDrawText("Gravado IRPF", 150, Gx_line+120, 300, Gx_line+135, 2, 0, 0, 0) ;
+         getPrinter().GxDrawText("Aportes", 310, Gx_line+120, 460, Gx_line+135, 2, 0, 0, 0) ;
+         getPrinter().GxDrawText("Otras deducciones", 470, Gx_line+120, 620, Gx_line+135, 2, 0, 0, 0) ;
+         getPrinter().GxDrawText("Retenciones", 630, Gx_line+120, 780, Gx_line+135, 2, 0, 0, 0) ;
+         getPrinter().GxDrawLine(40, Gx_line+138, 780, Gx_line+138, 1, 0, 0, 0) ;
+         Gx_OldLine = Gx_line;
+         Gx_line = (int)(Gx_line+150);
+         AV17Mes = AV5FecDesde;
+         AV18i = 1;
+         while ( ( DateTimeUtil.ResetTime( AV17Mes) <= DateTimeUtil.ResetTime( AV3FecHasta) ) && ( AV18i <= 12 ) )
+         {
+            AV19j = 1;
+            while ( AV19j <= 4 )
             {
-               cleanup();
-               return;
+               AV21Importe[AV19j-1] = (decimal)(AV14VecImportes[AV18i-1][AV19j-1]-AV20Total[AV19j-1]);
+               AV20Total[AV19j-1] = AV14VecImportes[AV18i-1][AV19j-1];
+               AV19j = (short)(AV19j+1);
             }
-            getPrinter().setModal(false) ;
-            P_lines = (int)(gxYPage-(lineHeight*6));
-            Gx_line = (int)(P_lines+1);
-            setPageMargins( 0, 0, 0, 0);
-            if ( ( AV4MesDesde < 1 ) || ( AV4MesDesde > 12 ) )
-            {
-               AV4MesDesde = 1;
-            }
-            AV5FecDesde = context.localUtil.YMDToD( DateTimeUtil.Year( AV3FecHasta), AV4MesDesde, 1);
-            /* Using cursor P00312 */
-            pr_default.execute(0);
-            while ( (pr_default.getStatus(0) != 101) )
-            {
-               A1CfId = P00312_A1CfId[0];
-               A2CfEmpresa = P00312_A2CfEmpresa[0];
-               A3CfRUC = P00312_A3CfRUC[0];
-               AV6CfEmpresa = A2CfEmpresa;
-               AV7CfRUC = A3CfRUC;
-               break;
-            }
-            pr_default.close(0);
-            /* Using cursor P00313 */
-            pr_default.execute(1, new Object[] {AV2FunId});
-            while ( (pr_default.getStatus(1) != 101) )
-            {
-               A81FunId = P00313_A81FunId[0];
-               A82FunApeNom = P00313_A82FunApeNom[0];
-               A83FunDocumNr = P00313_A83FunDocumNr[0];
-               AV8FunApeNom = A82FunApeNom;
-               AV9FunDocumNr = A83FunDocumNr;
-               break;
-            }
-            pr_default.close(1);
-            /* Using cursor P00314 */
-            pr_default.execute(2);
-            while ( (pr_default.getStatus(2) != 101) )
-            {
-               A4ParIndice = P00314_A4ParIndice[0];
-               A5ParValorNu = P00314_A5ParValorNu[0];
-               AV10VecConcep[A4ParIndice-1] = (short)(A5ParValorNu);
-               pr_default.readNext(2);
-            }
-            pr_default.close(2);
-            new papoimponibles(context ).execute( ref  AV11ImponMontep, ref  AV12ImponIRPF, ref  AV13ImponIRNR) ;
-            new pfunres353(context ).execute(  AV2FunId,  AV5FecDesde,  AV3FecHasta, ref  AV10VecConcep, ref  AV11ImponMontep, ref  AV12ImponIRPF, ref  AV13ImponIRNR, out  AV14VecImportes, out  AV15HayLiquidaciones, out  AV16HayImportesGravadosIRPF) ;
-            H310( false, 150) ;
-            getPrinter().GxAttris("Arial", 11, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-            getPrinter().GxDrawText("FORMULARIO 3100 - IRPF", 40, Gx_line+0, 780, Gx_line+18, 1, 0, 0, 0) ;
+            H310( false, 16) ;
             getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-            getPrinter().GxDrawText("Empresa "+StringUtil.RTrim( AV6CfEmpresa), 40, Gx_line+30, 520, Gx_line+45, 0, 0, 0, 0) ;
-            getPrinter().GxDrawText("RUT "+StringUtil.RTrim( AV7CfRUC), 520, Gx_line+30, 780, Gx_line+45, 2, 0, 0, 0) ;
-            getPrinter().GxDrawText("Funcionario "+StringUtil.Trim( StringUtil.Str( (decimal)(AV2FunId), 9, 0))+" "+StringUtil.RTrim( AV8FunApeNom), 40, Gx_line+50, 520, Gx_line+65, 0, 0, 0, 0) ;
-            getPrinter().GxDrawText("Documento "+StringUtil.RTrim( AV9FunDocumNr), 520, Gx_line+50, 780, Gx_line+65, 2, 0, 0, 0) ;
-            getPrinter().GxDrawText("Período "+context.localUtil.DToC( AV5FecDesde, 2, "/")+" - "+context.localUtil.DToC( AV3FecHasta, 2, "/"), 40, Gx_line+70, 520, Gx_line+85, 0, 0, 0, 0) ;
-            getPrinter().GxAttris("Arial", 9, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-            getPrinter().GxDrawText("Mes", 40, Gx_line+120, 140, Gx_line+135, 0, 0, 0, 0) ;
-            getPrinter().GxDrawText("Gravado IRPF", 150, Gx_line+120, 300, Gx_line+135, 2, 0, 0, 0) ;
-            getPrinter().GxDrawText("Aportes", 310, Gx_line+120, 460, Gx_line+135, 2, 0, 0, 0) ;
-            getPrinter().GxDrawText("Otras deducciones", 470, Gx_line+120, 620, Gx_line+135, 2, 0, 0, 0) ;
-            getPrinter().GxDrawText("Retenciones", 630, Gx_line+120, 780, Gx_line+135, 2, 0, 0, 0) ;
-            getPrinter().GxDrawLine(40, Gx_line+138, 780, Gx_line+138, 1, 0, 0, 0) ;
+            getPrinter().GxDrawText(StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Month( AV17Mes)), 2, 0)), 2, "0")+"/"+StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Year( AV17Mes)), 4, 0)), 40, Gx_line+0, 140, Gx_line+15, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[0], "ZZZZZZZZZZ9.99")), 150, Gx_line+0, 300, Gx_line+15, 2, 0, 0, 0) ;
+            getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[1], "ZZZZZZZZZZ9.99")), 310, Gx_line+0, 460, Gx_line+15, 2, 0, 0, 0) ;
+            getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[2], "ZZZZZZZZZZ9.99")), 470, Gx_line+0, 620, Gx_line+15, 2, 0, 0, 0) ;
+            getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[3], "ZZZZZZZZZZ9.99")), 630, Gx_line+0, 780, Gx_line+15, 2, 0, 0, 0) ;
             Gx_OldLine = Gx_line;
-            Gx_line = (int)(Gx_line+150);
-            AV17Mes = AV5FecDesde;
-            AV18i = 1;
-            while ( ( DateTimeUtil.ResetTime( AV17Mes) <= DateTimeUtil.ResetTime( AV3FecHasta) ) && ( AV18i <= 12 ) )
-            {
-               AV19j = 1;
-               while ( AV19j <= 4 )
-               {
-                  AV21Importe[AV19j-1] = (decimal)(AV14VecImportes[AV18i-1][AV19j-1]-AV20Total[AV19j-1]);
-                  AV20Total[AV19j-1] = AV14VecImportes[AV18i-1][AV19j-1];
-                  AV19j = (short)(AV19j+1);
-               }
-               H310( false, 16) ;
-               getPrinter().GxAttris("Arial", 9, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText(StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Month( AV17Mes)), 2, 0)), 2, "0")+"/"+StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Year( AV17Mes)), 4, 0)), 40, Gx_line+0, 140, Gx_line+15, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[0], "ZZZZZZZZZZ9.99")), 150, Gx_line+0, 300, Gx_line+15, 2, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[1], "ZZZZZZZZZZ9.99")), 310, Gx_line+0, 460, Gx_line+15, 2, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[2], "ZZZZZZZZZZ9.99")), 470, Gx_line+0, 620, Gx_line+15, 2, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV21Importe[3], "ZZZZZZZZZZ9.99")), 630, Gx_line+0, 780, Gx_line+15, 2, 0, 0, 0) ;
-               Gx_OldLine = Gx_line;
-               Gx_line = (int)(Gx_line+16);
-               AV17Mes = DateTimeUtil.DAdd( DateTimeUtil.DateEndOfMonth( AV17Mes), 1);
-               AV18i = (short)(AV18i+1);
-            }
-            H310( false, 60) ;
-            getPrinter().GxDrawLine(40, Gx_line+2, 780, Gx_line+2, 1, 0, 0, 0) ;
-            getPrinter().GxAttris("Arial", 9, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-            getPrinter().GxDrawText("Total", 40, Gx_line+6, 140, Gx_line+21, 0, 0, 0, 0) ;
-            getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV20Total[0], "ZZZZZZZZZZ9.99")), 150, Gx_line+6, 300, Gx_line+21, 2, 0, 0, 0) ;
-            getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV20Total[1], "ZZZZZZZZZZ9.99")), 310, Gx_line+6, 460, Gx_line+21, 2, 0, 0, 0) ;
-            getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV20Total[2], "ZZZZZZZZZZ9.99")), 470, Gx_line+6, 620, Gx_line+21, 2, 0, 0, 0) ;
-            getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV20Total[3], "ZZZZZZZZZZ9.99")), 630, Gx_line+6, 780, Gx_line+21, 2, 0, 0, 0) ;
-            if ( AV15HayLiquidaciones == 0 )
-            {
-               getPrinter().GxAttris("Arial", 9, false, true, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText("Sin liquidaciones en el período", 40, Gx_line+30, 780, Gx_line+45, 0, 0, 0, 0) ;
-            }
-            Gx_OldLine = Gx_line;
-            Gx_line = (int)(Gx_line+60);
-            /* Print footer for last page */
-            ToSkip = (int)(P_lines+1);
-            H310( true, 0) ;
+            Gx_line = (int)(Gx_line+16);
+            AV17Mes = DateTimeUtil.DAdd( DateTimeUtil.DateEndOfMonth( AV17Mes), 1);
+            AV18i = (short)(AV18i+1);
          }
-         catch ( GeneXus.Printer.ProcessInterruptedException  )
+         H310( false, 60) ;
+         getPrinter().GxDrawLine(40, Gx_line+2, 780, Gx_line+2, 1, 0, 0, 0) ;
+         getPrinter().GxAttris("Arial", 9, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+         getPrinter().GxDrawText("Total", 40, Gx_line+6, 140, Gx_line+21, 0, 0, 0, 0) ;
+         getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV20Total[0], "ZZZZZZZZZZ9.99")), 150, Gx_line+6, 300, Gx_line+21, 2, 0, 0, 0) ;
+         getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV20Total[1], "ZZZZZZZZZZ9.99")), 310, Gx_line+6, 460, Gx_line+21, 2, 0, 0, 0) ;
+         getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV20Total[2], "ZZZZZZZZZZ9.99")), 470, Gx_line+6, 620, Gx_line+21, 2, 0, 0, 0) ;
+         getPrinter().GxDrawText(StringUtil.LTrim( context.localUtil.Format( AV20Total[3], "ZZZZZZZZZZ9.99")), 630, Gx_line+6, 780, Gx_line+21, 2, 0, 0, 0) ;
+         if ( AV15HayLiquidaciones == 0 )
          {
+            getPrinter().GxAttris("Arial", 9, false, true, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+            getPrinter().GxDrawText("Sin liquidaciones en el período", 40, Gx_line+30, 780, Gx_line+45, 0, 0, 0, 0) ;
          }
-         finally
-         {
-            /* Close printer file */
-            try
-            {
-               getPrinter().GxEndPage() ;
-               getPrinter().GxEndDocument() ;
-            }
-            catch ( GeneXus.Printer.ProcessInterruptedException  )
-            {
-            }
-            endPrinter();
-         }
-         cleanup();
+         Gx_OldLine = Gx_line;
+         Gx_line = (int)(Gx_line+60);
+         /* Print footer for last page */
+         ToSkip = (int)(P_lines+1);
+         H310( true, 0) ;
+      }
+
+      /* The versions 2 of the form (arf3100_2, arf3100_2_ant) print the same months and change only the title */
+      protected virtual string Titulo( )
+      {
+         return "FORMULARIO 3100 - IRPF" ;
       }
 
       protected void H310( bool bFoot ,
                            int Inc )
       {
-         /* Skip the required number of lines */
-         while ( ( ToSkip > 0 ) || ( Gx_line + Inc > P_lines ) )
-         {
-            if ( Gx_line + Inc >= P_lines )
-            {
-               if ( Gx_page > 0 )
-               {
-                  /* Print footers */
-                  Gx_line = P_lines;
-                  getPrinter().GxEndPage() ;
-                  if ( bFoot )
-                  {
-                     return  ;
-                  }
-               }
-               ToSkip = 0;
-               Gx_line = 0;
-               Gx_page = (int)(Gx_page+1);
-               /* Skip Margin Top Lines */
-               Gx_line = (int)(Gx_line+(M_top*lineHeight));
-               /* Print headers */
-               getPrinter().GxStartPage() ;
-               if (true) break;
-            }
-            else
-            {
-               PrtOffset = 0;
-               Gx_line = (int)(Gx_line+1);
-            }
-            ToSkip = (int)(ToSkip-1);
-         }
-         getPrinter().setPage(Gx_page);
+         GxSkipLines( bFoot, Inc) ;
       }
 
       public override void cleanup( )

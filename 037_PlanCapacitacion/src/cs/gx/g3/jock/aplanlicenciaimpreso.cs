@@ -65,7 +65,7 @@ namespace GeneXus.Programs
          }
          if ( GxWebError == 0 )
          {
-            executePrivate();
+            GxPrintReport( 2, executePrivate) ;
          }
          cleanup();
       }
@@ -100,156 +100,93 @@ namespace GeneXus.Programs
          this.AV7TLicId = aP5_TLicId;
          this.AV8PLiEstado = aP6_PLiEstado;
          initialize();
-         executePrivate();
+         GxPrintReport( 2, executePrivate) ;
       }
 
       void executePrivate( )
       {
-         M_top = 0;
-         M_bot = 6;
-         P_lines = (int)(gxYPage-(lineHeight*6));
-         Gx_line = (int)(P_lines+1);
-         getPrinter().GxSetDocName("") ;
-         try
+         AV9Cantidad = 0;
+         AV10Dias = 0;
+         pr_default.dynParam(0, new Object[]{ new Object[]{
+                                              AV4PLiFecInicioF ,
+                                              AV5PLiFecFinF ,
+                                              AV6PLiAceptada ,
+                                              AV7TLicId ,
+                                              AV8PLiEstado ,
+                                              A1302PLiFecInic ,
+                                              A1303PLiFecFin ,
+                                              A1306PLiAceptad ,
+                                              A1300TLicId ,
+                                              A1305PLiEstado ,
+                                              AV2anio ,
+                                              A1348PLiAnioGoz } ,
+                                              new int[]{
+                                              8, 8, 10, 10, 10, 8, 8, 10, 10, 10, 2, 2
+                                              }
+         });
+         /* Using cursor P00A12 */
+         pr_default.execute(0, new Object[] {AV2anio, AV4PLiFecInicioF, AV5PLiFecFinF, AV6PLiAceptada, AV7TLicId, AV8PLiEstado});
+         while ( (pr_default.getStatus(0) != 101) )
          {
-            Gx_out = "FIL" ;
-            if (!initPrinter (Gx_out, gxXPage, gxYPage, "GXPRN.INI", "", "", 2, 2, 1, 15840, 12240, 0, 1, 1, 0, 1, 1) )
-            {
-               cleanup();
-               return;
-            }
-            getPrinter().setModal(false) ;
-            P_lines = (int)(gxYPage-(lineHeight*6));
-            Gx_line = (int)(P_lines+1);
-            setPageMargins( 0, 0, 0, 0);
-            AV9Cantidad = 0;
-            AV10Dias = 0;
-            pr_default.dynParam(0, new Object[]{ new Object[]{
-                                                 AV4PLiFecInicioF ,
-                                                 AV5PLiFecFinF ,
-                                                 AV6PLiAceptada ,
-                                                 AV7TLicId ,
-                                                 AV8PLiEstado ,
-                                                 A1302PLiFecInic ,
-                                                 A1303PLiFecFin ,
-                                                 A1306PLiAceptad ,
-                                                 A1300TLicId ,
-                                                 A1305PLiEstado ,
-                                                 AV2anio ,
-                                                 A1348PLiAnioGoz } ,
-                                                 new int[]{
-                                                 8, 8, 10, 10, 10, 8, 8, 10, 10, 10, 2, 2
-                                                 }
-            });
-            /* Using cursor P00A12 */
-            pr_default.execute(0, new Object[] {AV2anio, AV4PLiFecInicioF, AV5PLiFecFinF, AV6PLiAceptada, AV7TLicId, AV8PLiEstado});
-            while ( (pr_default.getStatus(0) != 101) )
-            {
-               A1299PLiCorrel = P00A12_A1299PLiCorrel[0];
-               A81FunId = P00A12_A81FunId[0];
-               A84FunApeNom = P00A12_A84FunApeNom[0];
-               A1300TLicId = P00A12_A1300TLicId[0];
-               A1309TLicDes = P00A12_A1309TLicDes[0];
-               A1302PLiFecInic = P00A12_A1302PLiFecInic[0];
-               A1303PLiFecFin = P00A12_A1303PLiFecFin[0];
-               A1301PLiDias = P00A12_A1301PLiDias[0];
-               A1305PLiEstado = P00A12_A1305PLiEstado[0];
-               A1306PLiAceptad = P00A12_A1306PLiAceptad[0];
-               A1348PLiAnioGoz = P00A12_A1348PLiAnioGoz[0];
-               AV9Cantidad = (int)(AV9Cantidad+1);
-               AV10Dias = (int)(AV10Dias+A1301PLiDias);
-               H340( false, 16) ;
-               getPrinter().GxAttris("Arial", 8, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText(StringUtil.Trim( StringUtil.Str( (decimal)(A81FunId), 9, 0))+" "+StringUtil.RTrim( A84FunApeNom), 30, Gx_line+0, 330, Gx_line+15, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.RTrim( A1300TLicId)+" "+StringUtil.RTrim( A1309TLicDes), 340, Gx_line+0, 600, Gx_line+15, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText(context.localUtil.DToC( A1302PLiFecInic, 2, "/"), 610, Gx_line+0, 690, Gx_line+15, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText(context.localUtil.DToC( A1303PLiFecFin, 2, "/"), 700, Gx_line+0, 780, Gx_line+15, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.Trim( StringUtil.Str( (decimal)(A1301PLiDias), 4, 0)), 790, Gx_line+0, 840, Gx_line+15, 2, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.RTrim( A1305PLiEstado), 860, Gx_line+0, 920, Gx_line+15, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText(StringUtil.RTrim( A1306PLiAceptad), 930, Gx_line+0, 1000, Gx_line+15, 0, 0, 0, 0) ;
-               Gx_OldLine = Gx_line;
-               Gx_line = (int)(Gx_line+16);
-               pr_default.readNext(0);
-            }
-            pr_default.close(0);
-            H340( false, 30) ;
-            getPrinter().GxDrawLine(30, Gx_line+2, 1020, Gx_line+2, 1, 0, 0, 0) ;
-            getPrinter().GxAttris("Arial", 9, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-            getPrinter().GxDrawText("Licencias "+StringUtil.Trim( StringUtil.Str( (decimal)(AV9Cantidad), 6, 0))+"   Días "+StringUtil.Trim( StringUtil.Str( (decimal)(AV10Dias), 8, 0)), 30, Gx_line+8, 600, Gx_line+23, 0, 0, 0, 0) ;
+            A1299PLiCorrel = P00A12_A1299PLiCorrel[0];
+            A81FunId = P00A12_A81FunId[0];
+            A84FunApeNom = P00A12_A84FunApeNom[0];
+            A1300TLicId = P00A12_A1300TLicId[0];
+            A1309TLicDes = P00A12_A1309TLicDes[0];
+            A1302PLiFecInic = P00A12_A1302PLiFecInic[0];
+            A1303PLiFecFin = P00A12_A1303PLiFecFin[0];
+            A1301PLiDias = P00A12_A1301PLiDias[0];
+            A1305PLiEstado = P00A12_A1305PLiEstado[0];
+            A1306PLiAceptad = P00A12_A1306PLiAceptad[0];
+            A1348PLiAnioGoz = P00A12_A1348PLiAnioGoz[0];
+            AV9Cantidad = (int)(AV9Cantidad+1);
+            AV10Dias = (int)(AV10Dias+A1301PLiDias);
+            H340( false, 16) ;
+            getPrinter().GxAttris("Arial", 8, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+            getPrinter().GxDrawText(StringUtil.Trim( StringUtil.Str( (decimal)(A81FunId), 9, 0))+" "+StringUtil.RTrim( A84FunApeNom), 30, Gx_line+0, 330, Gx_line+15, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText(StringUtil.RTrim( A1300TLicId)+" "+StringUtil.RTrim( A1309TLicDes), 340, Gx_line+0, 600, Gx_line+15, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText(context.localUtil.DToC( A1302PLiFecInic, 2, "/"), 610, Gx_line+0, 690, Gx_line+15, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText(context.localUtil.DToC( A1303PLiFecFin, 2, "/"), 700, Gx_line+0, 780, Gx_line+15, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText(StringUtil.Trim( StringUtil.Str( (decimal)(A1301PLiDias), 4, 0)), 790, Gx_line+0, 840, Gx_line+15, 2, 0, 0, 0) ;
+            getPrinter().GxDrawText(StringUtil.RTrim( A1305PLiEstado), 860, Gx_line+0, 920, Gx_line+15, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText(StringUtil.RTrim( A1306PLiAceptad), 930, Gx_line+0, 1000, Gx_line+15, 0, 0, 0, 0) ;
             Gx_OldLine = Gx_line;
-            Gx_line = (int)(Gx_line+30);
-            /* Print footer for last page */
-            ToSkip = (int)(P_lines+1);
-            H340( true, 0) ;
+            Gx_line = (int)(Gx_line+16);
+            pr_default.readNext(0);
          }
-         catch ( GeneXus.Printer.ProcessInterruptedException  )
-         {
-         }
-         finally
-         {
-            /* Close printer file */
-            try
-            {
-               getPrinter().GxEndPage() ;
-               getPrinter().GxEndDocument() ;
-            }
-            catch ( GeneXus.Printer.ProcessInterruptedException  )
-            {
-            }
-            endPrinter();
-         }
-         cleanup();
+         pr_default.close(0);
+         H340( false, 30) ;
+         getPrinter().GxDrawLine(30, Gx_line+2, 1020, Gx_line+2, 1, 0, 0, 0) ;
+         getPrinter().GxAttris("Arial", 9, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+         getPrinter().GxDrawText("Licencias "+StringUtil.Trim( StringUtil.Str( (decimal)(AV9Cantidad), 6, 0))+"   Días "+StringUtil.Trim( StringUtil.Str( (decimal)(AV10Dias), 8, 0)), 30, Gx_line+8, 600, Gx_line+23, 0, 0, 0, 0) ;
+         Gx_OldLine = Gx_line;
+         Gx_line = (int)(Gx_line+30);
+         /* Print footer for last page */
+         ToSkip = (int)(P_lines+1);
+         H340( true, 0) ;
       }
 
       protected void H340( bool bFoot ,
                            int Inc )
       {
-         /* Skip the required number of lines */
-         while ( ( ToSkip > 0 ) || ( Gx_line + Inc > P_lines ) )
+         if ( GxSkipLines( bFoot, Inc) )
          {
-            if ( Gx_line + Inc >= P_lines )
-            {
-               if ( Gx_page > 0 )
-               {
-                  /* Print footers */
-                  Gx_line = P_lines;
-                  getPrinter().GxEndPage() ;
-                  if ( bFoot )
-                  {
-                     return  ;
-                  }
-               }
-               ToSkip = 0;
-               Gx_line = 0;
-               Gx_page = (int)(Gx_page+1);
-               /* Skip Margin Top Lines */
-               Gx_line = (int)(Gx_line+(M_top*lineHeight));
-               /* Print headers */
-               getPrinter().GxStartPage() ;
-               getPrinter().GxAttris("Arial", 11, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText("PLAN DE LICENCIAS "+StringUtil.Trim( StringUtil.Str( (decimal)(AV2anio), 4, 0)), 30, Gx_line+0, 1020, Gx_line+18, 1, 0, 0, 0) ;
-               getPrinter().GxAttris("Arial", 8, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText("Grupo "+StringUtil.RTrim( AV3grupoLicencia)+"  Licencia "+StringUtil.RTrim( AV7TLicId)+"  Estado "+StringUtil.RTrim( AV8PLiEstado)+"  Aceptada "+StringUtil.RTrim( AV6PLiAceptada)+"  Desde "+context.localUtil.DToC( AV4PLiFecInicioF, 2, "/")+"  Hasta "+context.localUtil.DToC( AV5PLiFecFinF, 2, "/")+"  Página "+StringUtil.Trim( StringUtil.Str( (decimal)(Gx_page), 6, 0)), 30, Gx_line+22, 1020, Gx_line+36, 0, 0, 0, 0) ;
-               getPrinter().GxAttris("Arial", 8, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
-               getPrinter().GxDrawText("Funcionario", 30, Gx_line+44, 330, Gx_line+59, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("Licencia", 340, Gx_line+44, 600, Gx_line+59, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("Inicio", 610, Gx_line+44, 690, Gx_line+59, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("Fin", 700, Gx_line+44, 780, Gx_line+59, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("Días", 790, Gx_line+44, 840, Gx_line+59, 2, 0, 0, 0) ;
-               getPrinter().GxDrawText("Estado", 860, Gx_line+44, 920, Gx_line+59, 0, 0, 0, 0) ;
-               getPrinter().GxDrawText("Aceptada", 930, Gx_line+44, 1000, Gx_line+59, 0, 0, 0, 0) ;
-               getPrinter().GxDrawLine(30, Gx_line+62, 1020, Gx_line+62, 1, 0, 0, 0) ;
-               Gx_line = (int)(Gx_line+66);
-               if (true) break;
-            }
-            else
-            {
-               PrtOffset = 0;
-               Gx_line = (int)(Gx_line+1);
-            }
-            ToSkip = (int)(ToSkip-1);
+            /* Print headers */
+            getPrinter().GxAttris("Arial", 11, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+            getPrinter().GxDrawText("PLAN DE LICENCIAS "+StringUtil.Trim( StringUtil.Str( (decimal)(AV2anio), 4, 0)), 30, Gx_line+0, 1020, Gx_line+18, 1, 0, 0, 0) ;
+            getPrinter().GxAttris("Arial", 8, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+            getPrinter().GxDrawText("Grupo "+StringUtil.RTrim( AV3grupoLicencia)+"  Licencia "+StringUtil.RTrim( AV7TLicId)+"  Estado "+StringUtil.RTrim( AV8PLiEstado)+"  Aceptada "+StringUtil.RTrim( AV6PLiAceptada)+"  Desde "+context.localUtil.DToC( AV4PLiFecInicioF, 2, "/")+"  Hasta "+context.localUtil.DToC( AV5PLiFecFinF, 2, "/")+"  Página "+StringUtil.Trim( StringUtil.Str( (decimal)(Gx_page), 6, 0)), 30, Gx_line+22, 1020, Gx_line+36, 0, 0, 0, 0) ;
+            getPrinter().GxAttris("Arial", 8, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
+            getPrinter().GxDrawText("Funcionario", 30, Gx_line+44, 330, Gx_line+59, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText("Licencia", 340, Gx_line+44, 600, Gx_line+59, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText("Inicio", 610, Gx_line+44, 690, Gx_line+59, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText("Fin", 700, Gx_line+44, 780, Gx_line+59, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText("Días", 790, Gx_line+44, 840, Gx_line+59, 2, 0, 0, 0) ;
+            getPrinter().GxDrawText("Estado", 860, Gx_line+44, 920, Gx_line+59, 0, 0, 0, 0) ;
+            getPrinter().GxDrawText("Aceptada", 930, Gx_line+44, 1000, Gx_line+59, 0, 0, 0, 0) ;
+            getPrinter().GxDrawLine(30, Gx_line+62, 1020, Gx_line+62, 1, 0, 0, 0) ;
+            Gx_line = (int)(Gx_line+66);
          }
-         getPrinter().setPage(Gx_page);
       }
 
       public override void cleanup( )
