@@ -65,8 +65,8 @@ namespace WebHost
 				{
 					int i = h.IndexOf(':');
 					string name = h.Substring(0, i), value = h.Substring(i + 1).Trim();
-					// the body is sent whole with its own length, also when the page was flushed (chunked) on the way
-					if ( name.Equals("Content-Length", StringComparison.OrdinalIgnoreCase) || name.Equals("Transfer-Encoding", StringComparison.OrdinalIgnoreCase) ) continue;
+					// the body is sent whole with its own length
+					if ( name.Equals("Content-Length", StringComparison.OrdinalIgnoreCase) ) continue;
 					if ( name.Equals("Content-Type", StringComparison.OrdinalIgnoreCase) ) c.Response.ContentType = value;
 					else c.Response.Headers.Add(name, value);
 				}
@@ -110,7 +110,7 @@ namespace WebHost
 
 	class Request : SimpleWorkerRequest
 	{
-		string _method, _path, _query, _protocol, _remote;
+		string _method, _path, _query, _remote;
 		byte[] _body;
 		Dictionary<string, string> _headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 		public int Status = 200;
@@ -121,7 +121,7 @@ namespace WebHost
 		public Request( string method, string path, string query, string protocol, string[] headers, byte[] body, string remote )
 			: base(path.TrimStart('/'), query, null)
 		{
-			_method = method; _path = path; _query = query; _protocol = protocol; _body = body; _remote = remote;
+			_method = method; _path = path; _query = query; _body = body; _remote = remote;
 			foreach ( string h in headers )
 			{
 				int i = h.IndexOf(':');
@@ -133,7 +133,9 @@ namespace WebHost
 		public override string GetUriPath( ) { return _path; }
 		public override string GetQueryString( ) { return _query; }
 		public override string GetRawUrl( ) { return string.IsNullOrEmpty(_query) ? _path : _path + "?" + _query; }
-		public override string GetHttpVersion( ) { return "HTTP/" + _protocol; }
+		// HTTP/1.0 to System.Web, so that a page flushed during the request is not sent in chunks:
+		// the listener sends the whole body with its length to the client
+		public override string GetHttpVersion( ) { return "HTTP/1.0"; }
 		public override string GetRemoteAddress( ) { return _remote; }
 		public override string GetLocalAddress( ) { return "127.0.0.1"; }
 		public override byte[] GetPreloadedEntityBody( ) { return _body; }
