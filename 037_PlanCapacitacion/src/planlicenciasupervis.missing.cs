@@ -118,6 +118,7 @@ namespace GeneXus.Programs {
       {
          SendCloseFormHiddens( ) ;
          GxWebStd.gx_hidden_field( context, "GX_FocusControl", GX_FocusControl);
+         SendState();
          if ( context.isSpaRequest( ) )
          {
             disableOutput();

@@ -78,6 +78,7 @@ namespace GeneXus.Programs {
 		{
 			SendCloseFormHiddens( ) ;
 			send_integrity_footer_hashes( ) ;
+			SendState();
 			context.WriteHtmlText( "</form>") ;
 		}
 

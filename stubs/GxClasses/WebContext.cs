@@ -100,6 +100,8 @@ namespace GeneXus.Application
 		IGxContext _context;
 		public HttpAjaxContext( IGxContext context ) { _context = context; ajax_response = new GxAjaxResponse(); }
 		public GxAjaxResponse ajax_response { get; private set; }
+		// the hidden fields of the page by name, in the order they were first given
+		public System.Collections.Specialized.OrderedDictionary HiddenValues = new System.Collections.Specialized.OrderedDictionary();
 		public string getJSONContainerResponse( object container ) { return ""; }
 		public void ajax_rsp_assign_sdt_attri( string cmpCtx, bool sendAjax, string name, object sdt ) { }
 		public void ajax_rsp_assign_hidden_sdt( string name, object sdt ) { }

@@ -40,7 +40,8 @@ namespace GeneXus.Http
 			return true;
 		}
 
-		public static void gx_hidden_field( IGxContext context, string name, string value ) { context.WriteHtmlText(Hidden(name, value)); }
+		// a hidden field keeps one value per name (the last one given); SendState writes them inside the form
+		public static void gx_hidden_field( IGxContext context, string name, string value ) { context.httpAjaxContext.HiddenValues[name] = value ?? ""; }
 
 		internal static string Hidden( string name, string value )
 		{

@@ -80,6 +80,14 @@ namespace GeneXus.Http
 
 		public void AddString( string text ) { if ( _outputEnabled ) context.WriteHtmlText(text); }
 
+		// the hidden fields given during the request, written once each before the form closes
+		protected void SendState( )
+		{
+			System.Collections.Specialized.OrderedDictionary hidden = context.httpAjaxContext.HiddenValues;
+			foreach ( System.Collections.DictionaryEntry h in hidden ) context.WriteHtmlText(GxWebStd.Hidden((string)h.Key, (string)h.Value));
+			hidden.Clear();
+		}
+
 		protected bool isFullAjaxMode( ) { return false; }
 
 		// a hash of a value the page sends back unchanged (the object checks it against tampering)
