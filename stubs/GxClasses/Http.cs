@@ -19,6 +19,7 @@ namespace GeneXus.Http
 		public virtual void ProcessRequest( HttpContext httpContext )
 		{
 			if ( context.HttpContext == null ) context.HttpContext = httpContext;
+			if ( context is GxContext ) ( (GxContext)context ).Handler = this;
 			webExecute();
 		}
 	}

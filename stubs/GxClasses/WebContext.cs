@@ -57,15 +57,6 @@ namespace GeneXus.Application
 		public short wbGlbDoneStart { get; set; }
 		public GxWebResponse GX_webresponse { get { return new GxWebResponse(_httpContext); } }
 
-		public string GetRequestMethod( ) { return _httpContext != null ? _httpContext.Request.HttpMethod : "GET"; }
-
-		// posted form value (empty when absent)
-		public string cgiGet( string name )
-		{
-			if ( _httpContext == null ) return "";
-			return _httpContext.Request.Form[name] ?? "";
-		}
-
 		public bool isAjaxRequest( ) { return false; }
 		public bool isSpaRequest( ) { return false; }
 		public bool ExposeMetadata( ) { return false; }
@@ -74,9 +65,6 @@ namespace GeneXus.Application
 
 		public void DispatchAjaxCommands( ) { }
 		public string getJSONResponse( ) { return ""; }
-
-		// without client scripts a pop-up opens in the same window
-		public void PopUp( string url, Object[] returnParms ) { wjLoc = url; }
 
 		// images ship in the application's Resources/<theme>/ folder, named by their id
 		public string GetImagePath( string id, string name, string theme )
@@ -90,8 +78,6 @@ namespace GeneXus.Application
 		public void DoAjaxRefresh( ) { }
 		public void DoAjaxRefreshForm( ) { }
 		public void DoAjaxLoad( int gridId, object row ) { }
-		public void setWebReturnParms( Object[] parms ) { }
-		public void setWebReturnParmsMetadata( Object[] parms ) { }
 	}
 
 	// the answer of an ajax call; the page is answered whole, so it only collects what is added

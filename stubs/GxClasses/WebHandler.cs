@@ -39,11 +39,20 @@ namespace GeneXus.Http
 		}
 
 		// the comma-separated parameters of the query string, one by one
+		string _query;
+		protected string QueryString { get { return _query ?? ( _query = context.GetRequestQueryString() ); } }
+		protected void SetQueryString( string query ) { _query = query; _parms = null; _nextPar = 0; }
+
+		public static string UriDecrypt64( string value, string key )
+		{
+			return Decrypt64(Uri.UnescapeDataString(( value ?? "" ).Replace('+', ' ')).Replace('-', '+').Replace('_', '/').Replace('.', '='), key);
+		}
+
 		protected string GetNextPar( )
 		{
 			if ( _parms == null )
 			{
-				string q = context.GetRequestQueryString();
+				string q = QueryString;
 				_parms = string.IsNullOrEmpty(q) || q.Contains("=") ? new string[0] : q.Split(',');
 			}
 			return _nextPar < _parms.Length ? HttpUtility.UrlDecode(_parms[_nextPar++]) : "";
@@ -72,6 +81,7 @@ namespace GeneXus.Http
 		{
 			string v;
 			if ( _changedPost.TryGetValue(name, out v) ) return v;
+			if ( name == "_EventName" ) ReadEventParms(( context as GxContext ).cgiGet(name));
 			GxContext gx = context as GxContext;
 			return gx != null ? gx.cgiGet(name) : "";
 		}

@@ -27,13 +27,6 @@ namespace GeneXus.Application
 		public int wjLocDisableFrm { get; set; }
 		public int nUserReturn { get; set; }
 
-		public bool WillRedirect( ) { return !string.IsNullOrEmpty(wjLoc); }
-
-		public void Redirect( string url )
-		{
-			if ( HttpContext != null && !string.IsNullOrEmpty(url) ) HttpContext.Response.Redirect(url, false);
-		}
-
 		public void WriteHtmlText( string text )
 		{
 			if ( HttpContext != null ) HttpContext.Response.Write(text);
@@ -69,13 +62,7 @@ namespace GeneXus.Http
 {
 	public partial class GXWebProcedure
 	{
-		string _queryString;
 		int _nextPar;
-
-		public static string UriDecrypt64( string value, string key )
-		{
-			return Decrypt64(UrlDecode(value).Replace('-', '+').Replace('_', '/').Replace('.', '='), key);
-		}
 
 		// without HttpUtility, whose encoder would load the web configuration outside a web request
 		public static string UrlEncode( string s ) { return Uri.EscapeDataString(s ?? ""); }
@@ -83,13 +70,7 @@ namespace GeneXus.Http
 
 		protected bool isJsOutputEnabled( ) { return false; }
 
-		protected void SetQueryString( string query ) { _queryString = query; }
-
-		string[] Pars( )
-		{
-			if ( _queryString == null ) _queryString = context.GetRequestQueryString();
-			return _queryString.Split(',');
-		}
+		string[] Pars( ) { return QueryString.Split(','); }
 
 		// the parameters of the query in turn, by position or as name=value
 		protected string GetFirstPar( string name )
