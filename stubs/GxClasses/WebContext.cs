@@ -76,7 +76,6 @@ namespace GeneXus.Application
 		public string PathToRelativeUrl( string path ) { return path; }
 		public string convertURL( string url ) { return url; }
 		public void DoAjaxRefresh( ) { }
-		public void DoAjaxRefreshForm( ) { }
 		public void DoAjaxLoad( int gridId, object row ) { }
 	}
 

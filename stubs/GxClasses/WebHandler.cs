@@ -96,6 +96,7 @@ namespace GeneXus.Http
 			System.Collections.Specialized.OrderedDictionary hidden = context.httpAjaxContext.HiddenValues;
 			foreach ( System.Collections.DictionaryEntry h in hidden ) context.WriteHtmlText(GxWebStd.Hidden((string)h.Key, (string)h.Value));
 			hidden.Clear();
+			if ( context is GxContext ) ( (GxContext)context ).RefreshForm();
 		}
 
 		protected bool isFullAjaxMode( ) { return false; }

@@ -4,7 +4,8 @@
 // fields. A pop-up (context.PopUp) keeps the caller in the session: its URL, its posted fields with the
 // event's output parameters (oparms), and the fields of the variables that the pop-up returns into.
 // When the pop-up returns (nUserReturn), its return values go into those fields and the caller is drawn
-// again from them, as a post of its Refresh event.
+// again from them, as a post of its Refresh event. A page that asks to be refreshed (DoAjaxRefreshForm)
+// is drawn again the same way, from its Refresh event's input parameters.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -68,15 +69,15 @@ namespace GeneXus.Http
 			}
 		}
 
-		// the caller of a pop-up: its posted fields, the output parameters of the event it ran, the fields it gets back
-		internal GxPopUpCaller PopUpCaller( object[] returnParms )
+		// the page kept to be drawn again: its posted fields, the values of an event's parameters (the output
+		// parameters of the event it ran, for a pop-up), the fields it gets back from a pop-up
+		internal GxPopUpCaller PopUpCaller( string evt, string kind, object[] returnParms )
 		{
 			HttpRequest request = context.HttpContext.Request;
 			GxPopUpCaller caller = new GxPopUpCaller { Url = request.RawUrl };
 			foreach ( string k in request.Form.AllKeys )
 				if ( k != null ) caller.Form[k] = request.Form.GetValues(k)[0];
-			string evt = cgiGet("_EventName");
-			foreach ( KeyValuePair<string, string> p in EventParms(EventKey(evt), "oparms") )
+			foreach ( KeyValuePair<string, string> p in EventParms(evt ?? EventKey(cgiGet("_EventName")), kind) )
 			{
 				FieldInfo f = Variable(p.Key);
 				if ( f == null ) continue;
@@ -103,6 +104,7 @@ namespace GeneXus.Application
 		const string CallerKey = "GxPopUpCaller";
 		internal GeneXus.Http.GXHttpHandler Handler;
 		object[] _popUpReturnParms;
+		bool _refreshForm;
 		object[] _webReturnParms;
 
 		// without client scripts a pop-up opens in the same window; the caller is kept when it goes there
@@ -113,6 +115,18 @@ namespace GeneXus.Application
 		}
 
 		public void setWebReturnParms( Object[] parms ) { _webReturnParms = parms; }
+		public void DoAjaxRefreshForm( ) { _refreshForm = true; }
+
+		// a page that asked to be refreshed is answered by a redirect to itself, drawn again from its state
+		internal void RefreshForm( )
+		{
+			if ( !_refreshForm || WillRedirect() || Handler == null || _httpContext.Session == null ) return;
+			GeneXus.Http.GxPopUpCaller page = Handler.PopUpCaller("REFRESH", "iparms", null);
+			_httpContext.Session[CallerKey + "Returned"] = page;
+			_httpContext.Response.Clear();
+			_httpContext.Response.Redirect(page.Url, false);
+			_httpContext.Response.SuppressContent = true;
+		}
 		public void setWebReturnParmsMetadata( Object[] parms ) { }
 
 		GeneXus.Http.GxPopUpCaller SessionCaller
@@ -137,7 +151,7 @@ namespace GeneXus.Application
 				return;
 			}
 			if ( _popUpReturnParms != null && Handler != null && _httpContext.Session != null )
-				_httpContext.Session[CallerKey] = Handler.PopUpCaller(_popUpReturnParms);
+				_httpContext.Session[CallerKey] = Handler.PopUpCaller(null, "oparms", _popUpReturnParms);
 			if ( !string.IsNullOrEmpty(url) ) _httpContext.Response.Redirect(url, false);
 		}
 

@@ -41,10 +41,12 @@ namespace PlanCapacitacion.Tests
 			readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 			public string Location;
 			public string Page;
-			string _raw = "";
+			string _raw = "", _path = "/planlicenciasupervis.aspx", _query = "";
 
 			public string Open( string method, string path, string query, string body )
 			{
+				_path = path;
+				_query = query;
 				List<string> headers = new List<string>();
 				if ( _cookies.Count > 0 ) headers.Add("Cookie: " + string.Join("; ", _cookies.Select(c => c.Key + "=" + c.Value)));
 				if ( method == "POST" )
@@ -68,6 +70,18 @@ namespace PlanCapacitacion.Tests
 				return Page;
 			}
 
+			// the page the redirects go to
+			public string Follow( )
+			{
+				while ( Location != null )
+				{
+					int q = Location.IndexOf('?');
+					if ( q < 0 ) Open("GET", Location, "", "");
+					else Open("GET", Location.Substring(0, q), Location.Substring(q + 1), "");
+				}
+				return Page;
+			}
+
 			// a plain form post of the page's fields, some changed, naming the event (and the grid row)
 			public string Post( string evt, params string[] values )
 			{
@@ -83,7 +97,7 @@ namespace PlanCapacitacion.Tests
 					form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
 				for ( int i = 0; i < values.Length; i += 2 ) form[values[i]] = values[i + 1];
 				form["_EventName"] = evt;
-				return Open("POST", "/planlicenciasupervis.aspx", "", string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value))));
+				return Open("POST", _path, _query, string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value))));
 			}
 		}
 
@@ -174,25 +188,43 @@ namespace PlanCapacitacion.Tests
 			Assert.Contains("La fechas Desde/Hasta deben ser del año 2030", browser.Post("E'RENOVAR'.", "vANIO", "2030", "vPLIFECINICIOF", "01/01/29"));
 		}
 
+		// the grid row ("0002") of a leave on the page
+		static string RowOf( string page, int correl )
+		{
+			return ( Rows(page).Split(new[] { "; " }, StringSplitOptions.None).ToList().FindIndex(r => r.StartsWith(correl + "|")) + 1 ).ToString("0000");
+		}
+
 		[Fact]
 		public void DeleteAndConfirmFollowTheStateOfTheLeave( )
 		{
 			Browser browser = SignedIn();
-			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
-			// row 1 is confirmed, row 2 requested
-			Assert.Contains("No puede eliminar una licencia confirmada.", browser.Post("E'ELIMINAR'.0001"));
-			Assert.Contains("No puede confirmar la licencia. Debe estar en estado de solicitud.", browser.Post("E'CONFIRMADA'.0001"));
-			browser.Post("E'ELIMINAR'.0002");
-			Assert.StartsWith("/confirmeliminalicencia.aspx?", browser.Location);
-			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
-			browser.Post("E'CONFIRMADA'.0002");
-			Assert.StartsWith("/confirm.aspx?", browser.Location);
-			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			Sql("INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (103, 2, 1, 'ESTUD', 2, '2030-08-04', '2030-08-05', '2030-08-06', 'SO', 'N', '', '', NULL, 2030, 0)");
+			string page = browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			Assert.Contains("No puede eliminar una licencia confirmada.", browser.Post("E'ELIMINAR'." + RowOf(page, 102)));
+			Assert.Contains("No puede confirmar la licencia. Debe estar en estado de solicitud.", browser.Post("E'CONFIRMADA'." + RowOf(page, 102)));
+			// confirming all is answered no: nothing changes
 			browser.Post("E'CONFIRMARTODOS'.");
-			Assert.StartsWith("/confirm.aspx?", browser.Location);
-			// nothing changes before the answer of the confirmation
+			Assert.Contains("¿Desea confirmar licencias sin estado o en estado solicitud?", browser.Follow());
+			browser.Post("ECANCEL.");
+			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
+			page = browser.Follow();
+			Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM [PlanLice] WHERE [PLiEstado] = 'CO' AND [PLiCorrel] <> 102"));
+			// one leave confirmed: the answer goes back to the panel, whose refresh changes its state
+			browser.Post("E'CONFIRMADA'." + RowOf(page, 103));
+			Assert.Contains("¿Desea confirmar la licencia?", browser.Follow());
+			browser.Post("EENTER.");
+			page = browser.Follow();
+			Assert.Equal("CO", Scalar("SELECT [PLiEstado] FROM [PlanLice] WHERE [PLiCorrel] = 103"));
 			Assert.Equal("SO", Scalar("SELECT [PLiEstado] FROM [PlanLice] WHERE [PLiCorrel] = 101"));
-			Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM [PlanLice]"));
+			Assert.Matches("103\\|[^|;]*\\|CO", Rows(page));
+			// one leave deleted
+			browser.Post("E'ELIMINAR'." + RowOf(page, 101));
+			Assert.Contains("¿Elimina licencia Licencia anual 03/02/30 - 05/02/30?", browser.Follow());
+			browser.Post("EENTER.");
+			page = browser.Follow();
+			Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM [PlanLice] WHERE [PLiCorrel] = 101"));
+			Assert.DoesNotContain("101|", Rows(page));
+			Assert.Equal(2, Rows(page).Split(';').Length);
 		}
 
 		[Fact]
