@@ -1,7 +1,7 @@
 // Stand-in for the GeneXus .NET runtime (GxClasses): the web members of the execution context
-// (GxContext): the page output, the request (method, query, posted values), redirects and pop-ups
-// (wjLoc, PopUp), the ajax answer (httpAjaxContext, not used without client scripts) and image paths. The page works without the
-// GeneXus client scripts: a pop-up or a redirect is answered as a plain HTTP redirect.
+// (GxContext): the page output, the request query, the ajax answer (httpAjaxContext, not used without
+// client scripts, it keeps the page's hidden fields) and image paths. The posted values, redirects and
+// pop-ups are in WebPopUp.cs: without the GeneXus client scripts they are answered as plain HTTP redirects.
 using System;
 using System.Collections.Generic;
 using System.Text;
