@@ -1,7 +1,7 @@
 // Stand-in for the GeneXus .NET runtime (GxClasses): the web members of the execution context
-// (GxContext): the page output, the request (method, query, posted values), redirects and pop-ups
-// (wjLoc, PopUp), the ajax answer (httpAjaxContext, not used without client scripts) and image paths. The page works without the
-// GeneXus client scripts: a pop-up or a redirect is answered as a plain HTTP redirect.
+// (GxContext): the page output, the request query, the ajax answer (httpAjaxContext, not used without
+// client scripts, it keeps the page's hidden fields) and image paths. The posted values, redirects and
+// pop-ups are in WebPopUp.cs: without the GeneXus client scripts they are answered as plain HTTP redirects.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -57,15 +57,6 @@ namespace GeneXus.Application
 		public short wbGlbDoneStart { get; set; }
 		public GxWebResponse GX_webresponse { get { return new GxWebResponse(_httpContext); } }
 
-		public string GetRequestMethod( ) { return _httpContext != null ? _httpContext.Request.HttpMethod : "GET"; }
-
-		// posted form value (empty when absent)
-		public string cgiGet( string name )
-		{
-			if ( _httpContext == null ) return "";
-			return _httpContext.Request.Form[name] ?? "";
-		}
-
 		public bool isAjaxRequest( ) { return false; }
 		public bool isSpaRequest( ) { return false; }
 		public bool ExposeMetadata( ) { return false; }
@@ -74,9 +65,6 @@ namespace GeneXus.Application
 
 		public void DispatchAjaxCommands( ) { }
 		public string getJSONResponse( ) { return ""; }
-
-		// without client scripts a pop-up opens in the same window
-		public void PopUp( string url, Object[] returnParms ) { wjLoc = url; }
 
 		// images ship in the application's Resources/<theme>/ folder, named by their id
 		public string GetImagePath( string id, string name, string theme )
@@ -88,10 +76,7 @@ namespace GeneXus.Application
 		public string PathToRelativeUrl( string path ) { return path; }
 		public string convertURL( string url ) { return url; }
 		public void DoAjaxRefresh( ) { }
-		public void DoAjaxRefreshForm( ) { }
 		public void DoAjaxLoad( int gridId, object row ) { }
-		public void setWebReturnParms( Object[] parms ) { }
-		public void setWebReturnParmsMetadata( Object[] parms ) { }
 	}
 
 	// the answer of an ajax call; the page is answered whole, so it only collects what is added
@@ -100,6 +85,8 @@ namespace GeneXus.Application
 		IGxContext _context;
 		public HttpAjaxContext( IGxContext context ) { _context = context; ajax_response = new GxAjaxResponse(); }
 		public GxAjaxResponse ajax_response { get; private set; }
+		// the hidden fields of the page by name, in the order they were first given
+		public System.Collections.Specialized.OrderedDictionary HiddenValues = new System.Collections.Specialized.OrderedDictionary();
 		public string getJSONContainerResponse( object container ) { return ""; }
 		public void ajax_rsp_assign_sdt_attri( string cmpCtx, bool sendAjax, string name, object sdt ) { }
 		public void ajax_rsp_assign_hidden_sdt( string name, object sdt ) { }
