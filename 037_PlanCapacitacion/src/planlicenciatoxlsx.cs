@@ -132,6 +132,15 @@ namespace GeneXus.Programs
          AV8ExcelDocument.Save();
          AV8ExcelDocument.Close();
          AV17WebSession.Set("PlanLicenciaXlsx", AV14Archivo);
+         AV18NomArch = "PlanLicencia.xlsx";
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
+         {
+            gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( GeneXus.Encryption.Crypto.GetEncryptionKey( ), GeneXus.Encryption.Crypto.GetServerKey( )), "", DateTime.MinValue, "", (short)(context.GetHttpSecure( )));
+         }
+         GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), GeneXus.Encryption.Crypto.GetServerKey( ));
+         GXEncryptionTmp = "apdownload.aspx"+GXUtil.UrlEncode(StringUtil.RTrim(AV18NomArch)) + "," + GXUtil.UrlEncode(StringUtil.RTrim("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet")) + "," + GXUtil.UrlEncode(StringUtil.RTrim(AV14Archivo));
+         CallWebObject(formatLink("apdownload.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+GeneXus.Encryption.Crypto.CheckSum( GXEncryptionTmp, 6), GXKey));
+         context.wjLocDisableFrm = 2;
          cleanup();
       }
 
@@ -155,6 +164,9 @@ namespace GeneXus.Programs
          AV10File = new GxFile(context.GetPhysicalPath());
          AV14Archivo = "";
          AV16EstadoDsc = "";
+         AV18NomArch = "";
+         GXKey = "";
+         GXEncryptionTmp = "";
          AV8ExcelDocument = new GeneXus.Office.ExcelDocumentI();
          AV13Item = new SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem(context);
          AV17WebSession = context.GetSession();
@@ -162,12 +174,16 @@ namespace GeneXus.Programs
       }
 
       private GXBaseCollection<SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem> AV9SDTPlanLicenciaGrid ;
+      private short gxcookieaux ;
       private int AV11row ;
       private int AV12col ;
       private int AV15i ;
       private string GXt_char1 ;
       private string AV14Archivo ;
       private string AV16EstadoDsc ;
+      private string AV18NomArch ;
+      private string GXKey ;
+      private string GXEncryptionTmp ;
       private GxFile AV10File ;
       private GeneXus.Office.ExcelDocumentI AV8ExcelDocument ;
       private SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem AV13Item ;

@@ -179,14 +179,14 @@ namespace GeneXus.Application
 			return ReturnedForm != null ? "POST" : _httpContext.Request.HttpMethod;
 		}
 
-		// a posted field, null when it was not posted
+		// a posted field (the kept file of a posted file, WebUpload.cs), null when it was not posted
 		internal string PostedValue( string name )
 		{
 			if ( _httpContext == null ) return null;
 			Dictionary<string, string> returned = ReturnedForm;
 			string v;
 			if ( returned != null ) return returned.TryGetValue(name, out v) ? v : null;
-			return _httpContext.Request.Form.GetValues(name) == null ? null : _httpContext.Request.Form.GetValues(name)[0];
+			return _httpContext.Request.Form.GetValues(name) == null ? PostedFile(name) : _httpContext.Request.Form.GetValues(name)[0];
 		}
 
 		// posted form value (empty when absent)

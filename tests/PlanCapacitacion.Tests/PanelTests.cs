@@ -41,22 +41,28 @@ namespace PlanCapacitacion.Tests
 			readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 			public string Location;
 			public string Page;
+			public byte[] Body;
+			public string[] Headers;
 			string _raw = "", _path = "/planlicenciasupervis.aspx", _query = "";
 
-			public string Open( string method, string path, string query, string body )
+			public string Open( string method, string path, string query, string body, string contentType = null, byte[] content = null )
 			{
 				_path = path;
 				_query = query;
 				List<string> headers = new List<string>();
 				if ( _cookies.Count > 0 ) headers.Add("Cookie: " + string.Join("; ", _cookies.Select(c => c.Key + "=" + c.Value)));
+				if ( method == "POST" && contentType == null ) contentType = "application/x-www-form-urlencoded";
+				byte[] bytes = content ?? Encoding.UTF8.GetBytes(body ?? "");
 				if ( method == "POST" )
 				{
-					headers.Add("Content-Type: application/x-www-form-urlencoded");
-					headers.Add("Content-Length: " + Encoding.UTF8.GetByteCount(body));
+					headers.Add("Content-Type: " + contentType);
+					headers.Add("Content-Length: " + bytes.Length);
 				}
 				int status;
 				string[] outHeaders;
-				byte[] page = Host().Process(method, path, query, "1.1", headers.ToArray(), Encoding.UTF8.GetBytes(body ?? ""), "127.0.0.1", out status, out outHeaders);
+				byte[] page = Host().Process(method, path, query, "1.1", headers.ToArray(), bytes, "127.0.0.1", out status, out outHeaders);
+				Body = page;
+				Headers = outHeaders;
 				Location = null;
 				foreach ( string h in outHeaders )
 				{
@@ -85,6 +91,27 @@ namespace PlanCapacitacion.Tests
 			// a plain form post of the page's fields, some changed, naming the event (and the grid row)
 			public string Post( string evt, params string[] values )
 			{
+				return Open("POST", _path, _query, string.Join("&", Fields(evt, values).Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value))));
+			}
+
+			// the same post as multipart/form-data, with a file in the field named
+			public string Upload( string evt, string field, string fileName, string text )
+			{
+				StringBuilder body = new StringBuilder();
+				foreach ( KeyValuePair<string, string> f in Fields(evt) )
+					body.Append("--GxBoundary\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n");
+				body.Append("--GxBoundary\r\nContent-Disposition: form-data; name=\"" + field + "\"; filename=\"" + fileName + "\"\r\nContent-Type: text/plain\r\n\r\n" + text + "\r\n--GxBoundary--\r\n");
+				return Open("POST", _path, _query, null, "multipart/form-data; boundary=GxBoundary", Encoding.UTF8.GetBytes(body.ToString()));
+			}
+
+			public string Header( string name )
+			{
+				string h = Headers.FirstOrDefault(x => x.StartsWith(name + ": ", StringComparison.OrdinalIgnoreCase));
+				return h == null ? null : h.Substring(name.Length + 2);
+			}
+
+			Dictionary<string, string> Fields( string evt, params string[] values )
+			{
 				Dictionary<string, string> form = new Dictionary<string, string>();
 				foreach ( Match m in Regex.Matches(_raw, "<input type=\"(text|hidden)\" name=\"([^\"]*)\"[^>]*? value=\"([^\"]*)\"") )
 					if ( !form.ContainsKey(m.Groups[2].Value) ) form[m.Groups[2].Value] = WebUtility.HtmlDecode(m.Groups[3].Value);
@@ -97,7 +124,7 @@ namespace PlanCapacitacion.Tests
 					form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
 				for ( int i = 0; i < values.Length; i += 2 ) form[values[i]] = values[i + 1];
 				form["_EventName"] = evt;
-				return Open("POST", _path, _query, string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value))));
+				return form;
 			}
 		}
 
@@ -234,8 +261,25 @@ namespace PlanCapacitacion.Tests
 			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
 			browser.Post("E'FORMULARIOACEPTACION'.0002");
 			Assert.StartsWith("/formaceptacion.aspx?", browser.Location);
+			string formQuery = browser.Location.Substring(browser.Location.IndexOf('?') + 1);
 			Assert.Equal("CO", Scalar("SELECT [PLiEstado] FROM [PlanLice] WHERE [PLiCorrel] = 101"));
-			Assert.Equal("102|Estudio|CO; 101|Licencia anual|CO", Rows(browser.Open("GET", "/planlicenciasupervis.aspx", "", "")));
+			// the form model is uploaded, of the types the panel names
+			string form = browser.Follow();
+			Assert.Contains("Seleccione formulario modelo", form);
+			Assert.Contains("accept=\".doc,.txt,.rtf\"", form);
+			Assert.Contains("El formulario modelo debe ser de tipo doc, txt, rtf", browser.Upload("EENTER.", "vARCHIVO", "modelo.pdf", "%PDF-1.4"));
+			Assert.Contains("Seleccione el formulario modelo", browser.Post("EENTER."));
+			// the uploaded model comes back filled with the leave
+			browser.Upload("EENTER.", "vARCHIVO", "modelo.txt", "Yo <<NOMBRE_APELLIDO_FUN------------>> acepto <<DI>> dias del <<FINI>>.");
+			Assert.StartsWith("/apdownload.aspx?", browser.Location);
+			browser.Follow();
+			Assert.Equal("attachment; filename=Alvarez _Ana.TXT", browser.Header("Content-Disposition"));
+			Assert.Equal("Yo " + "Ana Alvarez".PadRight(35, '-') + " acepto " + "3".PadLeft(6) + " dias del 03/02/30.", Encoding.UTF8.GetString(browser.Body));
+			// back to the panel
+			browser.Open("GET", "/formaceptacion.aspx", formQuery, "");
+			browser.Post("ECANCEL.");
+			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
+			Assert.Equal("102|Estudio|CO; 101|Licencia anual|CO", Rows(browser.Follow()));
 		}
 
 		[Fact]
@@ -268,9 +312,24 @@ namespace PlanCapacitacion.Tests
 			int before = Directory.Exists(folder) ? Directory.GetFiles(folder, "PlanLicencia*.xlsx").Length : 0;
 			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
 			browser.Post("E'EXCELEXPORTA'.");
-			Assert.Equal(before + 1, Directory.GetFiles(folder, "PlanLicencia*.xlsx").Length);
+			string[] sheets = Directory.GetFiles(folder, "PlanLicencia*.xlsx");
+			Assert.Equal(before + 1, sheets.Length);
+			// the sheet is downloaded
+			Assert.StartsWith("/apdownload.aspx?", browser.Location);
+			browser.Follow();
+			Assert.Equal("attachment; filename=PlanLicencia.xlsx", browser.Header("Content-Disposition"));
+			Assert.Contains(sheets, f => File.ReadAllBytes(f).SequenceEqual(browser.Body));
+			// the print: a page shows the PDF report and goes back to the panel
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
 			browser.Post("E'IMPRESION'.");
 			Assert.StartsWith("/redireccion.aspx?", browser.Location);
+			string report = Regex.Match(browser.Follow(), "<iframe id=\"FRAME\" src=\"([^\"]*)\"").Groups[1].Value;
+			Assert.StartsWith("aplanlicenciaimpreso.aspx?", report);
+			browser.Post("EENTER.");
+			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
+			browser.Open("GET", "/aplanlicenciaimpreso.aspx", report.Substring(report.IndexOf('?') + 1), "");
+			Assert.StartsWith("application/pdf", browser.Header("Content-Type"));
+			Assert.Equal("%PDF", Encoding.ASCII.GetString(browser.Body, 0, 4));
 		}
 
 		[Fact]

@@ -8,7 +8,7 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 using System.Web.SessionState;
 namespace GeneXus.Programs {
-   public class apdownload : GXWebProcedure, IRequiresSessionState
+   public partial class apdownload : GXWebProcedure, IRequiresSessionState
    {
       public apdownload( )
       {
