@@ -255,7 +255,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
-		public void AcceptanceFormConfirmsTheRequestedLeave( )
+		public void AcceptanceFormConfirmsTheLeaveAndFillsTheUploadedModel( )
 		{
 			Browser browser = SignedIn();
 			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
