@@ -183,7 +183,7 @@ namespace PlanCapacitacion.Tests
 				+ " (3, 8, 1, 'ESTUDIO', '2024-06-03', '2024-06-04', 2, 'AP', 'S', 2024),"
 				+ " (4, 7, 1, 'ANUAL', '2023-01-09', '2023-01-13', 5, 'AP', 'S', 2023);");
 			File.Delete(AppFile("aplanlicenciaimpreso.pdf"));
-			new planlicenciaimpreso(new GxContext()).execute(2024, "", DateTime.MinValue, DateTime.MinValue, "", "ANUAL", "");
+			new planlicenciaimpreso(new GxContext()).execute(2024, "", DateTime.MinValue, DateTime.MinValue, "", "ANUAL", "TO");
 			string pdf = PdfText(AppFile("aplanlicenciaimpreso.pdf"));
 			Assert.Contains("PLAN DE LICENCIAS 2024", pdf);
 			Assert.Contains("(08/01/24) Tj", pdf);

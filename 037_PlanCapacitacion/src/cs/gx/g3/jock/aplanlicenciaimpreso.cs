@@ -336,7 +336,7 @@ namespace GeneXus.Programs
          {
             GXv_int1[4] = 1;
          }
-         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV8PLiEstado)) )
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV8PLiEstado)) && ( StringUtil.StrCmp(AV8PLiEstado, "TO") != 0 ) )
          {
             AddWhere(sWhereString, "(T1.[PLiEstado] = @AV8PLiEstado)");
          }
