@@ -215,6 +215,35 @@ namespace PlanCapacitacion.Tests
 			Assert.Contains("La fechas Desde/Hasta deben ser del año 2030", browser.Post("E'RENOVAR'.", "vANIO", "2030", "vPLIFECINICIOF", "01/01/29"));
 		}
 
+		[Fact]
+		public void TheSelectionPopUpsSetTheEmployeeAndTheGroupOfTheGrid( )
+		{
+			Browser browser = SignedIn();
+			Sql("INSERT INTO [Supervis] ([SupFunId], [SupFunAId], [SupA]) VALUES (1, 5, 'GRUPO B')",
+				"INSERT INTO [FunAtrCo] ([FunAId], [AtrCDes], [AtrCCod]) VALUES (5, 'Grupo A', 'GRUPO A'), (5, 'Grupo B', 'GRUPO B')",
+				"INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (104, 3, 1, 'ANUAL', 2, '2030-03-02', '2030-03-03', '2030-03-04', 'SO', 'N', '', '', NULL, 2030, 0)");
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			Assert.Equal("102|Estudio|CO; 101|Licencia anual|SO; 104|Licencia anual|SO", Rows(browser.Page));
+			// the employee: the list filtered by name, one chosen
+			browser.Post("E'SELFUNCIONARIO'.");
+			Assert.StartsWith("/selfuncionario.aspx?", browser.Location);
+			Assert.Contains("Bentos, Beto", browser.Follow());
+			string list = browser.Post("EREFRESH.", "vFUNAPENOMF", "Alv");
+			Assert.DoesNotContain("Bentos, Beto", list);
+			browser.Post("E'SELECCIONAR'.0001");
+			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
+			// the filter gets the employee; the grid follows it when renewed
+			Assert.Contains("name=\"vFUNIDF\" id=\"vFUNIDF\" value=\"2\"", browser.Follow());
+			Assert.Equal("102|Estudio|CO; 101|Licencia anual|SO", Rows(browser.Post("E'RENOVAR'.")));
+			// the group: the values of the leave group attribute, one chosen
+			browser.Post("E'BUSCAGRUPO'.", "vFUNIDF", "0");
+			Assert.StartsWith("/selfunatribcod.aspx?", browser.Location);
+			Assert.Contains("Grupo B", browser.Follow());
+			browser.Post("E'SELECCIONAR'.0002");
+			Assert.Contains("name=\"vGRUPOLICENCIAF\" id=\"vGRUPOLICENCIAF\" value=\"GRUPO B\"", browser.Follow());
+			Assert.Equal("104|Licencia anual|SO", Rows(browser.Post("E'RENOVAR'.")));
+		}
+
 		// the grid row ("0002") of a leave on the page
 		static string RowOf( string page, int correl )
 		{
