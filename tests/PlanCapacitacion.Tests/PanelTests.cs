@@ -334,6 +334,46 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
+		public void TheLeavePopUpAddsChangesAndShowsALeave( )
+		{
+			Browser browser = SignedIn();
+			Sql("INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicPermSu]) VALUES ('DUELO', 'Duelo', 'N', 'S')");
+			// added for the employee of the row, with the next number, requested, in the plan's year
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			browser.Post("E'AGREGAR'." + RowOf(browser.Page, 101));
+			Assert.StartsWith("/tplanlicencia.aspx?", browser.Location);
+			string form = browser.Follow();
+			Assert.Contains("Licencia de Alvarez, Ana", form);
+			Assert.DoesNotContain("Licencia anual", form);
+			browser.Post("EENTER.", "TLICID", "DUELO", "PLIFECINIC", "10/03/30", "PLIFECFIN", "12/03/30", "PLIDIAS", "3", "PLIOBSSUPE", "Sepelio");
+			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
+			string page = browser.Follow();
+			Assert.Equal("2|1|DUELO|2030-03-10|2030-03-12|3|SO|N|2030|Sepelio", Scalar("SELECT [FunId] || '|' || [FunAL] || '|' || TRIM([TLicId]) || '|' || [PLiFecInic] || '|' || [PLiFecFin] || '|' || [PLiDias] || '|' || [PLiEstado] || '|' || [PLiAceptad] || '|' || [PLiAnioGoz] || '|' || [PLiObsSupe] FROM [PlanLice] WHERE [PLiCorrel] = 103"));
+			Assert.Contains("103|Duelo|SO", Rows(page));
+			// changed when the supervisor may modify its type: an end date before the start and a type not allowed are refused
+			Sql("UPDATE [TipoLice] SET [TLicPermSu] = 'M' WHERE [TLicId] = 'DUELO'");
+			page = browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			browser.Post("E'MODIFICAR'." + RowOf(page, 103));
+			Assert.Contains("value=\"10/03/30\"", browser.Follow());
+			browser.Post("EENTER.", "PLIFECINIC", "17/03/30", "PLIFECFIN", "09/03/30");
+			Assert.Contains("La fecha de fin no puede ser anterior a la fecha de inicio", browser.Page);
+			Assert.Contains("El tipo de licencia no está permitido", browser.Post("EENTER.", "TLICID", "ESTUD", "PLIFECINIC", "17/03/30", "PLIFECFIN", "19/03/30"));
+			Assert.Equal("2030-03-10|2030-03-12", Scalar("SELECT [PLiFecInic] || '|' || [PLiFecFin] FROM [PlanLice] WHERE [PLiCorrel] = 103"));
+			browser.Post("EENTER.", "TLICID", "DUELO", "PLIFECINIC", "17/03/30", "PLIFECFIN", "19/03/30");
+			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
+			Assert.Equal("2030-03-17|2030-03-19|DUELO", Scalar("SELECT [PLiFecInic] || '|' || [PLiFecFin] || '|' || TRIM([TLicId]) FROM [PlanLice] WHERE [PLiCorrel] = 103"));
+			// seen: the record's values, Cancel goes back without changes
+			page = browser.Follow();
+			browser.Post("E'VER'." + RowOf(page, 103));
+			string seen = browser.Follow();
+			Assert.Contains("value=\"17/03/30\"", seen);
+			Assert.Contains("<option value=\"DUELO\" selected>Duelo</option>", seen);
+			browser.Post("ECANCEL.", "PLIFECFIN", "20/03/30");
+			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
+			Assert.Equal("2030-03-19", Scalar("SELECT [PLiFecFin] || '' FROM [PlanLice] WHERE [PLiCorrel] = 103"));
+		}
+
+		[Fact]
 		public void ExportAndPrintTakeTheRowsOfThePage( )
 		{
 			Browser browser = SignedIn();
