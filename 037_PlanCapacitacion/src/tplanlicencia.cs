@@ -164,11 +164,6 @@ namespace GeneXus.Programs {
             GX_msglist.addItem("El tipo de licencia no está permitido");
             return;
          }
-         if ( (DateTime.MinValue==A1302PLiFecInic) || (DateTime.MinValue==A1303PLiFecFin) )
-         {
-            GX_msglist.addItem("Ingrese las fechas de inicio y de fin");
-            return;
-         }
          if ( A1303PLiFecFin < A1302PLiFecInic )
          {
             GX_msglist.addItem("La fecha de fin no puede ser anterior a la fecha de inicio");
