@@ -142,7 +142,7 @@ namespace GeneXus.Encryption
 		public static string GetServerKey( )
 		{
 			if ( _serverKey == null )
-				_serverKey = System.Configuration.ConfigurationManager.AppSettings["ServerKey"] ?? Guid.NewGuid().ToString("N");
+				_serverKey = GeneXus.Configuration.Config.GetValue("ServerKey") ?? Guid.NewGuid().ToString("N");
 			return _serverKey;
 		}
 

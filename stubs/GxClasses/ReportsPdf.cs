@@ -4,7 +4,6 @@
 // uncompressed, so the text of a report can be read back from its file.
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using PdfSharpCore.Drawing;
 using PdfSharpCore.Fonts;
@@ -29,7 +28,7 @@ namespace GeneXus.Printer
 
 		static string Folder( )
 		{
-			string f = ConfigurationManager.AppSettings["ReportFontFolder"];
+			string f = GeneXus.Configuration.Config.GetValue("ReportFontFolder");
 			return string.IsNullOrEmpty(f) ? "/usr/share/fonts/truetype/dejavu" : f;
 		}
 

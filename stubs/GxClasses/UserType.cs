@@ -110,6 +110,18 @@ namespace GeneXus.Utils
 			return true;
 		}
 
+		// the member's SDT or collection, created when it is empty; null for a simple value
+		IGxXmlItem StructuredMember( PropertyInfo p )
+		{
+			IGxXmlItem item = p.GetValue(this) as IGxXmlItem;
+			if ( item == null && typeof(IGxXmlItem).IsAssignableFrom(p.PropertyType) && p.CanWrite )
+			{
+				item = (IGxXmlItem)Activator.CreateInstance(p.PropertyType);
+				p.SetValue(this, item);
+			}
+			return item;
+		}
+
 		public void ReadXml( XmlElement e )
 		{
 			foreach ( XmlNode n in e.ChildNodes )
@@ -117,13 +129,7 @@ namespace GeneXus.Utils
 				XmlElement c = n as XmlElement;
 				PropertyInfo p = c == null ? null : Member(c.LocalName);
 				if ( p == null ) continue;
-				object cur = p.GetValue(this);
-				IGxXmlItem item = cur as IGxXmlItem;
-				if ( item == null && typeof(IGxXmlItem).IsAssignableFrom(p.PropertyType) && p.CanWrite )
-				{
-					item = (IGxXmlItem)Activator.CreateInstance(p.PropertyType);
-					p.SetValue(this, item);
-				}
+				IGxXmlItem item = StructuredMember(p);
 				if ( item != null ) item.ReadXml(c);
 				else if ( p.CanWrite ) p.SetValue(this, GxValues.FromText(c.InnerText, p.PropertyType));
 			}
@@ -149,13 +155,7 @@ namespace GeneXus.Utils
 			{
 				PropertyInfo p = Member(jp.Name);
 				if ( p == null ) continue;
-				object cur = p.GetValue(this);
-				IGxXmlItem item = cur as IGxXmlItem;
-				if ( item == null && typeof(IGxXmlItem).IsAssignableFrom(p.PropertyType) && p.CanWrite )
-				{
-					item = (IGxXmlItem)Activator.CreateInstance(p.PropertyType);
-					p.SetValue(this, item);
-				}
+				IGxXmlItem item = StructuredMember(p);
 				if ( item != null ) item.FromJToken(jp.Value);
 				else if ( p.CanWrite ) p.SetValue(this, GxValues.FromText(jp.Value.Type == JTokenType.Date ? ( (DateTime)jp.Value ).ToString("s") : jp.Value.ToString(), p.PropertyType));
 			}

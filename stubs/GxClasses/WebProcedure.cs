@@ -65,7 +65,7 @@ namespace GeneXus.Http
 		int _nextPar;
 
 		// without HttpUtility, whose encoder would load the web configuration outside a web request
-		public static string UrlEncode( string s ) { return Uri.EscapeDataString(s ?? ""); }
+		public static string UrlEncode( string s ) { return GeneXus.Utils.GXUtil.UrlEncode(s); }
 		static string UrlDecode( string s ) { return Uri.UnescapeDataString(( s ?? "" ).Replace('+', ' ')); }
 
 		protected bool isJsOutputEnabled( ) { return false; }
