@@ -32,11 +32,11 @@ namespace GeneXus.Programs
       }
 
       public void execute( string aP0_Gx_mode ,
-                            string aP1_PermSuper ,
+                            string aP1_supervisa ,
                             out GXBaseCollection<SdtSDTTipLicencia_SDTTipLicenciaItem> aP2_SdtTipLicencia )
       {
          this.Gx_mode = aP0_Gx_mode;
-         this.AV8PermSuper = aP1_PermSuper;
+         this.AV8supervisa = aP1_supervisa;
          this.AV9SdtTipLicencia = new GXBaseCollection<SdtSDTTipLicencia_SDTTipLicenciaItem>( context, "SDTTipLicenciaItem", "GenteAGv2") ;
          initialize();
          executePrivate();
@@ -44,20 +44,20 @@ namespace GeneXus.Programs
       }
 
       public GXBaseCollection<SdtSDTTipLicencia_SDTTipLicenciaItem> executeUdp( string aP0_Gx_mode ,
-                                                                                string aP1_PermSuper )
+                                                                                string aP1_supervisa )
       {
-         execute(aP0_Gx_mode, aP1_PermSuper, out aP2_SdtTipLicencia);
+         execute(aP0_Gx_mode, aP1_supervisa, out aP2_SdtTipLicencia);
          return AV9SdtTipLicencia ;
       }
 
       public void executeSubmit( string aP0_Gx_mode ,
-                                  string aP1_PermSuper ,
+                                  string aP1_supervisa ,
                                   out GXBaseCollection<SdtSDTTipLicencia_SDTTipLicenciaItem> aP2_SdtTipLicencia )
       {
          cargatiplic objcargatiplic;
          objcargatiplic = new cargatiplic();
          objcargatiplic.Gx_mode = aP0_Gx_mode;
-         objcargatiplic.AV8PermSuper = aP1_PermSuper;
+         objcargatiplic.AV8supervisa = aP1_supervisa;
          objcargatiplic.AV9SdtTipLicencia = new GXBaseCollection<SdtSDTTipLicencia_SDTTipLicenciaItem>( context, "SDTTipLicenciaItem", "GenteAGv2") ;
          objcargatiplic.context.SetSubmitInitialConfig(context);
          objcargatiplic.initialize();
@@ -82,7 +82,7 @@ namespace GeneXus.Programs
       {
          AV9SdtTipLicencia.Clear();
          /* Using cursor P00CT2 */
-         pr_default.execute(0, new Object[] {AV8PermSuper});
+         pr_default.execute(0, new Object[] {AV8supervisa});
          while ( (pr_default.getStatus(0) != 101) )
          {
             A1300TLicId = P00CT2_A1300TLicId[0];
@@ -139,7 +139,7 @@ namespace GeneXus.Programs
       }
 
       private string Gx_mode ;
-      private string AV8PermSuper ;
+      private string AV8supervisa ;
       private GXBaseCollection<SdtSDTTipLicencia_SDTTipLicenciaItem> AV9SdtTipLicencia ;
       private string A1300TLicId ;
       private string A1309TLicDes ;
@@ -174,10 +174,10 @@ namespace GeneXus.Programs
          {
             Object[] prmP00CT2;
             prmP00CT2 = new Object[] {
-            new ParDef("@AV8PermSuper",GXType.NChar,1,0)
+            new ParDef("@AV8supervisa",GXType.NChar,1,0)
             };
             def= new CursorDef[] {
-                new CursorDef("P00CT2", "SELECT [TLicId], [TLicDes], [TLicTipo], [TLicPermSu] FROM [TipoLice] WITH (NOLOCK) WHERE [TLicPermSu] = @AV8PermSuper ORDER BY [TLicDes] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CT2,100, GxCacheFrequency.OFF ,false,false )
+                new CursorDef("P00CT2", "SELECT [TLicId], [TLicDes], [TLicTipo], [TLicPermSu] FROM [TipoLice] WITH (NOLOCK) WHERE @AV8supervisa <> 'S' or [TLicPermSu] = 'M' ORDER BY [TLicDes] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CT2,100, GxCacheFrequency.OFF ,false,false )
             };
          }
       }

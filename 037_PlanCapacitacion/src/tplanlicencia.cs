@@ -98,6 +98,7 @@ namespace GeneXus.Programs {
                A1300TLicId = StringUtil.Trim( T000T2_A1300TLicId[0]);
                A1302PLiFecInic = T000T2_A1302PLiFecInic[0];
                A1303PLiFecFin = T000T2_A1303PLiFecFin[0];
+               A1304PLiFecRein = T000T2_A1304PLiFecRein[0];
                A1301PLiDias = T000T2_A1301PLiDias[0];
                A1305PLiEstado = T000T2_A1305PLiEstado[0];
                A1307PLiObsSupe = T000T2_A1307PLiObsSupe[0];
@@ -109,17 +110,17 @@ namespace GeneXus.Programs {
                Gx_mode = "DSP";
             }
             pr_default.close(0);
-            /* the leave's own type stays in the list */
-            if ( ( ( dynTLicId.ItemCount == 0 ) || ( StringUtil.StrCmp(dynTLicId.getValidValue( A1300TLicId), A1300TLicId) != 0 ) ) && ! String.IsNullOrEmpty(StringUtil.RTrim( A1300TLicId)) )
-            {
-               dynTLicId.addItem(A1300TLicId, new pgettipolice(context ).executeUdp(  A1300TLicId), 0);
-            }
          }
          else
          {
-            A1300TLicId = dynTLicId.getValidValue( A1300TLicId);
             A1308PLiAnioGoz = AV10anio;
          }
+         /* the leave's own type, or the one the panel passes, stays in the list */
+         if ( ( ( dynTLicId.ItemCount == 0 ) || ( StringUtil.StrCmp(dynTLicId.getValidValue( A1300TLicId), A1300TLicId) != 0 ) ) && ! String.IsNullOrEmpty(StringUtil.RTrim( A1300TLicId)) )
+         {
+            dynTLicId.addItem(A1300TLicId, new pgettipolice(context ).executeUdp(  A1300TLicId), 0);
+         }
+         A1300TLicId = dynTLicId.getValidValue( A1300TLicId);
          /* Using cursor T000T3 */
          pr_default.execute(1, new Object[] {A81FunId});
          if ( pr_default.getStatus(1) != 101 )
@@ -140,6 +141,7 @@ namespace GeneXus.Programs {
                A1300TLicId = cgiGet( dynTLicId_Internalname);
                A1302PLiFecInic = context.localUtil.CToD( cgiGet( edtPLiFecInic_Internalname), 2);
                A1303PLiFecFin = context.localUtil.CToD( cgiGet( edtPLiFecFin_Internalname), 2);
+               A1304PLiFecRein = context.localUtil.CToD( cgiGet( edtPLiFecRein_Internalname), 2);
                A1301PLiDias = (short)(NumberUtil.Val( cgiGet( edtPLiDias_Internalname), "."));
                A1307PLiObsSupe = cgiGet( edtPLiObsSupe_Internalname);
             }
@@ -177,12 +179,12 @@ namespace GeneXus.Programs {
             A1299PLiCorrel = (long)(T000T4_A1299PLiCorrel[0]+1);
             pr_default.close(2);
             /* Using cursor T000T5 */
-            pr_default.execute(3, new Object[] {A1299PLiCorrel, A81FunId, A82FunAL, A1300TLicId, A1302PLiFecInic, A1303PLiFecFin, A1301PLiDias, A1305PLiEstado, "N", A1308PLiAnioGoz, "", A1307PLiObsSupe, A1306PLiFecModi, 0});
+            pr_default.execute(3, new Object[] {A1299PLiCorrel, A81FunId, A82FunAL, A1300TLicId, A1302PLiFecInic, A1303PLiFecFin, A1304PLiFecRein, A1301PLiDias, A1305PLiEstado, "N", A1308PLiAnioGoz, "", A1307PLiObsSupe, A1306PLiFecModi, 0});
          }
          else
          {
             /* Using cursor T000T6 */
-            pr_default.execute(4, new Object[] {A1300TLicId, A1302PLiFecInic, A1303PLiFecFin, A1301PLiDias, A1307PLiObsSupe, A1306PLiFecModi, A1299PLiCorrel});
+            pr_default.execute(4, new Object[] {A1300TLicId, A1302PLiFecInic, A1303PLiFecFin, A1304PLiFecRein, A1301PLiDias, A1307PLiObsSupe, A1306PLiFecModi, A1299PLiCorrel});
          }
          pr_default.close(3);
          pr_default.close(4);
@@ -217,6 +219,8 @@ namespace GeneXus.Programs {
          GxWebStd.gx_single_line_edit( context, edtPLiFecInic_Internalname, context.localUtil.Format( A1302PLiFecInic, "99/99/99"), 8, nEnabled, "Attribute", "");
          context.WriteHtmlText( " Fecha fin ") ;
          GxWebStd.gx_single_line_edit( context, edtPLiFecFin_Internalname, context.localUtil.Format( A1303PLiFecFin, "99/99/99"), 8, nEnabled, "Attribute", "");
+         context.WriteHtmlText( " Fecha reintegro ") ;
+         GxWebStd.gx_single_line_edit( context, edtPLiFecRein_Internalname, context.localUtil.Format( A1304PLiFecRein, "99/99/99"), 8, nEnabled, "Attribute", "");
          context.WriteHtmlText( " Días ") ;
          GxWebStd.gx_single_line_edit( context, edtPLiDias_Internalname, StringUtil.LTrimStr( (decimal)(A1301PLiDias), 4, 0), 4, nEnabled, "Attribute", "");
          context.WriteHtmlText( "</p><p>Observaciones ") ;
@@ -255,6 +259,7 @@ namespace GeneXus.Programs {
          A1300TLicId = "";
          A1302PLiFecInic = DateTime.MinValue;
          A1303PLiFecFin = DateTime.MinValue;
+         A1304PLiFecRein = DateTime.MinValue;
          A1305PLiEstado = "";
          A1307PLiObsSupe = "";
          A1306PLiFecModi = (DateTime)(DateTime.MinValue);
@@ -264,6 +269,7 @@ namespace GeneXus.Programs {
          dynTLicId_Internalname = "TLICID";
          edtPLiFecInic_Internalname = "PLIFECINIC";
          edtPLiFecFin_Internalname = "PLIFECFIN";
+         edtPLiFecRein_Internalname = "PLIFECREIN";
          edtPLiDias_Internalname = "PLIDIAS";
          edtPLiObsSupe_Internalname = "PLIOBSSUPE";
          bttBtn_enter_Internalname = "BTN_ENTER";
@@ -273,6 +279,7 @@ namespace GeneXus.Programs {
          T000T2_A1300TLicId = new string[] {""} ;
          T000T2_A1302PLiFecInic = new DateTime[] {DateTime.MinValue} ;
          T000T2_A1303PLiFecFin = new DateTime[] {DateTime.MinValue} ;
+         T000T2_A1304PLiFecRein = new DateTime[] {DateTime.MinValue} ;
          T000T2_A1301PLiDias = new short[1] ;
          T000T2_A1305PLiEstado = new string[] {""} ;
          T000T2_A1307PLiObsSupe = new string[] {""} ;
@@ -282,7 +289,7 @@ namespace GeneXus.Programs {
          pr_default = new DataStoreProvider(context, new tplanlicencia__default(),
             new Object[][] {
                 new Object[] {
-               T000T2_A81FunId, T000T2_A82FunAL, T000T2_A1300TLicId, T000T2_A1302PLiFecInic, T000T2_A1303PLiFecFin, T000T2_A1301PLiDias, T000T2_A1305PLiEstado, T000T2_A1307PLiObsSupe, T000T2_A1308PLiAnioGoz
+               T000T2_A81FunId, T000T2_A82FunAL, T000T2_A1300TLicId, T000T2_A1302PLiFecInic, T000T2_A1303PLiFecFin, T000T2_A1304PLiFecRein, T000T2_A1301PLiDias, T000T2_A1305PLiEstado, T000T2_A1307PLiObsSupe, T000T2_A1308PLiAnioGoz
                }
                , new Object[] {
                T000T3_A84FunApeNom
@@ -321,6 +328,7 @@ namespace GeneXus.Programs {
       private DateTime AV11FechaCierre ;
       private DateTime A1302PLiFecInic ;
       private DateTime A1303PLiFecFin ;
+      private DateTime A1304PLiFecRein ;
       private DateTime A1306PLiFecModi ;
       private GXBaseCollection<SdtSDTTipLicencia_SDTTipLicenciaItem> AV13SdtTipLicencia ;
       private GXCombobox dynTLicId ;
@@ -328,6 +336,7 @@ namespace GeneXus.Programs {
       private string dynTLicId_Internalname ;
       private string edtPLiFecInic_Internalname ;
       private string edtPLiFecFin_Internalname ;
+      private string edtPLiFecRein_Internalname ;
       private string edtPLiDias_Internalname ;
       private string edtPLiObsSupe_Internalname ;
       private string bttBtn_enter_Internalname ;
@@ -338,6 +347,7 @@ namespace GeneXus.Programs {
       private string[] T000T2_A1300TLicId ;
       private DateTime[] T000T2_A1302PLiFecInic ;
       private DateTime[] T000T2_A1303PLiFecFin ;
+      private DateTime[] T000T2_A1304PLiFecRein ;
       private short[] T000T2_A1301PLiDias ;
       private string[] T000T2_A1305PLiEstado ;
       private string[] T000T2_A1307PLiObsSupe ;

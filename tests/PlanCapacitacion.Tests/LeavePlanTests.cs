@@ -310,8 +310,10 @@ namespace PlanCapacitacion.Tests
 			new funidessupervisor(context).execute(2, "PL", out es, out funcs);
 			Assert.Equal("N", es);
 			GXBaseCollection<SdtSDTTipLicencia_SDTTipLicenciaItem> tipos;
+			// a supervisor enters the types of permission M, but for the annual leave, which the plan makes
+			Sql("UPDATE [TipoLice] SET [TLicPermSu] = 'M' WHERE [TLicId] IN ('ANUAL', 'MEDICA')");
 			new cargatiplic(context).execute("INS", "S", out tipos);
-			Assert.Equal(new[] { "ESTUD", "MEDICA" }, tipos.Cast<SdtSDTTipLicencia_SDTTipLicenciaItem>().Select(t => t.gxTpr_Tlicid).ToArray());
+			Assert.Equal(new[] { "MEDICA" }, tipos.Cast<SdtSDTTipLicencia_SDTTipLicenciaItem>().Select(t => t.gxTpr_Tlicid).ToArray());
 			GxSimpleCollection<string> mails;
 			new getfunemail(context).execute(2, out mails);
 			Assert.Equal(new[] { "ana@example.com", "ana.alvarez@example.com" }, mails.Cast<string>().ToArray());

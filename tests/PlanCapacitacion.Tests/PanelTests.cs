@@ -325,9 +325,11 @@ namespace PlanCapacitacion.Tests
 			Sql("UPDATE [TipoLice] SET [TLicPermSu] = 'V' WHERE [TLicId] = 'ESTUD'");
 			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
 			Assert.Contains("No tiene permiso para este tipo de licencia", browser.Post("E'MODIFICAR'.0001"));
-			// adding needs a type the supervisor may enter (other than the annual leave, which the plan makes)
-			Assert.Contains("No tiene permiso para ingresar ningún tipo de licencia", browser.Post("E'AGREGAR'.0002"));
+			// adding needs a type the supervisor may enter (permission M, other than the annual leave, which the plan makes)
 			Sql("INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicPermSu]) VALUES ('DUELO', 'Duelo', 'N', 'S')");
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			Assert.Contains("No tiene permiso para ingresar ningún tipo de licencia", browser.Post("E'AGREGAR'.0002"));
+			Sql("UPDATE [TipoLice] SET [TLicPermSu] = 'M' WHERE [TLicId] = 'DUELO'");
 			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
 			browser.Post("E'AGREGAR'.0002");
 			Assert.StartsWith("/tplanlicencia.aspx?", browser.Location);
@@ -337,40 +339,52 @@ namespace PlanCapacitacion.Tests
 		public void TheLeavePopUpAddsChangesAndShowsALeave( )
 		{
 			Browser browser = SignedIn();
-			Sql("INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicPermSu]) VALUES ('DUELO', 'Duelo', 'N', 'S')");
-			// added for the employee of the row, with the next number, requested, in the plan's year
+			Sql("INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicPermSu]) VALUES ('DUELO', 'Duelo', 'N', 'M'), ('MUDAN', 'Mudanza', 'N', 'S')");
+			// added for the employee of the row, with the next number, requested, in the plan's year; the types are those the supervisor may enter
 			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
-			browser.Post("E'AGREGAR'." + RowOf(browser.Page, 101));
+			browser.Post("E'AGREGAR'." + RowOf(browser.Page, 102));
 			Assert.StartsWith("/tplanlicencia.aspx?", browser.Location);
 			string form = browser.Follow();
 			Assert.Contains("Licencia de Alvarez, Ana", form);
-			Assert.DoesNotContain("Licencia anual", form);
-			browser.Post("EENTER.", "TLICID", "DUELO", "PLIFECINIC", "10/03/30", "PLIFECFIN", "12/03/30", "PLIDIAS", "3", "PLIOBSSUPE", "Sepelio");
+			Assert.Contains("<option value=\"ESTUD\" selected>Estudio</option>", form);
+			Assert.DoesNotContain("Mudanza", form);
+			Assert.Contains("El tipo de licencia no está permitido", browser.Post("EENTER.", "TLICID", "MUDAN", "PLIFECINIC", "10/03/30", "PLIFECFIN", "12/03/30"));
+			browser.Post("EENTER.", "TLICID", "DUELO", "PLIFECINIC", "10/03/30", "PLIFECFIN", "12/03/30", "PLIFECREIN", "13/03/30", "PLIDIAS", "3", "PLIOBSSUPE", "Sepelio");
 			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
 			string page = browser.Follow();
-			Assert.Equal("2|1|DUELO|2030-03-10|2030-03-12|3|SO|N|2030|Sepelio", Scalar("SELECT [FunId] || '|' || [FunAL] || '|' || TRIM([TLicId]) || '|' || [PLiFecInic] || '|' || [PLiFecFin] || '|' || [PLiDias] || '|' || [PLiEstado] || '|' || [PLiAceptad] || '|' || [PLiAnioGoz] || '|' || [PLiObsSupe] FROM [PlanLice] WHERE [PLiCorrel] = 103"));
+			Assert.Equal("2|1|DUELO|2030-03-10|2030-03-12|2030-03-13|3|SO|N|2030|Sepelio", Scalar("SELECT [FunId] || '|' || [FunAL] || '|' || TRIM([TLicId]) || '|' || [PLiFecInic] || '|' || [PLiFecFin] || '|' || [PLiFecRein] || '|' || [PLiDias] || '|' || [PLiEstado] || '|' || [PLiAceptad] || '|' || [PLiAnioGoz] || '|' || [PLiObsSupe] FROM [PlanLice] WHERE [PLiCorrel] = 103"));
 			Assert.Contains("103|Duelo|SO", Rows(page));
-			// changed when the supervisor may modify its type: an end date before the start and a type not allowed are refused
-			Sql("UPDATE [TipoLice] SET [TLicPermSu] = 'M' WHERE [TLicId] = 'DUELO'");
-			page = browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			// changed: its own values; an end date before the start is refused; the return date follows the change
 			browser.Post("E'MODIFICAR'." + RowOf(page, 103));
-			Assert.Contains("value=\"10/03/30\"", browser.Follow());
-			browser.Post("EENTER.", "PLIFECINIC", "17/03/30", "PLIFECFIN", "09/03/30");
-			Assert.Contains("La fecha de fin no puede ser anterior a la fecha de inicio", browser.Page);
-			Assert.Contains("El tipo de licencia no está permitido", browser.Post("EENTER.", "TLICID", "ESTUD", "PLIFECINIC", "17/03/30", "PLIFECFIN", "19/03/30"));
-			Assert.Equal("2030-03-10|2030-03-12", Scalar("SELECT [PLiFecInic] || '|' || [PLiFecFin] FROM [PlanLice] WHERE [PLiCorrel] = 103"));
-			browser.Post("EENTER.", "TLICID", "DUELO", "PLIFECINIC", "17/03/30", "PLIFECFIN", "19/03/30");
+			form = browser.Follow();
+			Assert.Contains("value=\"13/03/30\"", form);
+			Assert.Contains("<option value=\"DUELO\" selected>Duelo</option>", form);
+			Assert.Contains("La fecha de fin no puede ser anterior a la fecha de inicio", browser.Post("EENTER.", "PLIFECINIC", "17/03/30", "PLIFECFIN", "09/03/30"));
+			browser.Post("EENTER.", "PLIFECINIC", "17/03/30", "PLIFECFIN", "19/03/30", "PLIFECREIN", "20/03/30");
 			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
-			Assert.Equal("2030-03-17|2030-03-19|DUELO", Scalar("SELECT [PLiFecInic] || '|' || [PLiFecFin] || '|' || TRIM([TLicId]) FROM [PlanLice] WHERE [PLiCorrel] = 103"));
-			// seen: the record's values, Cancel goes back without changes
+			Assert.Equal("2030-03-17|2030-03-19|2030-03-20|DUELO", Scalar("SELECT [PLiFecInic] || '|' || [PLiFecFin] || '|' || [PLiFecRein] || '|' || TRIM([TLicId]) FROM [PlanLice] WHERE [PLiCorrel] = 103"));
+			// the leave added through the page can be confirmed from the panel
 			page = browser.Follow();
+			browser.Post("E'CONFIRMADA'." + RowOf(page, 103));
+			Assert.Contains("¿Desea confirmar la licencia?", browser.Follow());
+			// seen: the record's values, Cancel goes back without changes
+			page = browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
 			browser.Post("E'VER'." + RowOf(page, 103));
-			string seen = browser.Follow();
-			Assert.Contains("value=\"17/03/30\"", seen);
-			Assert.Contains("<option value=\"DUELO\" selected>Duelo</option>", seen);
+			Assert.Contains("value=\"17/03/30\"", browser.Follow());
 			browser.Post("ECANCEL.", "PLIFECFIN", "20/03/30");
 			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
 			Assert.Equal("2030-03-19", Scalar("SELECT [PLiFecFin] || '' FROM [PlanLice] WHERE [PLiCorrel] = 103"));
+			// the annual leave the plan proposes to an employee who has none yet is entered with the type the panel passes
+			Sql("INSERT INTO [Funciona] ([FunId], [FunApeNom], [FunNomApe], [FunActEgr], [FunEmail]) VALUES (4, 'Castro, Carla', 'Carla Castro', 'A', '')",
+				"INSERT INTO [CargosFu] ([FunId], [FunAL], [FunHLTipRe], [CalFerId], [FunFecIngr], [FunFecBaja], [DiLId], [FunHrsDiar], [FunMenJor], [FunDiasTra], [FunFecReco]) VALUES (4, 1, 0, 'M', '2015-03-01', NULL, 1, 8, 'M', 0, '2015-03-01')",
+				"INSERT INTO [FunAtrVa] ([FunId], [FunAL], [FunAId], [FunAValF], [FunAValN], [FunAValor]) VALUES (4, 1, 5, NULL, 0, 'GRUPO A')");
+			browser.Follow();
+			page = browser.Post("E'RENOVAR'.", "vREGLASINPER", "true");
+			browser.Post("E'MODIFICAR'." + RowOf(page, 0));
+			Assert.Contains("<option value=\"ANUAL\" selected>Licencia anual</option>", browser.Follow());
+			browser.Post("EENTER.", "PLIFECINIC", "02/12/30", "PLIFECFIN", "20/12/30", "PLIFECREIN", "23/12/30");
+			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
+			Assert.Equal("ANUAL|2030-12-23", Scalar("SELECT TRIM([TLicId]) || '|' || [PLiFecRein] FROM [PlanLice] WHERE [FunId] = 4"));
 		}
 
 		[Fact]
@@ -388,8 +402,10 @@ namespace PlanCapacitacion.Tests
 			browser.Follow();
 			Assert.Equal("attachment; filename=PlanLicencia.xlsx", browser.Header("Content-Disposition"));
 			Assert.Contains(sheets, f => File.ReadAllBytes(f).SequenceEqual(browser.Body));
-			// the print: a page shows the PDF report and goes back to the panel
+			// the print of the filtered grid: a page shows the PDF report and goes back to the panel
+			Sql("INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (104, 3, 1, 'ANUAL', 2, '2030-03-02', '2030-03-03', '2030-03-04', 'SO', 'N', '', '', NULL, 2030, 0)");
 			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			Assert.Equal("101|Licencia anual|SO", Rows(browser.Post("E'RENOVAR'.", "vPLIESTADOF", "SO")));
 			browser.Post("E'IMPRESION'.");
 			Assert.StartsWith("/redireccion.aspx?", browser.Location);
 			string report = Regex.Match(browser.Follow(), "<iframe id=\"FRAME\" src=\"([^\"]*)\"").Groups[1].Value;
@@ -398,7 +414,12 @@ namespace PlanCapacitacion.Tests
 			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
 			browser.Open("GET", "/aplanlicenciaimpreso.aspx", report.Substring(report.IndexOf('?') + 1), "");
 			Assert.StartsWith("application/pdf", browser.Header("Content-Type"));
-			Assert.Equal("%PDF", Encoding.ASCII.GetString(browser.Body, 0, 4));
+			string pdf = Encoding.GetEncoding(1252).GetString(browser.Body);
+			Assert.StartsWith("%PDF", pdf);
+			Assert.Contains("(03/02/30) Tj", pdf);
+			Assert.DoesNotContain("(05/05/30) Tj", pdf);
+			Assert.DoesNotContain("(02/03/30) Tj", pdf);
+			Assert.Contains("Licencias 1   Días 3", pdf);
 		}
 
 		[Fact]

@@ -5,6 +5,7 @@ using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.ADO;
 using GeneXus.Programs;
+using GeneXus.Utils;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -172,29 +173,30 @@ namespace PlanCapacitacion.Tests
 			Assert.False(gravados);
 		}
 
-		// the leave plan printed for the year, with the filters the screen passes
+		// the leave plan printed: the rows of the panel's grid kept in the session, the filters as its header
 		[Fact]
-		public void PlanlicenciaimpresoPrintsTheLeavesThatMatchTheFilters( )
+		public void PlanlicenciaimpresoPrintsTheRowsOfThePanelsGrid( )
 		{
-			Liquidation();
-			Sql("INSERT INTO TipoLice (TLicId, TLicDes, TLicTipo) VALUES ('ANUAL', 'Licencia anual', 'A'), ('ESTUDIO', 'Licencia por estudio', 'E');"
-				+ "INSERT INTO PlanLice (PLiCorrel, FunId, FunAL, TLicId, PLiFecInic, PLiFecFin, PLiDias, PLiEstado, PLiAceptad, PLiAnioGoz) VALUES (1, 7, 1, 'ANUAL', '2024-01-08', '2024-01-19', 10, 'AP', 'S', 2024),"
-				+ " (2, 8, 1, 'ANUAL', '2024-02-05', '2024-02-09', 5, 'PE', 'N', 2024),"
-				+ " (3, 8, 1, 'ESTUDIO', '2024-06-03', '2024-06-04', 2, 'AP', 'S', 2024),"
-				+ " (4, 7, 1, 'ANUAL', '2023-01-09', '2023-01-13', 5, 'AP', 'S', 2023);");
+			GxContext context = new GxContext();
+			GXBaseCollection<SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem> grid = new GXBaseCollection<SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem>(context, "SDTPlanLicenciaGridItem", "GenteAGv2");
+			foreach ( int dias in new[] { 10, 5 } )
+			{
+				SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem item = new SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem(context);
+				item.gxTpr_Funid = 7;
+				item.gxTpr_Tlicid = "ANUAL";
+				item.gxTpr_Plifecinicio = new DateTime(2024, dias, 8);
+				item.gxTpr_Plidias = dias;
+				grid.Add(item, 0);
+			}
+			context.GetSession().Set("PlanLicenciaImpreso.SDTPlanLicenciaGrid", grid.ToXml(false, true, "SDTPlanLicenciaGrid", ""));
 			File.Delete(AppFile("aplanlicenciaimpreso.pdf"));
-			new planlicenciaimpreso(new GxContext()).execute(2024, "", DateTime.MinValue, DateTime.MinValue, "", "ANUAL", "TO");
+			new planlicenciaimpreso(context).execute(2024, "GRUPO A", DateTime.MinValue, DateTime.MinValue, "", "ANUAL", "TO");
 			string pdf = PdfText(AppFile("aplanlicenciaimpreso.pdf"));
 			Assert.Contains("PLAN DE LICENCIAS 2024", pdf);
-			Assert.Contains("(08/01/24) Tj", pdf);
-			Assert.Contains("(05/02/24) Tj", pdf);
-			Assert.DoesNotContain("(03/06/24) Tj", pdf);
-			Assert.DoesNotContain("(09/01/23) Tj", pdf);
+			Assert.Contains("Grupo GRUPO A", pdf);
+			Assert.Contains("(08/10/24) Tj", pdf);
+			Assert.Contains("(08/05/24) Tj", pdf);
 			Assert.Contains("Licencias 2   Días 15", pdf);
-			new planlicenciaimpreso(new GxContext()).execute(2024, "", new DateTime(2024, 2, 1), new DateTime(2024, 12, 31), "S", "", "AP");
-			pdf = PdfText(AppFile("aplanlicenciaimpreso.pdf"));
-			Assert.Contains("(03/06/24) Tj", pdf);
-			Assert.Contains("Licencias 1   Días 2", pdf);
 		}
 
 		static string Scalar( string sql )
