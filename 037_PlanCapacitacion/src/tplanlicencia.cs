@@ -60,7 +60,7 @@ namespace GeneXus.Programs {
             AV9TotalDias = (short)(NumberUtil.Val( GetNextPar( ), "."));
             AV10anio = (short)(NumberUtil.Val( GetNextPar( ), "."));
             Gx_mode = GetNextPar( );
-            AV11FechaCierre = context.localUtil.CToD( GetNextPar( ), 2);
+            AV11FechaCierre = context.localUtil.ParseDateParm( GetNextPar( ));
             AV12supervisa = GetNextPar( );
          }
          if ( GxWebError == 0 )
@@ -86,7 +86,6 @@ namespace GeneXus.Programs {
          }
          A1300TLicId = AV8TLicId;
          A1301PLiDias = AV9TotalDias;
-         A1305PLiEstado = "SO";
          if ( StringUtil.StrCmp(Gx_mode, "INS") != 0 )
          {
             /* Using cursor T000T2 */
@@ -100,7 +99,6 @@ namespace GeneXus.Programs {
                A1303PLiFecFin = T000T2_A1303PLiFecFin[0];
                A1304PLiFecRein = T000T2_A1304PLiFecRein[0];
                A1301PLiDias = T000T2_A1301PLiDias[0];
-               A1305PLiEstado = T000T2_A1305PLiEstado[0];
                A1307PLiObsSupe = T000T2_A1307PLiObsSupe[0];
                A1308PLiAnioGoz = T000T2_A1308PLiAnioGoz[0];
             }
@@ -166,29 +164,12 @@ namespace GeneXus.Programs {
             GX_msglist.addItem("El tipo de licencia no está permitido");
             return;
          }
-         if ( A1303PLiFecFin < A1302PLiFecInic )
+         new grabaplanlicencia(context ).execute(  Gx_mode, ref  A1299PLiCorrel,  A81FunId,  A82FunAL,  A1300TLicId,  A1302PLiFecInic,  A1303PLiFecFin,  A1304PLiFecRein,  A1301PLiDias,  A1308PLiAnioGoz,  A1307PLiObsSupe, out  AV15Mensaje) ;
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV15Mensaje)) )
          {
-            GX_msglist.addItem("La fecha de fin no puede ser anterior a la fecha de inicio");
+            GX_msglist.addItem(AV15Mensaje);
             return;
          }
-         A1306PLiFecModi = DateTimeUtil.Now( context);
-         if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
-         {
-            /* Using cursor T000T4 */
-            pr_default.execute(2);
-            A1299PLiCorrel = (long)(T000T4_A1299PLiCorrel[0]+1);
-            pr_default.close(2);
-            /* Using cursor T000T5 */
-            pr_default.execute(3, new Object[] {A1299PLiCorrel, A81FunId, A82FunAL, A1300TLicId, A1302PLiFecInic, A1303PLiFecFin, A1304PLiFecRein, A1301PLiDias, A1305PLiEstado, "N", A1308PLiAnioGoz, "", A1307PLiObsSupe, A1306PLiFecModi, 0});
-         }
-         else
-         {
-            /* Using cursor T000T6 */
-            pr_default.execute(4, new Object[] {A1300TLicId, A1302PLiFecInic, A1303PLiFecFin, A1304PLiFecRein, A1301PLiDias, A1307PLiObsSupe, A1306PLiFecModi, A1299PLiCorrel});
-         }
-         pr_default.close(3);
-         pr_default.close(4);
-         context.CommitDataStores("tplanlicencia",pr_default);
          context.setWebReturnParms(new Object[] {});
          context.setWebReturnParmsMetadata(new Object[] {});
          context.wjLocDisableFrm = 1;
@@ -260,9 +241,8 @@ namespace GeneXus.Programs {
          A1302PLiFecInic = DateTime.MinValue;
          A1303PLiFecFin = DateTime.MinValue;
          A1304PLiFecRein = DateTime.MinValue;
-         A1305PLiEstado = "";
          A1307PLiObsSupe = "";
-         A1306PLiFecModi = (DateTime)(DateTime.MinValue);
+         AV15Mensaje = "";
          A84FunApeNom = "";
          dynTLicId = new GXCombobox();
          lblTitulo_Internalname = "TITULO";
@@ -281,25 +261,16 @@ namespace GeneXus.Programs {
          T000T2_A1303PLiFecFin = new DateTime[] {DateTime.MinValue} ;
          T000T2_A1304PLiFecRein = new DateTime[] {DateTime.MinValue} ;
          T000T2_A1301PLiDias = new short[1] ;
-         T000T2_A1305PLiEstado = new string[] {""} ;
          T000T2_A1307PLiObsSupe = new string[] {""} ;
          T000T2_A1308PLiAnioGoz = new short[1] ;
          T000T3_A84FunApeNom = new string[] {""} ;
-         T000T4_A1299PLiCorrel = new long[1] ;
          pr_default = new DataStoreProvider(context, new tplanlicencia__default(),
             new Object[][] {
                 new Object[] {
-               T000T2_A81FunId, T000T2_A82FunAL, T000T2_A1300TLicId, T000T2_A1302PLiFecInic, T000T2_A1303PLiFecFin, T000T2_A1304PLiFecRein, T000T2_A1301PLiDias, T000T2_A1305PLiEstado, T000T2_A1307PLiObsSupe, T000T2_A1308PLiAnioGoz
+               T000T2_A81FunId, T000T2_A82FunAL, T000T2_A1300TLicId, T000T2_A1302PLiFecInic, T000T2_A1303PLiFecFin, T000T2_A1304PLiFecRein, T000T2_A1301PLiDias, T000T2_A1307PLiObsSupe, T000T2_A1308PLiAnioGoz
                }
                , new Object[] {
                T000T3_A84FunApeNom
-               }
-               , new Object[] {
-               T000T4_A1299PLiCorrel
-               }
-               , new Object[] {
-               }
-               , new Object[] {
                }
             }
          );
@@ -322,14 +293,13 @@ namespace GeneXus.Programs {
       private string AV8TLicId ;
       private string AV12supervisa ;
       private string A1300TLicId ;
-      private string A1305PLiEstado ;
       private string A1307PLiObsSupe ;
       private string A84FunApeNom ;
+      private string AV15Mensaje ;
       private DateTime AV11FechaCierre ;
       private DateTime A1302PLiFecInic ;
       private DateTime A1303PLiFecFin ;
       private DateTime A1304PLiFecRein ;
-      private DateTime A1306PLiFecModi ;
       private GXBaseCollection<SdtSDTTipLicencia_SDTTipLicenciaItem> AV13SdtTipLicencia ;
       private GXCombobox dynTLicId ;
       private string lblTitulo_Internalname ;
@@ -349,11 +319,9 @@ namespace GeneXus.Programs {
       private DateTime[] T000T2_A1303PLiFecFin ;
       private DateTime[] T000T2_A1304PLiFecRein ;
       private short[] T000T2_A1301PLiDias ;
-      private string[] T000T2_A1305PLiEstado ;
       private string[] T000T2_A1307PLiObsSupe ;
       private short[] T000T2_A1308PLiAnioGoz ;
       private string[] T000T3_A84FunApeNom ;
-      private long[] T000T4_A1299PLiCorrel ;
    }
 
 }

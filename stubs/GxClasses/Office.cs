@@ -37,7 +37,7 @@ namespace GeneXus.Office
 				_sheet = _book.NumberOfSheets > 0 ? _book.GetSheetAt(0) : _book.CreateSheet("Hoja1");
 				return Error(0, "");
 			}
-			catch ( Exception e ) when ( e is IOException || e is UnauthorizedAccessException || e is InvalidDataException || e is NPOI.OpenXml4Net.Exceptions.InvalidFormatException || e is NPOI.POIXMLException )
+			catch ( Exception e ) when ( e is IOException || e is UnauthorizedAccessException || e is InvalidDataException || e is NPOI.OpenXml4Net.Exceptions.InvalidFormatException || e is NPOI.POIXMLException || e is ICSharpCode.SharpZipLib.SharpZipBaseException )
 			{
 				return Error(10, e.Message);
 			}

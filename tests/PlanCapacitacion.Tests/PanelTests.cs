@@ -95,13 +95,14 @@ namespace PlanCapacitacion.Tests
 			}
 
 			// the same post as multipart/form-data, with a file in the field named
-			public string Upload( string evt, string field, string fileName, string text )
+			public string Upload( string evt, string field, string fileName, byte[] content )
 			{
-				StringBuilder body = new StringBuilder();
+				StringBuilder head = new StringBuilder();
 				foreach ( KeyValuePair<string, string> f in Fields(evt) )
-					body.Append("--GxBoundary\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n");
-				body.Append("--GxBoundary\r\nContent-Disposition: form-data; name=\"" + field + "\"; filename=\"" + fileName + "\"\r\nContent-Type: text/plain\r\n\r\n" + text + "\r\n--GxBoundary--\r\n");
-				return Open("POST", _path, _query, null, "multipart/form-data; boundary=GxBoundary", Encoding.UTF8.GetBytes(body.ToString()));
+					head.Append("--GxBoundary\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n");
+				head.Append("--GxBoundary\r\nContent-Disposition: form-data; name=\"" + field + "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+				byte[] body = Encoding.UTF8.GetBytes(head.ToString()).Concat(content).Concat(Encoding.UTF8.GetBytes("\r\n--GxBoundary--\r\n")).ToArray();
+				return Open("POST", _path, _query, null, "multipart/form-data; boundary=GxBoundary", body);
 			}
 
 			public string Header( string name )
@@ -296,10 +297,10 @@ namespace PlanCapacitacion.Tests
 			string form = browser.Follow();
 			Assert.Contains("Seleccione formulario modelo", form);
 			Assert.Contains("accept=\".doc,.txt,.rtf\"", form);
-			Assert.Contains("El formulario modelo debe ser de tipo doc, txt, rtf", browser.Upload("EENTER.", "vARCHIVO", "modelo.pdf", "%PDF-1.4"));
+			Assert.Contains("El formulario modelo debe ser de tipo doc, txt, rtf", browser.Upload("EENTER.", "vARCHIVO", "modelo.pdf", Encoding.UTF8.GetBytes("%PDF-1.4")));
 			Assert.Contains("Seleccione el formulario modelo", browser.Post("EENTER."));
 			// the uploaded model comes back filled with the leave
-			browser.Upload("EENTER.", "vARCHIVO", "modelo.txt", "Yo <<NOMBRE_APELLIDO_FUN------------>> acepto <<DI>> dias del <<FINI>>.");
+			browser.Upload("EENTER.", "vARCHIVO", "modelo.txt", Encoding.UTF8.GetBytes("Yo <<NOMBRE_APELLIDO_FUN------------>> acepto <<DI>> dias del <<FINI>>."));
 			Assert.StartsWith("/apdownload.aspx?", browser.Location);
 			browser.Follow();
 			Assert.Equal("attachment; filename=Alvarez _Ana.TXT", browser.Header("Content-Disposition"));
@@ -385,6 +386,46 @@ namespace PlanCapacitacion.Tests
 			browser.Post("EENTER.", "PLIFECINIC", "02/12/30", "PLIFECFIN", "20/12/30", "PLIFECREIN", "23/12/30");
 			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
 			Assert.Equal("ANUAL|2030-12-23", Scalar("SELECT TRIM([TLicId]) || '|' || [PLiFecRein] FROM [PlanLice] WHERE [FunId] = 4"));
+		}
+
+		[Fact]
+		public void TheExcelImportAddsTheLeavesOfTheWorkbookAndReportsTheRefusedRows( )
+		{
+			Browser browser = SignedIn();
+			Sql("INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicPermSu]) VALUES ('MUDAN', 'Mudanza', 'N', 'S')");
+			// a header, two leaves and one of a type the supervisor may not enter
+			string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "importacion.xlsx");
+			File.Delete(file);
+			GeneXus.Office.ExcelDocumentI book = new GeneXus.Office.ExcelDocumentI();
+			book.Open(file);
+			book.get_Cells(1, 1, 1, 1).Text = "FunId";
+			object[][] rows = { new object[] { 2, "ESTUD", 10, 3, 11, "Curso" }, new object[] { 2, "MUDAN", 12, 2, 13, "" }, new object[] { 2, "ESTUD", 20, 1, 21, "" } };
+			for ( int r = 0; r < rows.Length; r++ )
+			{
+				book.get_Cells(r + 2, 1, 1, 1).Number = (int)rows[r][0];
+				book.get_Cells(r + 2, 2, 1, 1).Number = 1;
+				book.get_Cells(r + 2, 3, 1, 1).Text = (string)rows[r][1];
+				book.get_Cells(r + 2, 4, 1, 1).Date = new DateTime(2030, 10, (int)rows[r][2]);
+				book.get_Cells(r + 2, 5, 1, 1).Date = new DateTime(2030, 10, (int)rows[r][2] + (int)rows[r][3] - 1);
+				book.get_Cells(r + 2, 6, 1, 1).Number = (int)rows[r][3];
+				book.get_Cells(r + 2, 7, 1, 1).Date = new DateTime(2030, 10, (int)rows[r][4]);
+				book.get_Cells(r + 2, 8, 1, 1).Text = (string)rows[r][5];
+			}
+			book.Save();
+			book.Close();
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			browser.Post("E'EXCELIMPORTA'.");
+			Assert.StartsWith("/planlicenciaimportacion.aspx?", browser.Location);
+			Assert.Contains("Importar licencias del plan 2030", browser.Follow());
+			Assert.Contains("El archivo debe ser un libro de Excel (xlsx)", browser.Upload("EENTER.", "vARCHIVO", "plan.xlsx", Encoding.UTF8.GetBytes("no es un libro")));
+			string page = browser.Upload("EENTER.", "vARCHIVO", "plan.xlsx", File.ReadAllBytes(file));
+			Assert.Contains("Fila 3: El tipo de licencia no está permitido", page);
+			Assert.Contains("Licencias agregadas: 2", page);
+			Assert.Equal("103|2030-10-10|2030-10-12|2030-10-11|3|SO|2030|Curso; 104|2030-10-20|2030-10-20|2030-10-21|1|SO|2030|", Scalar("SELECT GROUP_CONCAT([PLiCorrel] || '|' || [PLiFecInic] || '|' || [PLiFecFin] || '|' || [PLiFecRein] || '|' || [PLiDias] || '|' || [PLiEstado] || '|' || [PLiAnioGoz] || '|' || [PLiObsSupe], '; ') FROM [PlanLice] WHERE [PLiCorrel] > 102"));
+			// back to the panel, which reloads its grid
+			browser.Post("ECANCEL.");
+			Assert.Equal("/planlicenciasupervis.aspx", browser.Location);
+			Assert.Equal("102|Estudio|CO; 103||SO; 104||SO; 101|Licencia anual|SO", Rows(browser.Follow()));
 		}
 
 		[Fact]
