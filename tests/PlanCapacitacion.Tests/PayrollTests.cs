@@ -91,7 +91,7 @@ namespace PlanCapacitacion.Tests
 			Assert.DoesNotContain("Fecha 31/03/24", grafico);
 		}
 
-		// the 3100 form: the months from MesDesde to FecHasta with the amounts that pfunres353 sums
+		// the 3100 form: the whole months from MesDesde to FecHasta with the amounts that pfunres353 sums
 		[Fact]
 		public void Rf3100_3PrintsTheMonthsOfTheEmployee( )
 		{
@@ -99,13 +99,14 @@ namespace PlanCapacitacion.Tests
 			Sql("INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorNu) VALUES ('IRPF', 'Concep353', 1, 70);");
 			File.Delete(AppFile("arf3100_3.pdf"));
 			int funId = 7, mes = 2;
-			DateTime hasta = new DateTime(2024, 4, 30);
+			DateTime hasta = new DateTime(2024, 4, 15);
 			new rf3100_3(new GxContext()).execute(ref funId, ref hasta, ref mes);
 			string pdf = PdfText(AppFile("arf3100_3.pdf"));
 			Assert.Contains("Pérez Gómez, Ana", pdf);
-			Assert.Contains("Período 01/02/24 - 30/04/24", pdf);
+			Assert.Contains("Período 01/02/24 - 15/04/24", pdf);
 			Assert.Contains("(03/2024) Tj", pdf);
-			Assert.Contains("(04/2024) Tj", pdf);
+			Assert.DoesNotContain("(04/2024) Tj", pdf);
+			Assert.Matches("\\(Total\\) Tj\\s+\\S+ 0 Td \\(50000\\.00\\) Tj", pdf);
 			Assert.Contains("(7500.00) Tj", pdf);
 			Assert.Contains("(300.00) Tj", pdf);
 			Assert.Contains("(1200.00) Tj", pdf);
@@ -119,7 +120,7 @@ namespace PlanCapacitacion.Tests
 			Assert.Equal(1, mes);
 			string ant = PdfText(AppFile("arf3100_2_ant.pdf"));
 			Assert.Contains("versión 2 anterior", ant);
-			Assert.Contains("Período 01/01/24 - 30/04/24", ant);
+			Assert.Contains("Período 01/01/24 - 15/04/24", ant);
 			Assert.Contains("(40000.00) Tj", ant);
 		}
 

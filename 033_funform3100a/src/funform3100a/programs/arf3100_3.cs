@@ -103,7 +103,7 @@ namespace GeneXus.Programs
          Gx_line = (int)(Gx_line+150);
          AV17Mes = AV5FecDesde;
          AV18i = 1;
-         while ( ( DateTimeUtil.ResetTime( AV17Mes) <= DateTimeUtil.ResetTime( AV3FecHasta) ) && ( AV18i <= 12 ) )
+         while ( ( DateTimeUtil.ResetTime( DateTimeUtil.DateEndOfMonth( AV17Mes)) <= DateTimeUtil.ResetTime( AV3FecHasta) ) && ( AV18i <= 12 ) )
          {
             AV19j = 1;
             while ( AV19j <= 4 )
