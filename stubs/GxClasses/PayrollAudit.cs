@@ -7,7 +7,7 @@ namespace GeneXus.Utils
 {
 	public class LVCharUtil
 	{
-		// the lines of at most width characters that the text wraps into, broken at spaces
+		// the lines of at most width characters that the text wraps into, broken at spaces (none for an empty text)
 		static List<string> Wrap( string text, int width )
 		{
 			List<string> lines = new List<string>();
@@ -19,7 +19,7 @@ namespace GeneXus.Utils
 				lines.Add(rest.Substring(0, cut).TrimEnd());
 				rest = rest.Substring(cut).TrimStart();
 			}
-			if ( rest.Length > 0 || lines.Count == 0 ) lines.Add(rest);
+			if ( rest.Length > 0 ) lines.Add(rest);
 			return lines;
 		}
 

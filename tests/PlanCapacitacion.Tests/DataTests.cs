@@ -254,6 +254,10 @@ namespace PlanCapacitacion.Tests
 			Assert.Equal(2L, Scalar("gente", "SELECT COUNT(*) FROM [Auditori] WHERE [AudCorrela] = 42 AND [TarCodigo] = 7 AND [UsuNombre] = 'Autogestion'"));
 			Assert.Equal(new string('b', 100), Scalar("gente", "SELECT [AudDescrip] FROM [Auditori] WHERE [AudCorrela] = 42 AND [AudLinea] = 2"));
 			Assert.Equal(DateTime.Today, Convert.ToDateTime(Scalar("gente", "SELECT [AudFecha] FROM [Auditori] WHERE [AudCorrela] = 42 AND [AudLinea] = 1")));
+			// an empty text has no line to write
+			linea = "";
+			new pauditoriaw(context).execute(ref tarea, ref linea);
+			Assert.Equal(3L, Scalar("gente", "SELECT COUNT(*) FROM [Auditori]"));
 		}
 
 		[Fact]
