@@ -1,11 +1,3 @@
-/*
-				   File: redireccion
-			Description: Redirección
-				 Author: GeneXus C# Generator version 16_0_10-142546
-		   Generated on: 1/1/2020 0:0:0.0
-		   Program type: Callable routine
-			  Main DBMS: SQL Server
-*/
 using System;
 using GeneXus.Utils;
 using GeneXus.Application;

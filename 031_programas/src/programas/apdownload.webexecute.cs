@@ -1,11 +1,3 @@
-/*
-				   File: apdownload
-			Description: Descarga de un archivo (its web entry: the parameters of the link)
-				 Author: GeneXus C# Generator version 16_0_10-142546
-		   Generated on: 1/1/2020 0:0:0.0
-		   Program type: Callable routine
-			  Main DBMS: SQL Server
-*/
 using System;
 using GeneXus.Application;
 using GeneXus.Encryption;

@@ -1,11 +1,3 @@
-/*
-				   File: type_SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem
-			Description: SDTPlanLicenciaGrid
-				 Author: GeneXus C# Generator version 16_0_10-142546
-		   Generated on: 12/10/2026 18:00:00.00
-		   Program type: Callable routine
-			  Main DBMS: SQL Server
-*/
 using System;
 using System.Collections;
 using GeneXus.Utils;
