@@ -355,10 +355,12 @@ namespace GeneXus.Programs {
             }
             if ( subGridplanlicencia_fnc_Recordcount( ) > subGridplanlicencia_fnc_Recordsperpage( ) )
             {
-               /* Paging bar of the grid: the page to go to and the button that posts it */
+               /* Paging bar of the grid: a button for each paging event of the grid */
                context.WriteHtmlText( "<div class=\"GridPaging\">"+StringUtil.Trim( StringUtil.Str( (decimal)(subGridplanlicencia_fnc_Currentpage( )), 4, 0))+" / "+StringUtil.Trim( StringUtil.Str( (decimal)(subGridplanlicencia_fnc_Pagecount( )), 4, 0))+" ") ;
-               context.WriteHtmlText( "<select name=\"GRIDPLANLICENCIAPAGING\"><option value=\"FIRST\">Primera</option><option value=\"PREV\">Anterior</option><option value=\"NEXT\" selected>Siguiente</option><option value=\"LAST\">Última</option></select>") ;
-               GxWebStd.gx_button_ctrl( context, "GRIDPLANLICENCIAPAGINGBUTTON", "Ir", "EGRIDPLANLICENCIAPAGING.", 1, 1, "BtnPaging");
+               GxWebStd.gx_button_ctrl( context, "GRIDPLANLICENCIA_FIRSTPAGE", "Primera", "EGRIDPLANLICENCIA_FIRSTPAGE.", 1, 1, "BtnPaging");
+               GxWebStd.gx_button_ctrl( context, "GRIDPLANLICENCIA_PREVPAGE", "Anterior", "EGRIDPLANLICENCIA_PREVPAGE.", 1, 1, "BtnPaging");
+               GxWebStd.gx_button_ctrl( context, "GRIDPLANLICENCIA_NEXTPAGE", "Siguiente", "EGRIDPLANLICENCIA_NEXTPAGE.", 1, 1, "BtnPaging");
+               GxWebStd.gx_button_ctrl( context, "GRIDPLANLICENCIA_LASTPAGE", "Última", "EGRIDPLANLICENCIA_LASTPAGE.", 1, 1, "BtnPaging");
                context.WriteHtmlText( "</div>") ;
             }
             /* Text block */
@@ -398,12 +400,6 @@ namespace GeneXus.Programs {
          }
          wbErr = false;
          STRUP4S0( ) ;
-      }
-
-      protected void WS4S2( )
-      {
-         START4S2( ) ;
-         EVT4S2( ) ;
       }
 
       protected void EVT4S2( )
@@ -495,27 +491,25 @@ namespace GeneXus.Programs {
                               dynload_actions( ) ;
                               dynload_actions( ) ;
                            }
-                           else if ( StringUtil.StrCmp(sEvt, "GRIDPLANLICENCIAPAGING") == 0 )
+                           else if ( StringUtil.StrCmp(sEvt, "GRIDPLANLICENCIA_FIRSTPAGE") == 0 )
                            {
                               context.wbHandled = 1;
-                              sEvt = cgiGet( "GRIDPLANLICENCIAPAGING");
-                              if ( StringUtil.StrCmp(sEvt, "FIRST") == 0 )
-                              {
-                                 subgridplanlicencia_firstpage( ) ;
-                              }
-                              else if ( StringUtil.StrCmp(sEvt, "PREV") == 0 )
-                              {
-                                 subgridplanlicencia_previouspage( ) ;
-                              }
-                              else if ( StringUtil.StrCmp(sEvt, "NEXT") == 0 )
-                              {
-                                 subgridplanlicencia_nextpage( ) ;
-                              }
-                              else if ( StringUtil.StrCmp(sEvt, "LAST") == 0 )
-                              {
-                                 subgridplanlicencia_lastpage( ) ;
-                              }
-                              dynload_actions( ) ;
+                              subgridplanlicencia_firstpage( ) ;
+                           }
+                           else if ( StringUtil.StrCmp(sEvt, "GRIDPLANLICENCIA_PREVPAGE") == 0 )
+                           {
+                              context.wbHandled = 1;
+                              subgridplanlicencia_previouspage( ) ;
+                           }
+                           else if ( StringUtil.StrCmp(sEvt, "GRIDPLANLICENCIA_NEXTPAGE") == 0 )
+                           {
+                              context.wbHandled = 1;
+                              subgridplanlicencia_nextpage( ) ;
+                           }
+                           else if ( StringUtil.StrCmp(sEvt, "GRIDPLANLICENCIA_LASTPAGE") == 0 )
+                           {
+                              context.wbHandled = 1;
+                              subgridplanlicencia_lastpage( ) ;
                            }
                         }
                         else
@@ -629,22 +623,6 @@ namespace GeneXus.Programs {
                      }
                      context.wbHandled = 1;
                   }
-               }
-            }
-         }
-      }
-
-      protected void WE4S2( )
-      {
-         if ( ! GxWebStd.gx_redirect( context) )
-         {
-            Rfr0gs = true;
-            Refresh( ) ;
-            if ( ! GxWebStd.gx_redirect( context) )
-            {
-               if ( nGXWrapped == 1 )
-               {
-                  RenderHtmlCloseForm( ) ;
                }
             }
          }

@@ -11,7 +11,6 @@ namespace GeneXus.Programs {
 	public partial class tasient4 : GXDataArea, System.Web.SessionState.IRequiresSessionState {
 		private int subGrid1_Islastpage ;
 		private int subGrid2_Islastpage ;
-		private int nGXsfl_30_Rows ;
 		private string sRowMod6 ;
 		private string sRowMod7 ;
 
@@ -1059,14 +1058,6 @@ namespace GeneXus.Programs {
 			/* Before Validate Rules */
 		}
 
-		protected void DisableAttributes065( )
-		{
-			edtAsiId_Enabled = 0;
-			AssignProp("", false, edtAsiId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtAsiId_Enabled), 5, 0), true);
-			edtAsiDesc_Enabled = 0;
-			AssignProp("", false, edtAsiDesc_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtAsiDesc_Enabled), 5, 0), true);
-		}
-
 		protected void InitializeNonKey065( )
 		{
 			A31AsiDesc = "";
@@ -1225,10 +1216,6 @@ namespace GeneXus.Programs {
 		{
 			pr_default.close(5);
 			pr_default.close(6);
-		}
-
-		protected void enableDisable066( )
-		{
 		}
 
 		protected void gxLoad_4( long A35RubId )

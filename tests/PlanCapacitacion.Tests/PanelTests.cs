@@ -441,10 +441,11 @@ namespace PlanCapacitacion.Tests
 			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
 			Assert.Equal(12, Rows(browser.Page).Split(';').Length);
 			Assert.Contains("1 / 2", browser.Page);
-			string second = browser.Post("EGRIDPLANLICENCIAPAGING.", "GRIDPLANLICENCIAPAGING", "NEXT");
+			Assert.Contains("value=\"EGRIDPLANLICENCIA_NEXTPAGE.\"", browser.Page);
+			string second = browser.Post("EGRIDPLANLICENCIA_NEXTPAGE.");
 			Assert.Contains("2 / 2", second);
 			Assert.Equal("212||SO; 213||SO; 101|Licencia anual|SO", Rows(second));
-			Assert.Equal(12, Rows(browser.Post("EGRIDPLANLICENCIAPAGING.", "GRIDPLANLICENCIAPAGING", "FIRST")).Split(';').Length);
+			Assert.Equal(12, Rows(browser.Post("EGRIDPLANLICENCIA_FIRSTPAGE.")).Split(';').Length);
 		}
 	}
 }
