@@ -90,11 +90,12 @@ namespace WebHost
 	{
 		public override object InitializeLifetimeService( ) { return null; }
 
-		// creates the databases from the application's schema.sql when they are absent
+		// creates the databases from the application's schema.sql when they are absent, and the temporary folder PublicTempStorage
 		public void Start( )
 		{
 			string schema = Path.Combine(HttpRuntime.AppDomainAppPath, "schema.sql");
 			if ( File.Exists(schema) ) GeneXus.Data.ADO.GxDataStore.CreateDatabases(schema, false);
+			Directory.CreateDirectory(Path.Combine(HttpRuntime.AppDomainAppPath, "PublicTempStorage"));
 		}
 
 		public byte[] Process( string method, string path, string query, string protocol, string[] headers, byte[] body, string remote, out int status, out string[] outHeaders )

@@ -18,7 +18,7 @@ namespace PlanCapacitacion.Tests
 		static WebHost.Host _host;
 
 		// the web host's application domain over testpanel/ (bin/ with the program and the sign-in, web.config with the test's data folder)
-		static WebHost.Host Host( )
+		internal static WebHost.Host Host( )
 		{
 			if ( _host != null ) return _host;
 			string baseDir = AppDomain.CurrentDomain.BaseDirectory;
@@ -36,7 +36,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		// a browser: its cookies (the session's among them) go with each request; redirects are not followed
-		class Browser
+		internal class Browser
 		{
 			readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 			public string Location;

@@ -228,6 +228,17 @@ namespace PlanCapacitacion.Tests
 			context.GetSession().Set("global", global.ToXml(false, true, "", ""));
 			new arecelec(context).execute(ref liq);
 			Assert.Equal("1", Scalar("SELECT COUNT(*) FROM Auditori"));
+			// through the web host from its start: a temporary receipt (.tmp) goes to the temporary folder and is served from there
+			string app = AppFile("testpanel");
+			if ( Directory.Exists(Path.Combine(app, "PublicTempStorage")) ) Directory.Delete(Path.Combine(app, "PublicTempStorage"), true);
+			PanelTests.Host().Start();
+			Directory.CreateDirectory(Path.Combine(app, "recibos"));
+			File.WriteAllText(Path.Combine(app, "recibos", ".tmp"), "%PDF-1.4 recibo");
+			Sql("UPDATE HisLiqFun SET HLFRecElec = 'recibos\\.tmp' WHERE FunId = 7;");
+			PanelTests.Browser browser = new PanelTests.Browser();
+			browser.Open("GET", "/login.aspx", "FunId=7&Usuario=ana&Empresa=1&Url=arecelec.aspx?12", "");
+			browser.Follow();
+			Assert.Equal("%PDF-1.4 recibo", Encoding.UTF8.GetString(browser.Body));
 		}
 
 		// pdownload hands the file to apdownload by name; the name comes back (the file's own when none is given)
