@@ -5,7 +5,8 @@
 // event's output parameters (oparms), and the fields of the variables that the pop-up returns into.
 // When the pop-up returns (nUserReturn), its return values go into those fields and the caller is drawn
 // again from them, as a post of its Refresh event. A page that asks to be refreshed (DoAjaxRefreshForm)
-// is drawn again the same way, from its Refresh event's input parameters.
+// is drawn again the same way, from its Refresh event's input parameters. A page that returns with no
+// caller draws nothing (an empty answer).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -134,8 +135,8 @@ namespace GeneXus.Application
 			get { return _httpContext == null || _httpContext.Session == null ? null : _httpContext.Session[CallerKey] as GeneXus.Http.GxPopUpCaller; }
 		}
 
-		// a page that returns goes back to the caller that opened it as a pop-up
-		public bool WillRedirect( ) { return !string.IsNullOrEmpty(wjLoc) || ( nUserReturn == 1 && SessionCaller != null ); }
+		// a page that returns goes back to the caller that opened it as a pop-up; with no caller it draws nothing
+		public bool WillRedirect( ) { return !string.IsNullOrEmpty(wjLoc) || nUserReturn == 1; }
 
 		public void Redirect( string url )
 		{

@@ -181,6 +181,14 @@ namespace PlanCapacitacion.Tests
 			Assert.Contains("value=\"E'ELIMINAR'.0001\"", page);
 		}
 
+		[Fact]
+		public void AnEmployeeWhoSupervisesNoLeavesGetsNoForm( )
+		{
+			Browser browser = SignedIn();
+			browser.Open("GET", "/login.aspx", "FunId=2&Usuario=ana&Empresa=1&Url=planlicenciasupervis.aspx", "");
+			Assert.Equal("", browser.Open("GET", "/planlicenciasupervis.aspx", "", ""));
+		}
+
 		// the grid's rows as "name|type|state" (row 1 first)
 		static string Rows( string page )
 		{
