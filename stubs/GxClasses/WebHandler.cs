@@ -2,8 +2,10 @@
 // GXDataArea), the master page base (GXMasterPage) and the form (GXWebForm). The page works without
 // the GeneXus client scripts: an event is a plain form POST naming it in "_EventName" (its grid in
 // "_EventGridId", its row in "_EventRowId"); the object dispatches it and answers the page drawn again.
+// The values the page signs (GetSecureSignedToken, hidden gxhash_<field>) are checked on a post (IsValidAjaxCall).
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Web;
 using GeneXus.Application;
 using GeneXus.Utils;
@@ -65,7 +67,33 @@ namespace GeneXus.Http
 		}
 
 		protected string DecryptAjaxCall( string value ) { return value; }
-		protected bool IsValidAjaxCall( bool insideAjaxCall ) { return true; }
+
+		// a posted event is refused when a value it posts that the page signed (hsh:true in the event's iparms) differs
+		// from its token (gxhash_<field>): the answer is 403 and, as after an ajax call, the object draws and runs nothing
+		protected bool IsValidAjaxCall( bool insideAjaxCall )
+		{
+			GxContext gx = context as GxContext;
+			foreach ( Match m in EventParmList(EventKey(gx == null ? "" : gx.cgiGet("_EventName")), "iparms") )
+			{
+				string value = gx.PostedValue(m.Groups[2].Value);
+				if ( !m.Groups[3].Value.EndsWith("hsh:true") || value == null ) continue;
+				string pic = Regex.Match(m.Groups[3].Value, "pic:'([^']*)'").Groups[1].Value;
+				if ( gx.PostedValue("gxhash_" + m.Groups[2].Value) == GetSecureSignedToken("", SignedValue(m.Groups[1].Value, value, pic), context) ) continue;
+				context.HttpContext.Response.StatusCode = 403;
+				setAjaxCallMode();
+				return false;
+			}
+			return true;
+		}
+
+		// a posted value as the page signs its variable: a text trimmed, a number with its picture, a date or an SDT as posted
+		string SignedValue( string variable, string posted, string pic )
+		{
+			System.Reflection.FieldInfo f = Variable(variable);
+			if ( f == null ) return posted;
+			if ( f.FieldType == typeof(string) ) return StringUtil.RTrim(context.localUtil.Format(posted, pic));
+			return context.localUtil.Format(context.localUtil.CToN(posted, ",", "."), pic);
+		}
 		protected void setAjaxCallMode( ) { _ajaxCallMode = true; }
 		protected void setAjaxEventMode( ) { _ajaxCallMode = true; }
 		public bool isAjaxCallMode( ) { return _ajaxCallMode; }
@@ -95,17 +123,18 @@ namespace GeneXus.Http
 		{
 			System.Collections.Specialized.OrderedDictionary hidden = context.httpAjaxContext.HiddenValues;
 			foreach ( System.Collections.DictionaryEntry h in hidden ) context.WriteHtmlText(GxWebStd.Hidden((string)h.Key, (string)h.Value));
-			hidden.Clear();
 			if ( context is GxContext ) ( (GxContext)context ).RefreshForm();
+			hidden.Clear();
 		}
 
 		protected bool isFullAjaxMode( ) { return false; }
 
-		// a hash of a value the page sends back unchanged (the object checks it against tampering)
+		// a hash of a value the page sends back unchanged (IsValidAjaxCall checks it): an SDT or collection as its JSON, a date as the page sends it
 		protected string GetSecureSignedToken( string cmpCtx, object value, IGxContext context )
 		{
-			GxUserType sdt = value as GxUserType;
-			string text = sdt != null ? sdt.ToJSonString() : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+			IGxXmlItem sdt = value as IGxXmlItem;
+			string text = sdt != null ? sdt.ToJToken().ToString(Newtonsoft.Json.Formatting.None)
+				: value is DateTime ? context.localUtil.DToC((DateTime)value, 0, "/") : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
 			using ( System.Security.Cryptography.SHA256 sha = System.Security.Cryptography.SHA256.Create() )
 				return Convert.ToBase64String(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(cmpCtx + GeneXus.Encryption.Crypto.GetServerKey() + text)));
 		}

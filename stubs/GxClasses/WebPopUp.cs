@@ -5,8 +5,8 @@
 // event's output parameters (oparms), and the fields of the variables that the pop-up returns into.
 // When the pop-up returns (nUserReturn), its return values go into those fields and the caller is drawn
 // again from them, as a post of its Refresh event. A page that asks to be refreshed (DoAjaxRefreshForm)
-// is drawn again the same way, from its Refresh event's input parameters. A page that returns with no
-// caller draws nothing (an empty answer).
+// is drawn again the same way, from its hidden fields as drawn and its Refresh event's input parameters.
+// A page that returns with no caller draws nothing (an empty answer).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -36,14 +36,20 @@ namespace GeneXus.Http
 			return evt.Length > 1 && evt[0] == 'E' ? Regex.Replace(evt.Substring(1), "\\.\\d*$", "") : "";
 		}
 
-		// the variable and field pairs of an event's iparms or oparms
-		IEnumerable<KeyValuePair<string, string>> EventParms( string evt, string kind )
+		// an event's iparms or oparms that name a field: the variable, the field and the rest ("pic:'ZZZ9',hsh:true")
+		MatchCollection EventParmList( string evt, string kind )
 		{
 			if ( _metadata.Count == 0 ) InitializeDynEvents();
 			string text;
-			if ( !_metadata.TryGetValue(evt, out text) ) yield break;
-			Match list = Regex.Match(text, kind + ":\\[(.*?)\\](,\\w+:|\\}?$)");
-			foreach ( Match m in Regex.Matches(list.Groups[1].Value, "\\{av:'(\\w+)',fld:'(\\w+)'([^}]*)\\}") )
+			_metadata.TryGetValue(evt, out text);
+			Match list = Regex.Match(text ?? "", kind + ":\\[(.*?)\\](,\\w+:|\\}?$)");
+			return Regex.Matches(list.Groups[1].Value, "\\{av:'(\\w+)',fld:'(\\w+)'([^}]*)\\}");
+		}
+
+		// the variable and field pairs of an event's iparms or oparms (not a grid's)
+		IEnumerable<KeyValuePair<string, string>> EventParms( string evt, string kind )
+		{
+			foreach ( Match m in EventParmList(evt, kind) )
 				if ( !m.Groups[3].Value.Contains("grid:") ) yield return new KeyValuePair<string, string>(m.Groups[1].Value, m.Groups[2].Value);
 		}
 
@@ -119,10 +125,12 @@ namespace GeneXus.Application
 		public void DoAjaxRefreshForm( ) { _refreshForm = true; }
 
 		// a page that asked to be refreshed is answered by a redirect to itself, drawn again from its state
+		// (its hidden fields as drawn, the signed values with their tokens among them)
 		internal void RefreshForm( )
 		{
 			if ( !_refreshForm || WillRedirect() || Handler == null || _httpContext.Session == null ) return;
 			GeneXus.Http.GxPopUpCaller page = Handler.PopUpCaller("REFRESH", "iparms", null);
+			foreach ( System.Collections.DictionaryEntry h in httpAjaxContext.HiddenValues ) page.Form[(string)h.Key] = (string)h.Value;
 			_httpContext.Session[CallerKey + "Returned"] = page;
 			_httpContext.Response.Clear();
 			_httpContext.Response.Redirect(page.Url, false);

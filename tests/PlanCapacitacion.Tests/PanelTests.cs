@@ -40,6 +40,7 @@ namespace PlanCapacitacion.Tests
 		{
 			readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 			public string Location;
+			public int Status;
 			public string Page;
 			public byte[] Body;
 			public string[] Headers;
@@ -63,6 +64,7 @@ namespace PlanCapacitacion.Tests
 				byte[] page = Host().Process(method, path, query, "1.1", headers.ToArray(), bytes, "127.0.0.1", out status, out outHeaders);
 				Body = page;
 				Headers = outHeaders;
+				Status = status;
 				Location = null;
 				foreach ( string h in outHeaders )
 				{
@@ -70,7 +72,7 @@ namespace PlanCapacitacion.Tests
 					Match m = Regex.Match(h, "^Set-Cookie: ([^=]+)=([^;]*)");
 					if ( m.Success ) _cookies[m.Groups[1].Value] = m.Groups[2].Value;
 				}
-				Assert.True(status == 200 || status == 302, "status " + status + ": " + Encoding.UTF8.GetString(page));
+				Assert.True(status == 200 || status == 302 || status == 403, "status " + status + ": " + Encoding.UTF8.GetString(page));
 				_raw = Encoding.UTF8.GetString(page);
 				Page = WebUtility.HtmlDecode(_raw);
 				return Page;
@@ -256,6 +258,21 @@ namespace PlanCapacitacion.Tests
 		static string RowOf( string page, int correl )
 		{
 			return ( Rows(page).Split(new[] { "; " }, StringSplitOptions.None).ToList().FindIndex(r => r.StartsWith(correl + "|")) + 1 ).ToString("0000");
+		}
+
+		[Fact]
+		public void AChangedSignedGridIsRefused( )
+		{
+			Browser browser = SignedIn();
+			Sql("INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (104, 3, 1, 'ANUAL', 2, '2030-03-02', '2030-03-03', '2030-03-04', 'SO', 'N', '', '', NULL, 2030, 0)");
+			string page = browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			// the row's leave changed in the grid the page signed: Beto's, whom the supervisor does not supervise
+			string grid = Regex.Match(page, "name=\"vSDTPLANLICENCIAGRID\" value=\"(.*?)\">").Groups[1].Value;
+			Assert.Contains("\"Plicorrel\":101,", grid);
+			browser.Post("E'ELIMINAR'." + RowOf(page, 101), "vSDTPLANLICENCIAGRID", grid.Replace("\"Plicorrel\":101", "\"Plicorrel\":104"));
+			Assert.Equal(403, browser.Status);
+			Assert.Equal("", browser.Page);
+			Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM [PlanLice] WHERE [PLiCorrel] = 104"));
 		}
 
 		[Fact]
