@@ -18,7 +18,7 @@ namespace PlanCapacitacion.Tests
 		static WebHost.Host _host;
 
 		// the web host's application domain over testpanel/ (bin/ with the program and the sign-in, web.config with the test's data folder)
-		static WebHost.Host Host( )
+		internal static WebHost.Host Host( )
 		{
 			if ( _host != null ) return _host;
 			string baseDir = AppDomain.CurrentDomain.BaseDirectory;
@@ -36,10 +36,11 @@ namespace PlanCapacitacion.Tests
 		}
 
 		// a browser: its cookies (the session's among them) go with each request; redirects are not followed
-		class Browser
+		internal class Browser
 		{
 			readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 			public string Location;
+			public int Status;
 			public string Page;
 			public byte[] Body;
 			public string[] Headers;
@@ -63,6 +64,7 @@ namespace PlanCapacitacion.Tests
 				byte[] page = Host().Process(method, path, query, "1.1", headers.ToArray(), bytes, "127.0.0.1", out status, out outHeaders);
 				Body = page;
 				Headers = outHeaders;
+				Status = status;
 				Location = null;
 				foreach ( string h in outHeaders )
 				{
@@ -70,7 +72,7 @@ namespace PlanCapacitacion.Tests
 					Match m = Regex.Match(h, "^Set-Cookie: ([^=]+)=([^;]*)");
 					if ( m.Success ) _cookies[m.Groups[1].Value] = m.Groups[2].Value;
 				}
-				Assert.True(status == 200 || status == 302, "status " + status + ": " + Encoding.UTF8.GetString(page));
+				Assert.True(status == 200 || status == 302 || status == 403, "status " + status + ": " + Encoding.UTF8.GetString(page));
 				_raw = Encoding.UTF8.GetString(page);
 				Page = WebUtility.HtmlDecode(_raw);
 				return Page;
@@ -182,6 +184,14 @@ namespace PlanCapacitacion.Tests
 			Assert.Contains("value=\"E'ELIMINAR'.0001\"", page);
 		}
 
+		[Fact]
+		public void AnEmployeeWhoSupervisesNoLeavesGetsNoForm( )
+		{
+			Browser browser = SignedIn();
+			browser.Open("GET", "/login.aspx", "FunId=2&Usuario=ana&Empresa=1&Url=planlicenciasupervis.aspx", "");
+			Assert.Equal("", browser.Open("GET", "/planlicenciasupervis.aspx", "", ""));
+		}
+
 		// the grid's rows as "name|type|state" (row 1 first)
 		static string Rows( string page )
 		{
@@ -249,6 +259,21 @@ namespace PlanCapacitacion.Tests
 		static string RowOf( string page, int correl )
 		{
 			return ( Rows(page).Split(new[] { "; " }, StringSplitOptions.None).ToList().FindIndex(r => r.StartsWith(correl + "|")) + 1 ).ToString("0000");
+		}
+
+		[Fact]
+		public void AChangedSignedGridIsRefused( )
+		{
+			Browser browser = SignedIn();
+			Sql("INSERT INTO [PlanLice] ([PLiCorrel], [FunId], [FunAL], [TLicId], [PLiDias], [PLiFecInic], [PLiFecFin], [PLiFecRein], [PLiEstado], [PLiAceptad], [PLiObsFun], [PLiObsSupe], [PLiFecModi], [PLiAnioGoz], [PLiCantDia]) VALUES (104, 3, 1, 'ANUAL', 2, '2030-03-02', '2030-03-03', '2030-03-04', 'SO', 'N', '', '', NULL, 2030, 0)");
+			string page = browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			// the row's leave changed in the grid the page signed: Beto's, whom the supervisor does not supervise
+			string grid = Regex.Match(page, "name=\"vSDTPLANLICENCIAGRID\" value=\"(.*?)\">").Groups[1].Value;
+			Assert.Contains("\"Plicorrel\":101,", grid);
+			browser.Post("E'ELIMINAR'." + RowOf(page, 101), "vSDTPLANLICENCIAGRID", grid.Replace("\"Plicorrel\":101", "\"Plicorrel\":104"));
+			Assert.Equal(403, browser.Status);
+			Assert.Equal("", browser.Page);
+			Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM [PlanLice] WHERE [PLiCorrel] = 104"));
 		}
 
 		[Fact]
@@ -503,10 +528,11 @@ namespace PlanCapacitacion.Tests
 			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
 			Assert.Equal(12, Rows(browser.Page).Split(';').Length);
 			Assert.Contains("1 / 2", browser.Page);
-			string second = browser.Post("EGRIDPLANLICENCIAPAGING.", "GRIDPLANLICENCIAPAGING", "NEXT");
+			Assert.Contains("value=\"EGRIDPLANLICENCIA_NEXTPAGE.\"", browser.Page);
+			string second = browser.Post("EGRIDPLANLICENCIA_NEXTPAGE.");
 			Assert.Contains("2 / 2", second);
 			Assert.Equal("212||SO; 213||SO; 101|Licencia anual|SO", Rows(second));
-			Assert.Equal(12, Rows(browser.Post("EGRIDPLANLICENCIAPAGING.", "GRIDPLANLICENCIAPAGING", "FIRST")).Split(';').Length);
+			Assert.Equal(12, Rows(browser.Post("EGRIDPLANLICENCIA_FIRSTPAGE.")).Split(';').Length);
 		}
 	}
 }
