@@ -1,12 +1,9 @@
 using System;
-using System.Text;
 using System.Threading;
 using System.Web.SessionState;
 using GeneXus.Application;
 using GeneXus.Data;
-using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
 using GeneXus.Encryption;
 using GeneXus.Http;
 using GeneXus.Printer;
