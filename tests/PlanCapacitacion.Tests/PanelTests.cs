@@ -184,12 +184,19 @@ namespace PlanCapacitacion.Tests
 			Assert.Contains("value=\"E'ELIMINAR'.0001\"", page);
 		}
 
+		// the README's example on new databases: no form, until the README's rows make the employee a supervisor
 		[Fact]
 		public void AnEmployeeWhoSupervisesNoLeavesGetsNoForm( )
 		{
-			Browser browser = SignedIn();
-			browser.Open("GET", "/login.aspx", "FunId=2&Usuario=ana&Empresa=1&Url=planlicenciasupervis.aspx", "");
+			TestDatabase.Fresh();
+			Browser browser = new Browser();
+			browser.Open("GET", "/login.aspx", "FunId=1&Usuario=ana&Empresa=1&Url=planlicenciasupervis.aspx", "");
 			Assert.Equal("", browser.Open("GET", "/planlicenciasupervis.aspx", "", ""));
+			string readme = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "README.md"));
+			Sql(Regex.Match(readme, "sqlite3 app/data/gente.db <<'SQL'\n(.*?)\n    SQL\n", RegexOptions.Singleline).Groups[1].Value);
+			string page = browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			Assert.Contains("Alvarez, Ana", page);
+			Assert.Contains("03/02/26", page);
 		}
 
 		// the grid's rows as "name|type|state" (row 1 first)
