@@ -35,6 +35,7 @@ namespace GeneXus.Programs {
 
 		public short[] executeUdp( string aP0_Funcion )
 		{
+			aP1_VecConcepto = new short[8];
 			execute(aP0_Funcion, ref aP1_VecConcepto);
 			return AV10VecConcepto ;
 		}
