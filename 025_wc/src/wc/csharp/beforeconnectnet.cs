@@ -44,7 +44,7 @@ namespace GeneXus.Programs {
 			objbeforeconnectnet.context.SetSubmitInitialConfig(context);
 			objbeforeconnectnet.initialize();
 			Submit( executePrivateCatch,objbeforeconnectnet);
-			aP0_DBConnection=this.AV11DBConnection;
+			aP0_DBConnection=objbeforeconnectnet.AV11DBConnection;
 		}
 
 		void executePrivateCatch( object stateInfo )
