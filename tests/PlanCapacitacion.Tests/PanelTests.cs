@@ -523,6 +523,18 @@ namespace PlanCapacitacion.Tests
 			{
 				sink.Stop();
 			}
+			// confirming all while the mail server is down: the log of the sends tells the failure
+			DateTime sent = DateTime.UtcNow.AddSeconds(-1);
+			browser.Open("GET", "/planlicenciasupervis.aspx", "", "");
+			browser.Post("E'CONFIRMARTODOS'.");
+			browser.Follow();
+			browser.Post("EENTER.");
+			browser.Follow();
+			Assert.Equal("CO", Scalar("SELECT [PLiEstado] FROM [PlanLice] WHERE [PLiCorrel] = 101"));
+			string logs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testpanel", "PublicTempStorage");
+			string log = string.Concat(Directory.GetFiles(logs, "AGNotificacionesLog*.txt").Where(f => File.GetLastWriteTimeUtc(f) >= sent).Select(File.ReadAllText));
+			Assert.Contains("ana@example.com - error al enviar", log);
+			Assert.DoesNotContain("enviado", log);
 		}
 
 		[Fact]

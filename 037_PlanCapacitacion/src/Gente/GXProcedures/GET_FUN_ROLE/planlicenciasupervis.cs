@@ -187,7 +187,8 @@ namespace GeneXus.Programs {
                            AV130FunEmailAux = ((string)AV129col_FunEmail.Item(AV156GXV16));
                            AV123FechaHora = DateTimeUtil.Now( context);
                            GXt_int7 = AV103error;
-                           new enviarcorreo(context ).executeSubmit(  AV131NombreRemitente,  AV130FunEmailAux,  AV102direccion,  AV120usuario,  AV116pwd,  AV109host,  AV99autentica,  AV98asunto,  AV100cuerpo,  AV101cuerpoHTML,  AV115PuertoSMTP,  AV119SSL_TLS, out  GXt_int7) ;
+                           new enviarcorreo(context ).execute(  AV131NombreRemitente,  AV130FunEmailAux,  AV102direccion,  AV120usuario,  AV116pwd,  AV109host,  AV99autentica,  AV98asunto,  AV100cuerpo,  AV101cuerpoHTML,  AV115PuertoSMTP,  AV119SSL_TLS, out  GXt_int7) ;
+                           AV103error = (short)(GXt_int7);
                            if ( AV103error == 0 )
                            {
                               Gx_msg = StringUtil.Trim( AV130FunEmailAux)+" - enviado "+context.localUtil.Format( AV123FechaHora, "99/99/99 99:99");
