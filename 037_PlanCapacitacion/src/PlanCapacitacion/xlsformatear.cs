@@ -59,7 +59,7 @@ namespace GeneXus.Programs
          objxlsformatear.context.SetSubmitInitialConfig(context);
          objxlsformatear.initialize();
          ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objxlsformatear);
-         aP0_ExcelDocument=this.AV8ExcelDocument;
+         aP0_ExcelDocument=objxlsformatear.AV8ExcelDocument;
       }
 
       private void executePrivateCatch( object stateInfo )
