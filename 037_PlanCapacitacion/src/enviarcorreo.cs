@@ -194,6 +194,10 @@ namespace GeneXus.Programs
                   AV27File2.Delete();
                }
             }
+            else
+            {
+               AV15error = AV26retN;
+            }
          }
          else
          {

@@ -241,6 +241,17 @@ namespace PlanCapacitacion.Tests
 			long failed = new enviarcorreo(new GxContext()).executeUdp("", "ana@example.com", "rrhh@example.com", "", "", "127.0.0.1", 0, "x", "x", "", (short)sink.Port, 0);
 			Assert.NotEqual(0, failed);
 			Assert.NotEqual(0, new enviarcorreo(new GxContext()).executeUdp("", "ana@example.com", "rrhh@example.com", "", "", "", 0, "x", "x", "", 25, 0));
+			// the sending script beside the program: its failure is the send's error
+			string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "envio-correo-ag.cmd");
+			File.WriteAllText(script, "exit 1");
+			try
+			{
+				Assert.NotEqual(0, new enviarcorreo(new GxContext()).executeUdp("", "ana@example.com", "rrhh@example.com", "", "", "127.0.0.1", 0, "x", "x", "", 25, 0));
+			}
+			finally
+			{
+				File.Delete(script);
+			}
 		}
 
 		[Fact]
