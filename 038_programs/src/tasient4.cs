@@ -69,7 +69,7 @@ namespace GeneXus.Programs
 				Gx_mode = sMode6;
 				AssignAttri("", false, "Gx_mode", Gx_mode);
 			}
-			if ( ! ( IsDsp() || IsDlt() ) )
+			if ( IsDsp() || IsDlt() )
 			{
 				DisableAttributes066( ) ;
 			}
