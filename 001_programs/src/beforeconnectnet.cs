@@ -55,7 +55,7 @@ namespace GeneXus.Programs {
 			objbeforeconnectnet.context.SetSubmitInitialConfig(context);
 			objbeforeconnectnet.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),objbeforeconnectnet);
-			aP0_DBConnection=this.AV11DBConnection;
+			aP0_DBConnection=objbeforeconnectnet.AV11DBConnection;
 		}
 
 		private void executePrivateCatch( object stateInfo )

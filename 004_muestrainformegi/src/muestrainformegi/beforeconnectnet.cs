@@ -49,7 +49,7 @@ public class beforeconnectnet : GXProcedure
       objbeforeconnectnet.context.SetSubmitInitialConfig(context);
       objbeforeconnectnet.initialize();
       ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objbeforeconnectnet);
-      aP0_DBConnection=this.AV11DBConnection;
+      aP0_DBConnection=objbeforeconnectnet.AV11DBConnection;
    }
 
    private void executePrivateCatch( object stateInfo )

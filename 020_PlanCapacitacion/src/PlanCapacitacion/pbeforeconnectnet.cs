@@ -53,7 +53,7 @@ namespace GeneXus.Programs
 			objbeforeconnectnet.context.SetSubmitInitialConfig(context);
 			objbeforeconnectnet.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objbeforeconnectnet);
-			aP0_DBConnection=this.AV11DBConnection;
+			aP0_DBConnection=objbeforeconnectnet.AV11DBConnection;
 		}
 
 		void executePrivateCatch( object stateInfo )

@@ -64,7 +64,7 @@ namespace GeneXus.Programs {
 			objxlsdate.context.SetSubmitInitialConfig(context);
 			objxlsdate.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(  GXProcedure.PropagateCulture( new System.Threading.WaitCallback( executePrivateCatch )), objxlsdate);
-			aP0_ExcelDocument=this.AV8ExcelDocument;
+			aP0_ExcelDocument=objxlsdate.AV8ExcelDocument;
 			aP1_row=this.AV13row;
 			aP2_col=this.AV9col;
 		}
