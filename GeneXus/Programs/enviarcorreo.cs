@@ -177,8 +177,8 @@ namespace GeneXus.Programs
                AV25Linea = StringUtil.StringReplace( AV25Linea, "%puerto%", StringUtil.Trim( StringUtil.Str( (decimal)(AV21PuertoSMTP), 4, 0)));
                AV25Linea = StringUtil.StringReplace( AV25Linea, "%autenticacion%", StringUtil.Str( (decimal)(AV20autenticacion), 1, 0));
                AV25Linea = StringUtil.StringReplace( AV25Linea, "%ssl/tls%", StringUtil.Str( (decimal)(AV22SSL_TLS), 1, 0));
-               AV25Linea = StringUtil.StringReplace( AV25Linea, "%destinatario%", StringUtil.Trim( AV12destino));
-               AV25Linea = StringUtil.StringReplace( AV25Linea, "%asunto%", StringUtil.Trim( AV11asunto));
+               AV25Linea = ReplaceCmdValue( AV25Linea, "%destinatario%", StringUtil.Trim( AV12destino));
+               AV25Linea = ReplaceCmdValue( AV25Linea, "%asunto%", StringUtil.Trim( AV11asunto));
                AV25Linea = StringUtil.StringReplace( AV25Linea, "%cuerpo%", AV31arch_cuerpo);
                AV27File2.WriteLine(AV25Linea);
             }
@@ -241,6 +241,21 @@ namespace GeneXus.Programs
          }
          cleanup();
       }
+
+		/* The value in the script's line as cmd reads it: % doubled, no line break; outside quotes cmd's special characters escaped with ^, inside them a quote dropped */
+		private static string ReplaceCmdValue( string line, string mark, string value )
+		{
+			int pos = line.IndexOf(mark, StringComparison.Ordinal);
+			while ( pos >= 0 )
+			{
+				bool quoted = line.Substring(0, pos).Split('"').Length % 2 == 0;
+				string text = System.Text.RegularExpressions.Regex.Replace(value.Replace("%", "%%"), quoted ? "[\r\n\"]" : "[\r\n]", "");
+				if ( ! quoted ) text = System.Text.RegularExpressions.Regex.Replace(text, "[\\^&|<>()\"]", "^$0");
+				line = line.Substring(0, pos) + text + line.Substring(pos + mark.Length);
+				pos = line.IndexOf(mark, pos + text.Length, StringComparison.Ordinal);
+			}
+			return line;
+		}
 
 		public override void cleanup( )
 		{

@@ -243,10 +243,12 @@ namespace PlanCapacitacion.Tests
 			Assert.NotEqual(0, new enviarcorreo(new GxContext()).executeUdp("", "ana@example.com", "rrhh@example.com", "", "", "", 0, "x", "x", "", 25, 0));
 			// the sending script beside the program: its failure is the send's error
 			string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "envio-correo-ag.cmd");
-			File.WriteAllText(script, "exit 1");
+			File.WriteAllText(script, "exit 1 -to %destinatario% -s \"%asunto%\"");
 			try
 			{
-				Assert.NotEqual(0, new enviarcorreo(new GxContext()).executeUdp("", "ana@example.com", "rrhh@example.com", "", "", "127.0.0.1", 0, "x", "x", "", 25, 0));
+				Assert.NotEqual(0, new enviarcorreo(new GxContext()).executeUdp("", "ana&co@example.com", "rrhh@example.com", "", "", "127.0.0.1", 0, "Licencia 100% & \"anual\"", "x", "", 25, 0));
+				// the values as cmd reads them in the script: escaped outside quotes, % doubled
+				Assert.Equal("exit 1 -to ana^&co@example.com -s \"Licencia 100%% & anual\"", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PublicTempStorage", "-envio-correo-ag.cmd")).Trim());
 			}
 			finally
 			{
