@@ -77,8 +77,8 @@ namespace GeneXus.Programs {
 
 		public void execute( string aP0_Ruta )
 		{
-			this.AV8Ruta = aP0_Ruta;
 			initialize();
+			this.AV8Ruta = aP0_Ruta;
 			executePrivate();
 		}
 

@@ -76,8 +76,8 @@ namespace GeneXus.Programs {
 
 		public void execute( string aP0_Mensaje )
 		{
-			this.AV8Mensaje = aP0_Mensaje;
 			initialize();
+			this.AV8Mensaje = aP0_Mensaje;
 			executePrivate();
 		}
 

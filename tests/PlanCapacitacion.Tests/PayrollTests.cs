@@ -242,6 +242,16 @@ namespace PlanCapacitacion.Tests
 			browser.Open("GET", "/login.aspx", "FunId=7&Usuario=ana&Empresa=1&Url=arecelec.aspx?12", "");
 			browser.Follow();
 			Assert.Equal("%PDF-1.4 recibo", Encoding.UTF8.GetString(browser.Body));
+			// called by another program: aopenpdf sends the file it is given, sinreciboelec shows the message
+			StringWriter page = new StringWriter();
+			context.HttpContext = new System.Web.HttpContext(new System.Web.Hosting.SimpleWorkerRequest("/", app, "aopenpdf.aspx", "", page));
+			File.WriteAllText(Path.Combine(app, "recibo.pdf"), "%PDF-1.4 otro");
+			new aopenpdf(context).execute(Path.Combine(app, "recibo.pdf"));
+			Assert.Equal("application/pdf", context.HttpContext.Response.ContentType);
+			new sinreciboelec(context).execute("No ha generado recibo");
+			context.HttpContext.Response.Flush();
+			Assert.Contains("%PDF-1.4 otro", page.ToString());
+			Assert.Contains("<p class=\"ErrorViewer\">No ha generado recibo</p>", page.ToString());
 		}
 
 		// pdownload hands the file to apdownload by name; the name comes back (the file's own when none is given)
