@@ -229,6 +229,9 @@ namespace PlanCapacitacion.Tests
 			Assert.Equal(password, store.Connection.UserPassword);
 			Assert.Equal("Database=;Server=localhost;", store.Connection.Data);
 			Assert.Equal("gente", store.Connection.DatabaseName);
+			// called with no connection, it sets the Default one
+			Assert.Same(store, new beforeconnectnet(context).executeUdp());
+			Assert.Equal("Database=;Server=localhost;", store.Connection.Data);
 			// the session's base names the Default store's database
 			File.Copy(GxDataStore.DatabaseFile("gente"), GxDataStore.DatabaseFile("empresa2"), true);
 			GxContext other = new GxContext();

@@ -37,6 +37,7 @@ public class beforeconnectnet : GXProcedure
 
    public GxDataStore executeUdp( )
    {
+      aP0_DBConnection = (GxDataStore)context.GetDataStore("Default");
       execute(ref aP0_DBConnection);
       return AV11DBConnection ;
    }

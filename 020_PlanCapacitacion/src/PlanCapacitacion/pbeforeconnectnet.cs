@@ -41,6 +41,7 @@ namespace GeneXus.Programs
 
 		public GxDataStore executeUdp( )
 		{
+			aP0_DBConnection = (GxDataStore)context.GetDataStore("Default");
 			execute(ref aP0_DBConnection);
 			return AV11DBConnection ;
 		}
