@@ -244,6 +244,8 @@ namespace PlanCapacitacion.Tests
 			// the sending script beside the program: its failure is the send's error
 			string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "envio-correo-ag.cmd");
 			File.WriteAllText(script, "exit 1 -to %destinatario% -s \"%asunto%\"");
+			// the temporary folder, as the web host creates it at start
+			Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PublicTempStorage"));
 			try
 			{
 				Assert.NotEqual(0, new enviarcorreo(new GxContext()).executeUdp("", "ana&co@example.com", "rrhh@example.com", "", "", "127.0.0.1", 0, "Licencia 100% & \"anual\"", "x", "", 25, 0));
